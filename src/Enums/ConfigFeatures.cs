@@ -1,0 +1,14 @@
+namespace MyPod.Enums
+{
+    /// <summary>
+    /// Main features the tool offers.
+    /// </summary>
+    public enum ConfigFeatures
+    {
+        ConfigureDevice,
+        InstallFirmware,
+        DeviceSettings,
+        FactorySettings,
+        SettingProfiles
+    }
+}

@@ -1,0 +1,12 @@
+using MyPod.Model.Utilities;
+using MyPod.Model.DeviceSettings;
+
+namespace MyPod.Model.DeviceSettings.DefinedSettings
+{
+    internal partial class SpeedPodSettings : IDefineDynamicSettings
+    {
+        public SpeedPodSettings()
+        {
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+
+namespace MyPod.Model.DeviceSettings.SettingInfos;
+
+public class UnitizedNumericDynamicSettingInfo : NumericDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
+{
+    public LinkedUnit? LinkedUnit
+    {
+        get;
+    }
+
+    public LinkedRadius? LinkedRadius
+    {
+        get;
+    }
+
+    public Enum BaseUnit
+    {
+        get;
+    }
+
+    public string BaseUnitLocalizationKey
+    {
+        get;
+    }
+
+    /// <summary>
+    /// Decimal places for values shown in the base unit.
+    /// </summary>
+    public int BaseUnitAllowedDecimalPlace
+    {
+        get;
+    }
+
+    /// <summary>
+    /// Packs the flat parameters into KnownInfo and forwards to the main constructor.
+    /// </summary>
+    public UnitizedNumericDynamicSettingInfo(
+        DynamicSettingInfo.Key uniqueKey,
+        System.Type dataType,
+        string localizedNameKey,
+        string localizedTooltipKey,
+        LinkedIsEnabled? linkedIsEnabled,
+        LinkedIsInert? linkedIsInert,
+        Enums.SettingCategory category,
+        NumericInfo numeric,
+        UnitizedInfo unit,
+        params string[] tags)
+        : this(new KnownInfo()
+        {
+            UniqueKey = uniqueKey,
+            DataType = dataType,
+            LocalizedNameKey = localizedNameKey,
+            LocalizedTooltipKey = localizedTooltipKey,
+            LinkedIsEnabled = linkedIsEnabled,
+            LinkedIsInert = linkedIsInert,
+            Category = category,
+            Tags = tags
+        },
+        numeric,
+        unit)
+    {
+    }
+
+    public UnitizedNumericDynamicSettingInfo(KnownInfo known, NumericInfo numeric, UnitizedInfo unitized)
+         : base(known, numeric)
+    {
+        LinkedRadius = unitized.LinkedRadius;
+        LinkedUnit = unitized.LinkedUnit;
+        // A base unit and its localization key are required; the linked unit and radius are
+        // optional.
+        BaseUnit = unitized.BaseUnit ?? throw new ArgumentNullException(nameof(BaseUnit));
+        BaseUnitLocalizationKey = unitized.BaseUnitLocalizationKey ?? throw new ArgumentNullException(nameof(BaseUnitLocalizationKey));
+        BaseUnitAllowedDecimalPlace = unitized.BaseUnitAllowedDecimalPlaces;
+    }
+
+    DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(Func<object> getter, Action<object> setter, bool shouldNotifyPropertyChanged) => new UnitizedNumericDynamicSetting(this, getter, setter, shouldNotifyPropertyChanged);
+
+    DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(DeviceSetting.IValueRouter valueRouter) => new UnitizedNumericDynamicSetting(this, valueRouter);
+
+    DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) => new UnitizedNumericDynamicSetting(this, dynamicSetting);
+
+    DeviceSetting IDeviceSettingInfo.CreateDeviceSetting(Func<object> getter, Action<object> setter) => new UnitizedNumericDynamicSetting(this, getter, setter, true);
+}

@@ -1,0 +1,44 @@
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Utils;
+using System;
+
+namespace MyPod.Model.UnitProviders
+{
+    public class SpeedUnitProvider : SingletonUnitProvider<SpeedUnitsOfMeasurement>
+    {
+        public static SpeedUnitProvider Instance { get; } = new SpeedUnitProvider();
+
+        private SpeedUnitProvider() : base(SpeedUnitsOfMeasurement.M_PER_SEC) { }
+
+        /// <summary>
+        /// Three decimals in m/s and none in mm/s give the same resolution: 1.234 m/s shows as 1234
+        /// mm/s.
+        /// </summary>
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(SpeedUnitsOfMeasurement forUnit)
+        {
+            switch (forUnit)
+            {
+                case SpeedUnitsOfMeasurement.M_PER_SEC:
+                    return (3, "A_MPerSecond_20");
+                case SpeedUnitsOfMeasurement.MM_PER_SEC:
+                    return (0, "A_MMPerSecond_20");
+                case SpeedUnitsOfMeasurement.DEGREES_PER_SEC:
+                    return (1, "A_DegreesPerSecond_20");
+                case SpeedUnitsOfMeasurement.FT_PER_SEC:
+                    return (2, "A_FTPerSecond_20");
+                default:
+                    throw new NotImplementedException($"{forUnit} case not implemented yet.");
+            }
+        }
+
+        /// <summary>
+        /// The value passes through double, and Convert.ToDecimal throws OverflowException if the
+        /// result is NaN, infinite or out of decimal range.
+        /// </summary>
+        protected override decimal UncheckedConvertToUnit(decimal unconvertedValue, decimal radius, SpeedUnitsOfMeasurement fromUnit, SpeedUnitsOfMeasurement toUnit)
+        {
+            return Convert.ToDecimal(Converter.ConvertLinearSpeedUnits(Converter.ConvertLinearSpeedUnitsToBase(Convert.ToDouble(unconvertedValue), fromUnit), toUnit));
+        }
+    }
+
+}

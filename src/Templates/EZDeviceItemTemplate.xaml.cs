@@ -1,0 +1,14 @@
+using System.Windows;
+using System.Windows.Controls;
+using EZMetrology.Sensor;
+using EZMetrology.EZAnything.Data;
+using MyPod.ViewModel;
+using System.Windows.Media.Animation;
+using MyPod.Model.Data;
+
+namespace MyPod.Templates
+{
+	public partial class EZDeviceItemTemplate : ResourceDictionary
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using DevExpress.Xpf.Editors;
+
+namespace MyPod.View.DeviceSettings
+{
+    public partial class BitFlagSelectDynamicSetting : UserControl
+    {
+        /// <summary>
+        /// The class name differs from its file name. Its tooltip reads DataContext.ToolTipText.
+        /// </summary>
+        public BitFlagSelectDynamicSetting()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using MyPod.ViewModel.Readouts;
+
+namespace MyPod.View.Readouts
+{
+    /// <summary>
+    /// Interaction logic for EnergyMeasurementReadout.xaml
+    /// </summary>
+    public partial class EnergyMeasurementReadout : UserControl
+    {
+        /// <summary>
+        /// Only loads the XAML, and no behavior is defined in code-behind.
+        /// </summary>
+        public EnergyMeasurementReadout()
+        {
+            InitializeComponent();
+        }
+    }
+}

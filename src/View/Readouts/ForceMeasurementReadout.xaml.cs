@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using MyPod.ViewModel.Readouts;
+
+namespace MyPod.View.Readouts
+{
+    /// <summary>
+    /// Interaction logic for ForceMeasurementReadout.xaml
+    /// </summary>
+    public partial class ForceMeasurementReadout : UserControl
+    {
+        /// <summary>
+        /// Only loads the XAML, with no code-behind behavior.
+        /// </summary>
+        public ForceMeasurementReadout()
+        {
+            InitializeComponent();
+        }
+    }
+}

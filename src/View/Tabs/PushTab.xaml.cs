@@ -1,0 +1,31 @@
+using System.Windows.Controls;
+using DevExpress.Xpf.Editors;
+
+namespace MyPod.View.Tabs
+{
+    /// <summary>
+    /// Interaction logic for PushTab.xaml
+    /// </summary>
+    public partial class PushTab : UserControl
+    {
+        public PushTab()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The source is pushed only when keyboard focus is outside the editor, so typed edits keep
+        /// the binding's normal update timing.
+        /// </summary>
+        private void SpinEdit_EditValueChanged(object sender, EditValueChangedEventArgs e)
+        {
+            // HACK
+            // We have to just always update the source, because otherwise we will do weird things like not allowing the value to be zero
+            // It kind of makes sense, because the EditValueChanged event does NOT trigger when it is set
+            var spinEdit = sender as SpinEdit;
+            var bindingExpression = (spinEdit != null && !spinEdit.IsKeyboardFocusWithin) ? spinEdit.GetBindingExpression(SpinEdit.EditValueProperty) : null;
+            if (bindingExpression != null)
+                bindingExpression.UpdateSource();
+        }
+    }
+}

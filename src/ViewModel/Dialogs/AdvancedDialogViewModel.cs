@@ -1,0 +1,96 @@
+using DynamicData;
+using DynamicData.Binding;
+using GalaSoft.MvvmLight.Command;
+using MyPod.Control.Behaviors;
+using MyPod.Model.Actors;
+using MyPod.Model.DeviceSettings;
+using MyPod.ViewModel.DeviceSettings;
+using System;
+using System.Collections.ObjectModel;
+using System.Reactive.Concurrency;
+using System.Reactive.Linq;
+using System.Windows.Threading;
+using static MyPod.Model.DeviceSettings.KnownSetting;
+using static MyPod.Model.DeviceSettings.SettingsModel;
+
+namespace MyPod.ViewModel.Dialogs
+{
+    public class AdvancedDialogViewModel: Actors.Base.SettingsManagerViewModelBase
+    {
+        #region properties
+        private bool _showAdvanced = false;
+
+        public bool ShowAdvancedSettings {
+            get => _showAdvanced;
+            set => SetValue(ref _showAdvanced, value);
+        }
+
+        private ReadOnlyObservableCollection<AdvancedSettingViewModel> _advancedSettings;
+
+        public ReadOnlyObservableCollection<AdvancedSettingViewModel> AdvancedSettings {
+            get=> _advancedSettings;
+            private set => SetValue(ref _advancedSettings, value);
+        }
+
+        
+        #endregion
+
+        public AdvancedDialogViewModel(MyPodApp model):base(model)
+        {
+            RefreshAdvancedSettings();
+        }
+
+        private void RefreshAdvancedSettings()
+        {
+            if (Settings == null)
+            {
+                AdvancedSettings = null;
+                return;
+            }
+
+            // Rebuilds the whole pipeline from the current settings; the previous subscription is
+            // not disposed here, so its collection keeps updating as well.
+            var refresh = Settings.GeneralSettings
+                .ToObservableChangeSet()
+                .Filter(ds =>
+                    //Show all settings except ShowAdvanced
+                    ((ds is KnownDynamicSetting dynamicSetting && dynamicSetting.UniqueKey != KnownSetting.ShowAdvanced) || !(ds is KnownDynamicSetting))
+                )
+                .AutoRefreshOnObservable( _ => this.WhenValueChanged(t=>t.ShowAdvancedSettings) );
+
+            // Only dynamic settings can change their display state; others yield an empty stream
+            // so they never trigger a per-item refresh.
+            var refreshPerSettingObservable = new Func<DeviceSetting, IObservable<bool>>(ds => 
+                ds is KnownDynamicSetting dynamicSetting
+                ? dynamicSetting.WhenValueChanged(s => s.IsDisplayedInUI)
+                : Observable.Empty<bool>()
+            );
+
+            // A setting is kept when it is not dynamic, is not displayed in the UI, or advanced
+            // settings are hidden; so with ShowAdvancedSettings on, dynamic settings shown in the
+            // UI drop out of this list.
+            refresh
+                .AutoRefreshOnObservable( refreshPerSettingObservable )
+                .Filter(ds=> 
+                !(ds is KnownDynamicSetting dynamicSetting) 
+                || !dynamicSetting.IsDisplayedInUI  
+                || !ShowAdvancedSettings)
+                .Transform(ds=> new AdvancedSettingViewModel(ds))
+                .ObserveOnDispatcher(DispatcherPriority.Send)
+                .Bind(out var advanced, 25)
+                .Subscribe();
+
+            AdvancedSettings = advanced;
+        }
+
+        
+        /// <summary>
+        /// The settings source was replaced, so the list is rebuilt against the new one; with no
+        /// settings it becomes null.
+        /// </summary>
+        protected override void OnSettingsChanged(SettingsManager previous)
+        {
+            RefreshAdvancedSettings();
+        }
+    }
+}
