@@ -15,8 +15,6 @@ using EZMetrology.EZAnything.Streaming;
 using EZMetrology.EZAnything.Streaming.Structures;
 using EZMetrology.MVVM;
 using EZMetrology.MVVM.Commands;
-using EZMetrology.UI.HtmlControl;
-using EZMetrology.UI.Validation;
 using EZMetrology.UI.Windows;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Win32;

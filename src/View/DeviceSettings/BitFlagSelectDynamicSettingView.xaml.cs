@@ -1,4 +1,3 @@
-using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using MyPod.ViewModel;
 using System.Windows;

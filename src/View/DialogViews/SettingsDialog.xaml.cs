@@ -2,7 +2,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using EZMetrology.EZAnything;
-using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using MyPod.ViewModel;
 using System.CodeDom;

@@ -4,7 +4,6 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.LatchDetect;
 using EZMetrology.Manager;
-using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using EZMetrology.UI.Windows;
 using MyPod.Manager;

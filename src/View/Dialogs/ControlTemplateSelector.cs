@@ -7,7 +7,6 @@ using System.Windows.Controls.Primitives;
 
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Data;
-using EZMetrology.UI.Controls.Collapser;
 using DevExpress.Data;
 using System.Windows.Markup;
 using System.Xml.Serialization;

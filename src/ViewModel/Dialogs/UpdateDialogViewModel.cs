@@ -14,7 +14,7 @@ using CalvoMex;
 using CalvoMex.Data;
 using CalvoMex.EZAnything.Data;
 using CalvoMex.MVVM;
-using CalvoMex.UI.Windows;
+using EZMetrology.UI.Windows;
 
 using MyPod.Model.Actors;
 using MyPod.Model.Firmware;

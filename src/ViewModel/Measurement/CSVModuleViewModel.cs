@@ -10,7 +10,6 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Models;
 using EZMetrology.Extensions;
-using EZMetrology.UI;
 using EZMetrology.UI.Windows;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
