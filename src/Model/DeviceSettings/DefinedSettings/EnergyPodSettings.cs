@@ -236,7 +236,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static BooleanDynamicSettingInfo EnergyUpperToleranceEnabled_EnergyPod_0035 = new(
             Key.EnergyUpperToleranceEnabled_EnergyPod_0035,
             typeof(bool),
-            "A_CsUpperEnabledTol_255",
+            "A_CsUpperTolEnabled_255",
             "A_EnergyUpperToeranceEnabledTooltip_255",
             isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
             category: SettingCategory.General,

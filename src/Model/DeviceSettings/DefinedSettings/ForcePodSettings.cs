@@ -1105,7 +1105,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			uniqueKey: DynamicSettingInfo.Key._04E8,			// 0000
 			dataType: typeof(EZMetrology.DataTypes.DateTime.UnixTime32),
 			localizedNameKey: "A_TEDSSensorCalibrationDate_255",
-			localizedTooltipKey: "A_TEDSSensorCalibrationDateToolTip_255",
+			localizedTooltipKey: "A_TEDSSensorCalibrationDateToolTip",
 			category: SettingCategory.Factory,
 			tags: new[] { "Factory", "TEDS", "Sensor", });
 

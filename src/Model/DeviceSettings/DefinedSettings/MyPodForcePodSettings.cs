@@ -506,7 +506,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 				{ TEDSFormat.IEEE,"A_IEEE_20" },
 				{ TEDSFormat.EZOneDSensor,"A_EZOneDSensor_20" },
 				{ TEDSFormat.EZThreeDSensorType1,"A_EZThreeDSensorType1_20" },
-				{ TEDSFormat.EZThreeDSenorType2,"A_EZThreeDSenorType2_20" },
+				{ TEDSFormat.EZThreeDSenorType2,"A_EZThreeDSensorType2_20" },
 				{ TEDSFormat.ReservedUnknown,"A_Unknown_20" },
 				{ TEDSFormat.NotAvailable,"A_NotAvailable_20" }
 			},

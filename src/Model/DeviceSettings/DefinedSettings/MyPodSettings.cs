@@ -285,7 +285,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.MeasurementAngle;
                 Type type = typeof(Single);
                 String friendlyName = @"A_MeasurementAngle_255";
-                String description = @"A_MeasurementAngleToolTip_255";
+                String description = @"A_MeasurementAngleTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.General;
                 decimal minimum = Decimal.MinValue;
@@ -312,7 +312,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.MeasurementAngleEnabled;
                 Type type = typeof(Boolean);
                 String friendlyName = @"A_MeasurementAngleEnabled_255";
-                String description = @"A_MeasurementAngleToolTip_255";
+                String description = @"A_MeasurementAngleTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.General;
 
@@ -542,7 +542,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.DeviceRadius;
                 Type type = typeof(Single);
                 String friendlyName = @"A_DoorRadius_20";
-                String description = @"A_CsDoorRadiusToolTip_255";
+                String description = @"A_DoorRadiusToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.ClosingSpeedMode;
                 Decimal minimum = 1;
@@ -946,7 +946,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.SingleMMTSigma;
                 Type type = typeof(Single);
                 String friendlyName = @"A_SingleMMTSigma_255";
-                String description = @"A_SingleMMTSigmaToolTip_255";
+                String description = @"A_SingleMMTSigmaTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.WindowMode;
                 Decimal minimum = 0;
@@ -972,7 +972,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveUpperThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveUpper_255";
-                String description = @"A_AWaveUpperTooltip_255";
+                String description = @"A_AWaveUpperToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 // Thresholds are unbounded either way with 0.01 steps. Nothing enforces upper
@@ -999,7 +999,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveLowerThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveLower_255";
-                String description = @"A_AWaveLowerTooltip_255";
+                String description = @"A_AWaveLowerToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1064,7 +1064,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveWeighting;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveWeight_255";
-                String description = @"A_AWaveWeightToolTip_255";
+                String description = @"A_AWaveWeightToolTIp_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 // Weights are clamped at 0 below, so they cannot be negative, and are unbounded
@@ -1091,7 +1091,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.GWaveUpperThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_GWaveUpper_255";
-                String description = @"A_GWaveUpperTooltip_255";
+                String description = @"A_GWaveUpperToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1116,7 +1116,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.GWaveLowerThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_GWaveLower_255";
-                String description = @"A_GWaveLowerTooltip_255";
+                String description = @"A_GWaveLowerToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1362,7 +1362,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 [GyroAndAccelFrequencies._200Hz] = @"A_200HTZ_20",
                 [GyroAndAccelFrequencies._400Hz] = @"A_400HTZ_20",
                 [GyroAndAccelFrequencies._800Hz] = @"A_800HTZ_20",
-                [GyroAndAccelFrequencies._1600Hz] = @"A_1600HZ_20"
+                [GyroAndAccelFrequencies._1600Hz] = @"A_1600HTZ_20"
                 };
 
                 IEnumerable<String> searchTerms = new String[]
@@ -1737,7 +1737,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.InertialGyroXOffset;
                 Type type = typeof(Single);
                 String friendlyName = @"A_InertialGXOffset_30";
-                String description = @"A_InertialGXOffsetTooltip_255";
+                String description = @"A_InertialGXOffsetToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 // Gyro offsets are clamped to ±1000, ten times the 100G accel offset range.
@@ -1763,7 +1763,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.InertialGyroYOffset;
                 Type type = typeof(Single);
                 String friendlyName = @"A_InertialGYOffset_30";
-                String description = @"A_InertialGYOffsetTooltip_255";
+                String description = @"A_InertialGYOffsetToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 Decimal minimum = -1000;
@@ -2041,7 +2041,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.Accel100GAccelerometerXSensitivityScale;
                 Type type = typeof(Single);
                 String friendlyName = @"A_100GAccelScale_30";
-                String description = @"A_100GAccelScaleTooltip_255";
+                String description = @"A_100GAccelScaleToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 Decimal minimum = 0.000001M;
