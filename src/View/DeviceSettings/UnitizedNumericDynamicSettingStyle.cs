@@ -1,0 +1,11 @@
+using DevExpress.Xpf.Editors.Settings;
+
+namespace MyPod.View.DeviceSettings
+{
+    /// <summary>
+    /// Spin editor style settings of the unitized numeric setting editor.
+    /// </summary>
+    public class UnitizedNumericDynamicSettingStyle : SpinEditStyleSettings
+    {
+    }
+}
