@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Principal;
 using System.Windows;
-using DevExpress.Xpf.Core;
 using EZMetrology.AppUpdates;
 using EZMetrology.EZAnything.Streaming;
 using EZMetrology.EZAnything.Streaming.Structures;

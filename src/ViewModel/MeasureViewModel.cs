@@ -1,5 +1,3 @@
-using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Docking;
 using CalvoMex.EZAnything;
 using CalvoMex.EZAnything.Data;
 using CalvoMex.EZAnything.Data.DynamicSettings;

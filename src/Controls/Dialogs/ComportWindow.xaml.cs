@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using MyPod;
-using DevExpress.Utils.Extensions;
 using State;
 using MyPod.Model.Actors;
 using GalaSoft.MvvmLight.Command;

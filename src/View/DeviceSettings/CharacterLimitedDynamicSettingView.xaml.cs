@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Editors;
 using EZMetrology.UI.Controls;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Validation;
 using DevExpress.XtraEditors.DXErrorProvider;
 using MyPod.Model.DeviceSettings;
 using System;

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using EZMetrology.EZAnything;
 using EZMetrology.UI;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DevExpress.Xpf.Core;
 using EZMetrology.UI;
 using EZMetrology.UI.Controls;

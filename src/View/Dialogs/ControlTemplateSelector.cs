@@ -5,15 +5,9 @@ using System.Windows.Data;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls.Primitives;
 
-using DevExpress.Mvvm;
-using DevExpress.Xpf.Data;
 using EZMetrology.UI.Controls.Collapser;
-using DevExpress.Data;
 using System.Windows.Markup;
 using System.Xml.Serialization;
-using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Core.ServerMode;
-using DevExpress.Xpf.Editors.DataPager;
 using MyPod.ViewModel.DeviceSettings;
 using MyPod.View.DeviceSettings;
 using MyPod.View.DeviceSettings.Frequency;

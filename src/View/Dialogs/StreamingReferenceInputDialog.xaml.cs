@@ -1,5 +1,3 @@
-using DevExpress.Utils.About;
-using DevExpress.Xpf.Core;
 using MyPod.ViewModel.Dialogs;
 using System.Windows;
 using System.Windows.Controls;

@@ -4,12 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
-using DevExpress.Utils;
 using static MyPod.Model.Common.Constant;
 using static MyPod.Properties.strings;
-using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Editors.Validation;
 
 namespace MyPod.View.Panels
 {

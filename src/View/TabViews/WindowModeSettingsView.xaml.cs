@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using MyPod.ViewModel.SettingCategories;
 using MyPod.ViewModel.ToleranceTable;

@@ -1,4 +1,3 @@
-using DevExpress.Data;
 using DevExpress.Xpf.Editors;
 
 using MyPod.ViewModel.Tabs;

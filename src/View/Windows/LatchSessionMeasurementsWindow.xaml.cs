@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Grid;
 using MyPod.Model.LatchSettings;
 using MyPod.ViewModel.Windows;
 using System.Windows;

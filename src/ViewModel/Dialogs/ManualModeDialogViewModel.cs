@@ -1,4 +1,3 @@
-using DevExpress.Mvvm;
 using EZMetrology.Data;
 using EZMetrology.DataTypes.Enum;
 using EZMetrology.EZAnything.Data;

@@ -28,7 +28,6 @@ using MyPod.Model.UnitProviders;
 using MyPod.View.Panes.Base;
 using MyPod.ViewModel.Actors.Base;
 using MyPod.ViewModel.Actors.Settings.Base;
-using DevExpress.Xpf.Core;
 using EZMetrology.MVVM.Commands;
 
 using AngleUnitsOfMeasurement = EZMetrology.EZAnything.Data.AngleUnitsOfMeasurement;

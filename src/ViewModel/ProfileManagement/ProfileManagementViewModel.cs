@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data.DynamicSettings;

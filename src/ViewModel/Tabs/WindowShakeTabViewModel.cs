@@ -1,5 +1,3 @@
-using DevExpress.Data.Extensions;
-using DevExpress.Xpf.Core;
 
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;

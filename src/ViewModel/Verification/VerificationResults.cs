@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Editors.Helpers;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.Extensions;
 using EZMetrology.MVVM;

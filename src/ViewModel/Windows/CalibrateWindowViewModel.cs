@@ -1,4 +1,3 @@
-using DevExpress.XtraReports.UI;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using EZMetrology.EZAnything.Data.LatchDetect.LatchDetectAudit.Report;

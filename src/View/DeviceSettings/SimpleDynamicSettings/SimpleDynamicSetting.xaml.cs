@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.DeviceSettings;
 using System;
