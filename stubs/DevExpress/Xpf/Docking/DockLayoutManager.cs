@@ -137,7 +137,11 @@ namespace DevExpress.Xpf.Docking
                 .Where(panel => !string.IsNullOrEmpty(panel.Name))
                 .GroupBy(panel => panel.Name)
                 .ToDictionary(named => named.Key, named => named.First());
-            RestoreGroup(document.Root, layoutRoot, panels);
+            var sizes = new Dictionary<FrameworkElement, double>();
+            RestoreGroup(document.Root, layoutRoot, panels, sizes);
+            // Laying the groups out keeps the shares their splitters show, so the saved shares are set last.
+            foreach (KeyValuePair<FrameworkElement, double> size in sizes) size.Key.SetValue(LayoutGroup.ItemSizeProperty, size.Value);
+            foreach (LayoutGroup group in Groups(layoutRoot).ToList()) group.UpdateItems(false);
             UpdateAutoHideStrips();
         }
 
@@ -145,10 +149,10 @@ namespace DevExpress.Xpf.Docking
         /// Restores a group and, in the saved order, its items: panels by name, named groups by name,
         /// unnamed groups by their place among this group's unnamed groups.
         /// </summary>
-        private void RestoreGroup(XElement element, LayoutGroup group, Dictionary<string, LayoutPanel> panels)
+        private void RestoreGroup(XElement element, LayoutGroup group, Dictionary<string, LayoutPanel> panels, Dictionary<FrameworkElement, double> sizes)
         {
             group.Orientation = (Orientation)Enum.Parse(typeof(Orientation), (string)element.Attribute("Orientation") ?? nameof(Orientation.Horizontal));
-            RestoreSize(element, group);
+            ReadSize(element, group, sizes);
             List<LayoutGroup> unnamedGroups = group.Items.OfType<LayoutGroup>().Where(child => string.IsNullOrEmpty(child.Name)).ToList();
             int nextUnnamed = 0;
             var items = new List<FrameworkElement>();
@@ -162,7 +166,7 @@ namespace DevExpress.Xpf.Docking
                     panel.SetValue(AutoHideGroup.AutoHideTypeProperty,
                         Enum.Parse(typeof(AutoHideType), (string)itemElement.Attribute("AutoHideType") ?? nameof(AutoHideType.Default)));
                     panel.AutoHidden = (bool?)itemElement.Attribute("AutoHidden") ?? false;
-                    RestoreSize(itemElement, panel);
+                    ReadSize(itemElement, panel, sizes);
                     items.Add(panel);
                 }
                 else if (itemElement.Name == GroupElement)
@@ -171,17 +175,17 @@ namespace DevExpress.Xpf.Docking
                         ? Groups(layoutRoot).FirstOrDefault(candidate => candidate.Name == name)
                         : nextUnnamed < unnamedGroups.Count ? unnamedGroups[nextUnnamed++] : null;
                     if (child == null || child == group) continue;
-                    RestoreGroup(itemElement, child, panels);
+                    RestoreGroup(itemElement, child, panels, sizes);
                     items.Add(child);
                 }
             }
             group.SetItems(items);
         }
 
-        private static void RestoreSize(XElement element, FrameworkElement item)
+        private static void ReadSize(XElement element, FrameworkElement item, Dictionary<FrameworkElement, double> sizes)
         {
             string size = (string)element.Attribute("Size");
-            if (size != null) item.SetValue(LayoutGroup.ItemSizeProperty, double.Parse(size, CultureInfo.InvariantCulture));
+            if (size != null) sizes[item] = double.Parse(size, CultureInfo.InvariantCulture);
         }
 
         private static IEnumerable<LayoutGroup> Groups(LayoutGroup group)

@@ -17,6 +17,7 @@ namespace DevExpress.Xpf.Docking
         internal static readonly DependencyProperty ItemSizeProperty =
             DependencyProperty.RegisterAttached("ItemSize", typeof(double), typeof(LayoutGroup), new FrameworkPropertyMetadata(1.0));
 
+        private readonly Dictionary<FrameworkElement, int> shownAt = new Dictionary<FrameworkElement, int>();
         private bool updating;
 
         public Orientation Orientation
@@ -29,17 +30,15 @@ namespace DevExpress.Xpf.Docking
         internal IEnumerable<FrameworkElement> Items =>
             Children.OfType<FrameworkElement>().Where(child => child is LayoutPanel || child is LayoutGroup);
 
-        /// <summary>Reads the shares the splitters have set back into the items' sizes.</summary>
+        /// <summary>Reads the shares the splitters have set back into the sizes of the items shown.</summary>
         internal void StoreItemSizes()
         {
-            bool horizontal = Orientation == Orientation.Horizontal;
-            foreach (FrameworkElement item in Items)
+            foreach (KeyValuePair<FrameworkElement, int> shown in shownAt)
             {
-                int index = horizontal ? GetColumn(item) : GetRow(item);
-                GridLength length = horizontal
-                    ? (index < ColumnDefinitions.Count ? ColumnDefinitions[index].Width : GridLength.Auto)
-                    : (index < RowDefinitions.Count ? RowDefinitions[index].Height : GridLength.Auto);
-                if (length.IsStar) item.SetValue(ItemSizeProperty, length.Value);
+                GridLength length = Orientation == Orientation.Horizontal
+                    ? (shown.Value < ColumnDefinitions.Count ? ColumnDefinitions[shown.Value].Width : GridLength.Auto)
+                    : (shown.Value < RowDefinitions.Count ? RowDefinitions[shown.Value].Height : GridLength.Auto);
+                if (length.IsStar) shown.Key.SetValue(ItemSizeProperty, length.Value);
             }
         }
 
@@ -64,33 +63,43 @@ namespace DevExpress.Xpf.Docking
             UpdateItems();
         }
 
-        /// <summary>Lays the items out again; a group with no item shown is hidden itself.</summary>
-        internal void UpdateItems()
+        /// <summary>
+        /// Lays the items out again, then its parent group; a group with no item shown is hidden itself.
+        /// With <paramref name="keepResizedShares"/> the shares set by the splitters are kept first.
+        /// </summary>
+        internal void UpdateItems(bool keepResizedShares = true)
         {
             if (updating) return;
             updating = true;
             try
             {
-                StoreItemSizes();
+                if (keepResizedShares) StoreItemSizes();
                 foreach (LayoutSplitter splitter in Children.OfType<LayoutSplitter>().ToList()) Children.Remove(splitter);
                 ColumnDefinitions.Clear();
                 RowDefinitions.Clear();
                 bool horizontal = Orientation == Orientation.Horizontal;
                 bool anyShown = false;
                 int index = 0;
+                shownAt.Clear();
                 foreach (FrameworkElement item in Items.ToList())
                 {
-                    bool shown = item.Visibility == Visibility.Visible;
-                    if (shown && anyShown)
+                    // A hidden item takes no place: it sits collapsed in the first cell.
+                    if (item.Visibility != Visibility.Visible)
+                    {
+                        Place(item, horizontal, 0);
+                        continue;
+                    }
+                    if (anyShown)
                     {
                         var splitter = new LayoutSplitter(horizontal);
                         AddDefinition(horizontal, GridLength.Auto);
                         Place(splitter, horizontal, index++);
                         Children.Add(splitter);
                     }
-                    AddDefinition(horizontal, shown ? new GridLength((double)item.GetValue(ItemSizeProperty), GridUnitType.Star) : GridLength.Auto);
+                    AddDefinition(horizontal, new GridLength((double)item.GetValue(ItemSizeProperty), GridUnitType.Star));
+                    shownAt[item] = index;
                     Place(item, horizontal, index++);
-                    anyShown |= shown;
+                    anyShown = true;
                 }
                 Visibility = anyShown ? Visibility.Visible : Visibility.Collapsed;
             }
@@ -98,7 +107,7 @@ namespace DevExpress.Xpf.Docking
             {
                 updating = false;
             }
-            (Parent as LayoutGroup)?.UpdateItems();
+            (Parent as LayoutGroup)?.UpdateItems(keepResizedShares);
         }
 
         protected override void OnVisualChildrenChanged(DependencyObject visualAdded, DependencyObject visualRemoved)
