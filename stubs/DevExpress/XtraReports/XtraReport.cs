@@ -48,7 +48,7 @@ namespace DevExpress.XtraReports.UI
                 Title = Report.GetType().Name,
                 Width = 640,
                 Height = 720,
-                WindowStartupLocation = WindowStartupLocation.CenterOwner,
+                WindowStartupLocation = WindowStartupLocation.CenterScreen,
                 Content = new ScrollViewer { Content = lines }
             };
             previewWindow.ShowDialog();

@@ -91,12 +91,11 @@ namespace DevExpress.Xpf.Editors
         {
             var edit = (BaseEdit)d;
             edit.Text = edit.FormatValue(e.NewValue);
-            edit.ShowError(null);
             edit.OnEditValueChanged(e.OldValue, e.NewValue);
             edit.EditValueChanged?.Invoke(edit, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
         }
 
-        /// <summary>Shows the error of a rejected value as the editor's tool tip; null clears it.</summary>
+        /// <summary>Shows the error of a rejected value as the editor's tool tip until the next validation; null clears it.</summary>
         private void ShowError(object errorContent)
         {
             if (errorContent != null)
