@@ -18,9 +18,9 @@ namespace DevExpress.Utils
             Y = y;
         }
 
-        public float X { get; set; }
+        public float X { get; }
 
-        public float Y { get; set; }
+        public float Y { get; }
 
         public static implicit operator PointFloat(PointF point)
         {

@@ -25,27 +25,26 @@ namespace DevExpress.XtraReports.UI
 
     public class ReportPrintTool : IDisposable
     {
+        private readonly XtraReport report;
         private Window previewWindow;
 
         public ReportPrintTool(XtraReport report)
         {
-            Report = report;
+            this.report = report;
         }
-
-        public XtraReport Report { get; }
 
         /// <summary>Shows the texts of the report's labels, tables and charts, band by band, until the window is closed.</summary>
         public void ShowPreviewDialog()
         {
             var lines = new StackPanel { Margin = new Thickness(8) };
-            foreach (XRControl control in Report.Bands.SelectMany(band => band.Controls))
+            foreach (XRControl control in report.Bands.SelectMany(band => band.Controls))
             {
                 foreach (string text in Texts(control))
                     lines.Children.Add(new TextBlock { Text = text, TextWrapping = TextWrapping.Wrap });
             }
             previewWindow = new Window
             {
-                Title = Report.GetType().Name,
+                Title = report.GetType().Name,
                 Width = 640,
                 Height = 720,
                 WindowStartupLocation = WindowStartupLocation.CenterScreen,

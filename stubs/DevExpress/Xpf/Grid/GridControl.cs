@@ -25,7 +25,7 @@ namespace DevExpress.Xpf.Grid
         {
             if (View != null)
             {
-                var args = new ShowingEditorEventArgs(GridColumn.From(e.Column), e.Row?.Item);
+                var args = new ShowingEditorEventArgs();
                 View.RaiseShowingEditor(args);
                 e.Cancel = args.Cancel;
             }
@@ -57,8 +57,8 @@ namespace DevExpress.Xpf.Grid
             if (e.EditAction == DataGridEditAction.Commit && View != null)
             {
                 object row = e.Row?.Item;
-                var cell = new GridCell(row, e.Column?.SortMemberPath);
-                var args = new GridCellValidationEventArgs(cell, EditedValue(e.EditingElement, row, cell.Property));
+                var cell = new GridCell(e.Column?.SortMemberPath);
+                var args = new GridCellValidationEventArgs(cell, row, EditedValue(e.EditingElement, row, cell.Property));
                 View.RaiseValidateCell(args);
                 e.Cancel = args.Error != null;
             }

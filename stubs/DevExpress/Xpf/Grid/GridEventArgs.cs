@@ -26,13 +26,10 @@ namespace DevExpress.Xpf.Grid
     /// <summary>A cell as the view's validation reports it.</summary>
     public class GridCell
     {
-        public GridCell(object row, string property)
+        public GridCell(string property)
         {
-            Row = row;
             Property = property ?? string.Empty;
         }
-
-        public object Row { get; }
 
         /// <summary>The field name of the cell's column.</summary>
         public string Property { get; }
@@ -41,15 +38,6 @@ namespace DevExpress.Xpf.Grid
     /// <summary>Raised before a cell editor opens; setting Cancel keeps it closed.</summary>
     public class ShowingEditorEventArgs : CancelEventArgs
     {
-        public ShowingEditorEventArgs(GridColumn column, object row)
-        {
-            Column = column;
-            Row = row;
-        }
-
-        public GridColumn Column { get; }
-
-        public object Row { get; }
     }
 
     /// <summary>Asks whether the open editor takes a key itself instead of the grid.</summary>
@@ -80,7 +68,7 @@ namespace DevExpress.Xpf.Grid
 
         public object Row { get; }
 
-        public object Error { get; private set; }
+        internal object Error { get; private set; }
 
         public void SetError(object error)
         {
@@ -91,7 +79,7 @@ namespace DevExpress.Xpf.Grid
     /// <summary>Raised when a cell's edit is committed, with the edited value; an error set here keeps the cell in edit.</summary>
     public class GridCellValidationEventArgs : GridRowValidationEventArgs
     {
-        public GridCellValidationEventArgs(GridCell cell, object value) : base(cell.Row)
+        public GridCellValidationEventArgs(GridCell cell, object row, object value) : base(row)
         {
             Cell = cell;
             Value = value;
