@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using System.Windows;
 using System.Windows.Controls;

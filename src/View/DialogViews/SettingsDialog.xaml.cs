@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
-using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using MyPod.ViewModel;
 using System.CodeDom;

@@ -5,7 +5,6 @@ using System.Windows.Data;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls.Primitives;
 
-using EZMetrology.UI.Controls.Collapser;
 using System.Windows.Markup;
 using System.Xml.Serialization;
 using MyPod.ViewModel.DeviceSettings;
