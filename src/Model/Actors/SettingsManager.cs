@@ -353,7 +353,7 @@ namespace MyPod.Model.Actors
             });
         }
 
-        public Task ApplyLatchSettings(LatchDetect.LatchDetectStatus status, LatchDetect.LatchDetectSettings settings)
+        public Task ApplyLatchSettings(EZMetrology.EZAnything.Data.LatchDetect.LatchDetectStatus status, EZMetrology.EZAnything.Data.LatchDetect.LatchDetectSettings settings)
         {
             if (status == null)
                 throw new ArgumentNullException(nameof(status));

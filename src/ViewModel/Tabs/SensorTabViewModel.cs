@@ -4,7 +4,7 @@ using EZMetrology.MVVM;
 using EZMetrology.UI.Windows;
 using EZMetrology.Utils;
 using EZMetrology.EZAnything.Data.DynamicSettings;
-using EZMetrology.EZAnything.Data.MeasurementStreams.Dimension;
+using static EZMetrology.EZAnything.Data.MeasurementStreams.Dimension;
 using GalaSoft.MvvmLight.Command;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;

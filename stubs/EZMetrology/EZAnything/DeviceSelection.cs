@@ -35,15 +35,29 @@ namespace EZMetrology.EZAnything
 
 		public void EnterDeepSleep() => Connected().EnterDeepSleep();
 
-		/// <summary>Makes the profile (one of the device's) the active one.</summary>
+		/// <summary>
+		/// Puts the profile on the device (a copy, or the device's profile with its id takes its name and settings), writes
+		/// its setting values to the device's general settings it has, and makes it the active profile.
+		/// </summary>
 		public Task<SettingProfile> ActivateProfile(SettingProfile profile)
 		{
 			if (profile == null) throw new ArgumentNullException(nameof(profile));
 			Connected();
-			if (!_device.Profiles.Contains(profile))
-				return Task.FromException<SettingProfile>(new ArgumentException("Profile is not one of the device's.", nameof(profile)));
-			_device.ActiveProfile = profile;
-			return Task.FromResult(profile);
+			if (!_device.Profiles.TryGetProfile(profile.UniqueID, out var onDevice))
+			{
+				onDevice = new SettingProfile(profile.UniqueID, profile.Date, profile.Name, profile.Settings.Select(s => s.Clone()));
+				_device.Profiles.Add(onDevice);
+			}
+			else if (!ReferenceEquals(onDevice, profile))
+			{
+				onDevice.Restore(profile);
+			}
+			using (_device.GeneralSettings.DeferSettingsChanged())
+				foreach (var setting in onDevice.Settings)
+					if (_device.GeneralSettings.TryGetValue(setting.UniqueKey, out var general))
+						general.Value = setting.Value;
+			_device.ActiveProfile = onDevice;
+			return Task.FromResult(onDevice);
 		}
 
 		public Task DeactivateProfile()
@@ -53,8 +67,11 @@ namespace EZMetrology.EZAnything
 			return Task.CompletedTask;
 		}
 
-		/// <summary>The latch-detect manager of the device; it needs the latch settings among the device's general settings.</summary>
-		public LatchDetectManager GetLatchDetectManager() => new LatchDetectManager(_connect, _device);
+		/// <summary>
+		/// The latch-detect manager of the device (one per device). Throws KeyNotFoundException when the device's general
+		/// settings lack the latch settings.
+		/// </summary>
+		public LatchDetectManager GetLatchDetectManager() => _device.LatchDetectManager ??= new LatchDetectManager(_connect, _device);
 
 		public void SetRadiusofCurvature(float radius) => _device.RadiusOfCurvature = radius;
 

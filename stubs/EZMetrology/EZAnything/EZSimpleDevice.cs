@@ -187,6 +187,8 @@ namespace EZMetrology.EZAnything
 
 		#region device state changed by Connect
 
+		internal Data.LatchDetect.LatchDetectManager LatchDetectManager { get; set; }
+
 		internal IEnumerable<ConnectionType> ConnectionTypesOffered() => _connectionTypes;
 
 		internal void EnableConnectionType(ConnectionType type)

@@ -75,7 +75,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		}
 	}
 
-	/// <summary>The latch settings made from a set of records.</summary>
+	/// <summary>The latch settings: the score tolerance and the three waves, and the records they were made from.</summary>
 	public class LatchDetectSettings
 	{
 		public enum OptimalityCases
@@ -88,15 +88,75 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 			Ideal = Optimum
 		}
 
-		public LatchDetectSettings(IReadOnlyList<LatchDetectRecord> sourceMeasurements)
+		public LatchDetectSettings(object latchScoreTolerance, Wave gWave, Wave aWave, Wave vWave, IReadOnlyList<LatchDetectRecord> sourceMeasurements = null)
 		{
+			LatchScoreTolerance = latchScoreTolerance;
+			G_Wave = gWave ?? throw new ArgumentNullException(nameof(gWave));
+			A_Wave = aWave ?? throw new ArgumentNullException(nameof(aWave));
+			V_Wave = vWave ?? throw new ArgumentNullException(nameof(vWave));
 			SourceMeasurements = sourceMeasurements;
 		}
 
+		public object LatchScoreTolerance { get; }
+		public Wave G_Wave { get; }
+		public Wave A_Wave { get; }
+		public Wave V_Wave { get; }
 		public IReadOnlyList<LatchDetectRecord> SourceMeasurements { get; }
 
 		/// <summary>Indeterminate without records; otherwise an approximation, as the stand-in does no latch analysis.</summary>
 		public OptimalityCases Optimality => (SourceMeasurements?.Count ?? 0) == 0 ? OptimalityCases.Indeterminate : OptimalityCases.Approximation;
+
+		/// <summary>The settings the device's general settings hold now; throws KeyNotFoundException for a missing one.</summary>
+		internal static LatchDetectSettings Read(DynamicSettingLookup settings, IReadOnlyList<LatchDetectRecord> sourceMeasurements)
+		{
+			Wave wave(WaveKeys keys) => new Wave(settings[keys.Enabled].Value, settings[keys.Inverted].Value,
+				settings[keys.LowerThreshold].Value, settings[keys.UpperThreshold].Value, settings[keys.Weighting].Value);
+			return new LatchDetectSettings(settings[ScoreToleranceKey].Value, wave(GKeys), wave(AKeys), wave(VKeys), sourceMeasurements);
+		}
+
+		/// <summary>The setting values by key.</summary>
+		internal IEnumerable<(DynamicSettingInfo.Key Key, object Value)> Values()
+		{
+			yield return (ScoreToleranceKey, LatchScoreTolerance);
+			foreach (var (keys, wave) in new[] { (GKeys, G_Wave), (AKeys, A_Wave), (VKeys, V_Wave) })
+			{
+				yield return (keys.Enabled, wave.Enabled);
+				yield return (keys.Inverted, wave.Inverted);
+				yield return (keys.LowerThreshold, wave.LowerThreshold);
+				yield return (keys.UpperThreshold, wave.UpperThreshold);
+				yield return (keys.Weighting, wave.Weighting);
+			}
+		}
+
+		private const DynamicSettingInfo.Key ScoreToleranceKey = DynamicSettingInfo.Key.LatchScoreTol;
+		private static readonly WaveKeys GKeys = new WaveKeys(DynamicSettingInfo.Key.GWaveEnabled, DynamicSettingInfo.Key.GWaveInverted,
+			DynamicSettingInfo.Key.GWaveLowerThreshold, DynamicSettingInfo.Key.GWaveUpperThreshold, DynamicSettingInfo.Key.GWaveWeighting);
+		private static readonly WaveKeys AKeys = new WaveKeys(DynamicSettingInfo.Key.AWaveEnabled, DynamicSettingInfo.Key.AWaveInverted,
+			DynamicSettingInfo.Key.AWaveLowerThreshold, DynamicSettingInfo.Key.AWaveUpperThreshold, DynamicSettingInfo.Key.AWaveWeighting);
+		private static readonly WaveKeys VKeys = new WaveKeys(DynamicSettingInfo.Key.VWaveEnabled, DynamicSettingInfo.Key.VWaveInverted,
+			DynamicSettingInfo.Key.VWaveLowerThreshold, DynamicSettingInfo.Key.VWaveUpperThreshold, DynamicSettingInfo.Key.VWaveWeighting);
+
+		private sealed record WaveKeys(DynamicSettingInfo.Key Enabled, DynamicSettingInfo.Key Inverted, DynamicSettingInfo.Key LowerThreshold,
+			DynamicSettingInfo.Key UpperThreshold, DynamicSettingInfo.Key Weighting);
+
+		/// <summary>The settings of one wave.</summary>
+		public class Wave
+		{
+			public Wave(object enabled, object inverted, object lowerThreshold, object upperThreshold, object weighting)
+			{
+				Enabled = enabled;
+				Inverted = inverted;
+				LowerThreshold = lowerThreshold;
+				UpperThreshold = upperThreshold;
+				Weighting = weighting;
+			}
+
+			public object Enabled { get; }
+			public object Inverted { get; }
+			public object LowerThreshold { get; }
+			public object UpperThreshold { get; }
+			public object Weighting { get; }
+		}
 	}
 
 	/// <summary>The records of a latch-detect manager, with a report over them.</summary>
@@ -144,10 +204,11 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		/// <summary>
 		/// What the records cover. The stand-in knows no required counts: a kind of record is "enough" once there is one.
 		/// </summary>
-		public readonly struct Report
+		public readonly struct Report : IEnumerable<Report.Item>
 		{
 			internal Report(IReadOnlyCollection<LatchDetectRecord> records)
 			{
+				Items = records.Select(r => new Item(r)).ToList();
 				var latched = records.Where(r => r.UserInput == LatchState.PASS).ToList();
 				var notLatched = records.Where(r => r.UserInput == LatchState.FAIL).ToList();
 				EnoughLatched = latched.Count > 0;
@@ -172,6 +233,21 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 			public bool AllLatchStateMatches { get; }
 			public float GapAverageSpeed { get; }
 			public bool IsValid => EnoughLatched && EnoughNotLatched && EnoughClosingSpeedRange && AllLatchStateMatches;
+			public IReadOnlyList<Item> Items { get; }
+
+			public IEnumerator<Item> GetEnumerator() => (Items ?? new Item[0]).GetEnumerator();
+
+			IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+			/// <summary>A record as the report lists it.</summary>
+			public class Item
+			{
+				public Item(LatchDetectRecord record) => Record = record;
+
+				public LatchDetectRecord Record { get; }
+				public LatchDetectMeasurement Measurement => Record.Measurement;
+				public LatchState UserInput => Record.UserInput;
+			}
 		}
 	}
 
@@ -191,17 +267,31 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 			private set { _recordReport = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(RecordReport))); }
 		}
 
-		/// <summary>Keeps the settings' records as applied; the latch settings of the device are left as they are (no latch analysis).</summary>
+		/// <summary>Writes the latch settings to the device's general settings and keeps their records as applied.</summary>
 		public void ApplySettings(LatchDetectSettings settings)
 		{
 			if (settings == null) throw new ArgumentNullException(nameof(settings));
+			var values = settings.Values().ToList();
+			var targets = values.Select(v => Device.GeneralSettings[v.Key]).ToList();
+			for (int i = 0; i < values.Count; i++)
+				targets[i].Value = values[i].Value;
 			RecordReport = (settings.SourceMeasurements ?? new LatchDetectRecord[0]).ToList();
 		}
 
+		/// <summary>Writes the latch settings into the profile (adding the ones it lacks, described as the device describes them).</summary>
 		public void ApplySettingsToProfile(LatchDetectSettings settings, SettingProfile profile)
 		{
+			if (settings == null) throw new ArgumentNullException(nameof(settings));
 			if (profile == null) throw new ArgumentNullException(nameof(profile));
-			ApplySettings(settings);
+			using (profile.Settings.DeferSettingsChanged())
+				foreach (var (key, value) in settings.Values())
+				{
+					if (profile.Settings.TryGetValue(key, out var existing))
+						existing.Value = value;
+					else
+						profile.Settings.Add(new DynamicSetting(Device.GeneralSettings[key], new EZMetrology.EZAnything.Data.DynamicSettings.Persistence.DataTypeValue(Device.GeneralSettings[key].DataType, value)));
+				}
+			RecordReport = (settings.SourceMeasurements ?? new LatchDetectRecord[0]).ToList();
 		}
 
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -279,13 +369,15 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 			_connect = connect;
 			Device = device;
 			Status = new LatchDetectStatus(device);
+			_ = LatchDetectSettings.Read(device.GeneralSettings, null);
 			Records.PropertyChanged += (s, e) => OnPropertyChanged(nameof(CurrentSettings));
 		}
 
 		public EZSimpleDevice Device { get; }
 		public LatchDetectAudit Records { get; } = new LatchDetectAudit();
 		public LatchDetectStatus Status { get; }
-		public LatchDetectSettings CurrentSettings => new LatchDetectSettings(Records.ToList());
+		/// <summary>The latch settings the device holds now, with the records as their source (the stand-in does no latch analysis).</summary>
+		public LatchDetectSettings CurrentSettings => LatchDetectSettings.Read(Device.GeneralSettings, Records.ToList());
 
 		public LatchDetectSession StartSession()
 		{

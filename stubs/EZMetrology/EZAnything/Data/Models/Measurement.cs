@@ -27,6 +27,7 @@ namespace EZMetrology.EZAnything.Data.Models
 		public double RawAverageValue { get; set; } = double.NaN;
 		public double RawHighestUnclosedValue { get; set; } = double.NaN;
 		public double RawLowestClosedValue { get; set; } = double.NaN;
+		public double HighestUnclosedValue { get; set; } = double.NaN;
 		public double DisplayValue { get; set; } = double.NaN;
 		public double Nominal { get; set; } = double.NaN;
 		public double? Radius { get; set; }

@@ -12,6 +12,15 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 
 		public EZSimpleDevice Device { get; }
 
+		/// <summary>Puts the profile on the device; false when the device holds a profile with its id already.</summary>
+		public new bool Add(SettingProfile profile)
+		{
+			if (profile == null) throw new ArgumentNullException(nameof(profile));
+			if (this.Any(p => p.UniqueID == profile.UniqueID)) return false;
+			base.Add(profile);
+			return true;
+		}
+
 		/// <summary>The names of the profiles on the device, by id (the stand-in holds them all already).</summary>
 		public Task<IReadOnlyDictionary<SettingProfile.ID, string>> InitializeNamesAsync()
 		{

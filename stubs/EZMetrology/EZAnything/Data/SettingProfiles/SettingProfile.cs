@@ -24,6 +24,11 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 			SetSettings(new DynamicSettingCollection(settings));
 		}
 
+		/// <summary>An empty profile with a new id, the current time and no name.</summary>
+		public SettingProfile() : this(null, null, string.Empty)
+		{
+		}
+
 		/// <summary>The device types that hold setting profiles.</summary>
 		public static IReadOnlyCollection<DeviceType> SupportedDevices =>
 			Enum.GetValues(typeof(DeviceType)).Cast<DeviceType>().Where(t => t.HasSettingProfiles()).ToList();
@@ -77,7 +82,16 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 			OnPropertyChanged(nameof(Checksum));
 		}
 
-		public SettingProfile Copy() => new SettingProfile(UniqueID, Date, Name, Settings.Select(s => s.Clone()));
+		/// <summary>Takes the name and settings of <paramref name="source"/> (a copy of each setting), keeping this profile's id.</summary>
+		public void Copy(SettingProfile source)
+		{
+			if (source == null) throw new ArgumentNullException(nameof(source));
+			Name = source.Name;
+			SetSettings(new DynamicSettingCollection(source.Settings.Select(s => s.Clone())));
+			Touch();
+			OnPropertyChanged(nameof(Settings));
+			OnPropertyChanged(nameof(Checksum));
+		}
 
 		/// <summary>True when <paramref name="other"/> is the same profile with another date (so its settings may differ).</summary>
 		public bool MightHaveConflict(SettingProfile other) => IdentityMatches(other) && other.Date != Date;
@@ -145,6 +159,7 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 			public static bool operator ==(ID a, ID b) => a.Equals(b);
 			public static bool operator !=(ID a, ID b) => !a.Equals(b);
 			public override string ToString() => _value.ToString();
+			public string ToString(string format) => _value.ToString(format);
 		}
 	}
 

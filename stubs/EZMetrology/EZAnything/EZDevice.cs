@@ -1,7 +1,9 @@
 // Stand-in for the maker's library (EZMetrology): a device as the library's device model names it.
-namespace EZMetrology.EZAnything.Data.Models
+using EZMetrology.EZAnything.Data;
+
+namespace EZMetrology.EZAnything
 {
-	public partial class EZDevice
+	public class EZDevice
 	{
 		public EZDevice(DeviceType type) => Type = type;
 
