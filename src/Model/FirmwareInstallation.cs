@@ -1,6 +1,6 @@
-using CalvoMex.EZAnything;
-using CalvoMex.EZAnything.Data.Models;
-using CalvoMex.MVVM;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data.Models;
+using EZMetrology.MVVM;
 using System;
 using System.ComponentModel;
 

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using CalvoMex.Utils;
-using CalvoMex.EZAnything;
-using CalvoMex.EZAnything.Data.Models;
+using EZMetrology.Utils;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data.Models;
 using MyPod.Enums;
-using EZConnType = CalvoMex.EZAnything.Data.ConnectionType;
+using EZConnType = EZMetrology.EZAnything.Data.ConnectionType;
 
 namespace MyPod.Model.Actors
 {
@@ -35,7 +35,7 @@ namespace MyPod.Model.Actors
             Changing = Initializing | Disconnecting
         }
 
-        public CalvoMex.EZAnything.EZSimpleDevice Device
+        public EZMetrology.EZAnything.EZSimpleDevice Device
         {
             get { return _communication.Device; }
         }

@@ -2,6 +2,7 @@ using EZMetrology.Data;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Data.DynamicSettings.Persistence;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using EZMetrology.EZAnything.Data.SettingProfiles;

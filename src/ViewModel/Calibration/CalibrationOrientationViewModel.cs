@@ -1,4 +1,4 @@
-using CalvoMex.EZAnything.Data;
+using EZMetrology.EZAnything.Data;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;

@@ -1,5 +1,5 @@
-using CalvoMex.Data;
-using CalvoMex.MVVM;
+using EZMetrology.Data;
+using EZMetrology.MVVM;
 using MyPod.Extensions;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.TypeHelpers;

@@ -1,4 +1,4 @@
-using CalvoMex.MVVM;
+using EZMetrology.MVVM;
 using MyPod.Extensions;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.TypeHelpers;

@@ -1,5 +1,6 @@
 using System;
-using CalvoMex.EZAnything.Data;
+using EZMetrology.EZAnything.Data;
+using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 

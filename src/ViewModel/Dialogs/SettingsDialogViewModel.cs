@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using MyPod.ViewModel.Actors.Base;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.UnitProviders;
-using static EZMetrology.DataTypes.DateTime;
+using EZMetrology.DataTypes.DateTime;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.ViewModel.Actors;
 

@@ -10,11 +10,11 @@ using Microsoft.Win32;
 
 using GalaSoft.MvvmLight.Command;
 
-using CalvoMex;
-using CalvoMex.Data;
-using CalvoMex.EZAnything.Data;
-using CalvoMex.MVVM;
-using CalvoMex.UI.Windows;
+using EZMetrology;
+using EZMetrology.Data;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.MVVM;
+using EZMetrology.UI.Windows;
 
 using MyPod.Model.Actors;
 using MyPod.Model.Firmware;

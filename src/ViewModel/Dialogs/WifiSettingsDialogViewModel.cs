@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 
-using CalvoMex.EZAnything.Data;
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.MVVM;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.MVVM;
 
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.Actors.Base;
-using Key = CalvoMex.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
+using Key = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
 
 namespace MyPod.ViewModel.Dialogs
 {

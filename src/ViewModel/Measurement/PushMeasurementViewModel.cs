@@ -1,9 +1,9 @@
-using CalvoMex.EZAnything;
-using CalvoMex.EZAnything.Data;
-using CalvoMex.EZAnything.Data.Models;
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.Extensions;
-using CalvoMex.MVVM;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.Models;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.Extensions;
+using EZMetrology.MVVM;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
@@ -14,7 +14,7 @@ using System.Collections.Generic;
 
 namespace MyPod.ViewModel.Measurement
 {
-    using Data = CalvoMex.EZAnything.Data;
+    using Data = EZMetrology.EZAnything.Data;
 
     public class PushMeasurementViewModel : GeneralSettingsViewModelBase
     {

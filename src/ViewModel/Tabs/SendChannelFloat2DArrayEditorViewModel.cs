@@ -1,5 +1,5 @@
 using System.Collections.ObjectModel;
-using CalvoMex.MVVM;
+using EZMetrology.MVVM;
 using MyPod.Model.DeviceSettings;
 using System;
 

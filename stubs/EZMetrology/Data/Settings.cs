@@ -5,11 +5,17 @@ namespace EZMetrology.Data
 {
 	public static class Settings
 	{
-		/// <summary>Root of the program's files: a folder in this user's local application data.</summary>
-		public static string AppFullPath => Ensure(Path.Combine(
-			Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "EZMetrology", "MyPod"));
+		/// <summary>Root of the maker's files: a folder in this user's local application data.</summary>
+		public static string EZMetrologyFullPath => Ensure(Path.Combine(
+			Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "EZMetrology"));
+
+		/// <summary>Root of the program's files.</summary>
+		public static string AppFullPath => Ensure(Path.Combine(EZMetrologyFullPath, "MyPod"));
 
 		public static string EzMetrologyLoggingPath => Ensure(Path.Combine(AppFullPath, "Logging"));
+
+		/// <summary>This user's desktop folder.</summary>
+		public static string DesktopFolderPath => Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 
 		static string Ensure(string path)
 		{

@@ -1,7 +1,7 @@
-using CalvoMex.EZAnything.Data;
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.EZAnything.Data.Models.EZDevice;
-using CalvoMex.Enums;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.EZAnything.Data.Models.EZDevice;
+using EZMetrology.Enums;
 
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;

@@ -1,11 +1,11 @@
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.EZAnything.Data.Models.EZDevice;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.EZAnything.Data.Models.EZDevice;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using CalvoMex.EZAnything.Data;
+using EZMetrology.EZAnything.Data;
 using MyPod.Enums;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings

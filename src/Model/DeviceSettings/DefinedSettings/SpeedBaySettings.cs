@@ -1,9 +1,9 @@
-using CalvoMex.EZAnything.Data;
-using CalvoMex.EZAnything;
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.EZAnything.Data.Models.AutomationSetting;
-using CalvoMex.EZAnything.Data.Models.EZDevice;
-using CalvoMex.Enums;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.EZAnything.Data.Models.AutomationSetting;
+using EZMetrology.EZAnything.Data.Models.EZDevice;
+using EZMetrology.Enums;
 using MyPod.Enums;
 using MyPod.Model.AutomationSetting;
 using MyPod.Model.DeviceSettings.SettingInfos;

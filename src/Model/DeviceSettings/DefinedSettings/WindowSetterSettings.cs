@@ -1,12 +1,12 @@
-using CalvoMex.EZAnything;
-using CalvoMex.EZAnything.Data;
-using CalvoMex.EZAnything.Data.DynamicSettings;
-using CalvoMex.DataTypes;
-using CalvoMex.Enums;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.DataTypes;
+using EZMetrology.Enums;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;
-using CalvoMex.EZAnything.Data.Models.EZDevice;
+using EZMetrology.EZAnything.Data.Models.EZDevice;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -1,5 +1,5 @@
 using System;
-using CalvoMex.MVVM;
+using EZMetrology.MVVM;
 using MyPod.Model.DeviceProfiles;
 using MyPod.Model.DeviceProfiles.ConflictResolution;
 

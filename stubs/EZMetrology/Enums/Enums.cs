@@ -1,0 +1,68 @@
+// Stand-in for the maker's library (EZMetrology): enumerations the program names, written from its callers.
+// Where the files spell one value two ways, both names are members with the same value.
+namespace EZMetrology.Enums
+{
+	public enum MeasurementMessageMode
+	{
+		AllMessages = 0,
+		FinalandGap = 1,
+		FinalMessageOnly = 2,
+		FinalMessage = FinalMessageOnly,
+		FinalOnly = FinalMessageOnly,
+		GapMessages = 3,
+		GapOnly = GapMessages,
+		GapRemovedMessages = 4,
+	}
+
+	public enum DataType
+	{
+		String = 0,
+		EzString = 1,
+		_ASCIITYPE = 2,
+		Array_Character = 3,
+		Bool = 4,
+		BOOL = Bool,
+		Boolean = Bool,
+		Byte = 5,
+		Value_8bit = 6,
+		_UINT8TYPE = 7,
+		DB_Number_UInt8 = 8,
+		UInt16 = 9,
+		_UINT16TYPE = 10,
+		DB_Number_UInt16 = 11,
+		Value_16bit_FactoryUE = 12,
+		UInt32 = 13,
+		UINT32 = UInt32,
+		UINT_32 = UInt32,
+		Uinteger = 14,
+		DB_Number_UInt32 = 15,
+		BitFlag32 = 16,
+		Int32 = 17,
+		Integer = 18,
+		Float = 19,
+		FLOAT = Float,
+		Single = 20,
+		Decimal = 21,
+		Enum = 22,
+		Enumeration = 23,
+		_ENUMTYPE = 24,
+		DB_Enum = 25,
+		UEnum8 = 26,
+		ENUM8 = 27,
+		ENUMERATION16 = 28,
+		SEnum16 = 29,
+		UEnum32 = 30,
+		ENUM32 = 31,
+		_NEXTGENALLOWABLEMODES = 32,
+		OperationMode = 33,
+		ManualRecordMode = 34,
+		EnergyUnit = 35,
+		SystemAcceleratorUnits = 36,
+		SoftwareManager_MeasurementMessageMode = 37,
+		AssetTracking_DoorEnum = 38,
+		Lite_Timer = 39,
+		EZMetrologySpecialBits = 40,
+		SemicolonSeparatedBytes = 41,
+		CanPackBasedonparvalue = 42,
+	}
+}
