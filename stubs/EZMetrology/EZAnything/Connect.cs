@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.IO;
 using EZMetrology.DRM;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.Calibration.Messaging.Configuration;
 using EZMetrology.EZAnything.Data.Calibration.Messaging.Interfaces;
 using EZMetrology.EZAnything.Data.DynamicSettings.Persistence;
 using EZMetrology.EZAnything.Data.MessageBuilders;

@@ -2,6 +2,7 @@
 // changes the plain device's state or raises what the program listens to; nothing is made up.
 using System.Text.Json;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.Calibration.Messaging.Configuration;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using EZMetrology.EZAnything.Data.MeasurementStreams;
 using EZMetrology.EZAnything.Data.MessageBuilders;

@@ -70,7 +70,7 @@ namespace EZMetrology.EZAnything
 		public ConnectionStatuses ConnectionStatus { get => _connectionStatus; private set => Set(ref _connectionStatus, value); }
 		public ConnectionType ConnectionType { get => _connectionType; private set => Set(ref _connectionType, value); }
 		public InitializationStatus Status { get => _status; internal set { if (Set(ref _status, value)) OnPropertyChanged(nameof(DeviceReady)); } }
-		public DeviceReadyStatus DeviceReady => Status == InitializationStatus.Initialized ? DeviceReadyStatus.Ready : DeviceReadyStatus.NotReady;
+		public DeviceReadyStatus DeviceReady => Status == InitializationStatus.Initialized ? DeviceReadyStatus.Ready : default(DeviceReadyStatus);
 		public DeviceMode Mode { get => _mode; set => Set(ref _mode, value); }
 		public bool PreviouslyConnected { get => _previouslyConnected; set => Set(ref _previouslyConnected, value); }
 

@@ -1,5 +1,6 @@
 // Stand-in for the maker's library (EZMetrology): the event arguments Connect raises for a device.
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.Calibration.Messaging.Configuration;
 using EZMetrology.EZAnything.Data.Models;
 
 namespace EZMetrology.EZAnything

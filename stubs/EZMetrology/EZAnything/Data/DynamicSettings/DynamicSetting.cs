@@ -13,7 +13,7 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 		}
 
 		/// <summary>A setting described by <paramref name="info"/> holding <paramref name="value"/>.</summary>
-		public DynamicSetting(DynamicSettingInfo info, DataTypeValue value) : base(info, value)
+		public DynamicSetting(DynamicSettingInfo info, DataTypeValue value) : base(info.UniqueKey, info.Name, value.DataType, info.Default)
 		{
 			_value = value.Value;
 		}

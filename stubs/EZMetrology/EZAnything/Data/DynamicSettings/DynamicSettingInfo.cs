@@ -5,7 +5,12 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 {
 	public class DynamicSettingInfo
 	{
-		public DynamicSettingInfo(Key uniqueKey, string name, Type dataType, object @default)
+		/// <summary>A setting described by its key and the data type and default of <paramref name="value"/> (as a profile file gives it).</summary>
+		public DynamicSettingInfo(Key uniqueKey, Persistence.DataTypeValue value) : this(uniqueKey, null, value.DataType, value.Value)
+		{
+		}
+
+		public DynamicSettingInfo(Key uniqueKey, string name, EZMetrology.Enums.DataType dataType, object @default)
 		{
 			UniqueKey = uniqueKey;
 			Name = name;
@@ -15,7 +20,7 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 
 		public Key UniqueKey { get; }
 		public string Name { get; }
-		public Type DataType { get; }
+		public EZMetrology.Enums.DataType DataType { get; }
 		public object Default { get; }
 
 		public override string ToString() => Name ?? UniqueKey.ToString();
