@@ -822,9 +822,4 @@ namespace EZMetrology.EZAnything.Data
 		Millivolts = 0,
 		Volts = 1,
 	}
-
-	public enum Product
-	{
-		MyPod = 0,
-	}
 }
