@@ -52,8 +52,8 @@ namespace EZMetrology.EZAnything
 		#region devices
 
 		/// <summary>
-		/// Makes a device known to this instance (as a search would find it) and keeps it in the saved-devices file.
-		/// Returns the known device with the same serial number and type if there is one already.
+		/// Makes a device known to this instance (as a search would find it). Once connected it is kept in the saved-devices
+		/// file. Returns the known device with the same serial number and type if there is one already.
 		/// </summary>
 		public EZSimpleDevice Register(EZSimpleDevice device)
 		{
@@ -70,7 +70,6 @@ namespace EZMetrology.EZAnything
 			}
 			if (known != null) return known;
 			OnPropertyChanged(nameof(Devices));
-			SavedDevicesSave();
 			return device;
 		}
 
@@ -132,13 +131,14 @@ namespace EZMetrology.EZAnything
 
 		#region connect / disconnect
 
+		/// <summary>Connects over one of the given kinds of link the device offers (the one it is on, if that is one of them).</summary>
 		public Task ConnectToDeviceAsync(EZSimpleDevice device, ConnectionTypes connectionTypes)
 		{
 			Known(device);
-			var type = device.ConnectionTypesOffered().FirstOrDefault(t => connectionTypes.HasFlag(ToFlag(t)));
-			if (type == default && !connectionTypes.HasFlag(ToFlag(device.ConnectionType)))
+			var usable = device.ConnectionTypesOffered().Where(t => (connectionTypes & ToFlag(t)) != 0).ToList();
+			if (usable.Count == 0)
 				return Task.FromException(new InvalidOperationException($"{device} offers none of {connectionTypes}."));
-			return ConnectAsync(device, type == default ? device.ConnectionType : type, null);
+			return ConnectAsync(device, usable.Contains(device.ConnectionType) ? device.ConnectionType : usable[0], null);
 		}
 
 		public Task ConnectToDeviceAsync(EZSimpleDevice device, ConnectionType connectionType) => ConnectToDeviceAsync(device, connectionType, null);
@@ -157,7 +157,10 @@ namespace EZMetrology.EZAnything
 			var device = _devices.FirstOrDefault(d => d.COMPortAddress == address || d.IpAddress == address || d.BluetoothAddress == address);
 			if (device == null)
 				return Task.FromException<EZSimpleDevice>(new IOException($"No device found at {address}."));
-			return ConnectAsync(device, connectionType, address).ContinueWith(t => { t.GetAwaiter().GetResult(); return device; });
+			if (connectionType != ConnectionType.Any && !device.ConnectionTypesOffered().Contains(connectionType))
+				return Task.FromException<EZSimpleDevice>(new IOException($"{device} at {address} is not reachable over {connectionType}."));
+			return ConnectAsync(device, connectionType == ConnectionType.Any ? device.ConnectionType : connectionType, address)
+				.ContinueWith(t => { t.GetAwaiter().GetResult(); return device; }, TaskScheduler.Default);
 		}
 
 		private Task ConnectAsync(EZSimpleDevice device, ConnectionType connectionType, string address)
@@ -269,10 +272,17 @@ namespace EZMetrology.EZAnything
 		{
 			switch (type)
 			{
-				case ConnectionType.USB: return ConnectionTypes.COMPort;
-				case ConnectionType.Bluetooth: return ConnectionTypes.Bluetooth;
-				case ConnectionType.Wifi: return ConnectionTypes.WIFI;
-				default: return ConnectionTypes.USBKit;
+				case ConnectionType.USB:
+				case ConnectionType.UART:
+					return ConnectionTypes.COMPort;
+				case ConnectionType.Bluetooth:
+					return ConnectionTypes.Bluetooth;
+				case ConnectionType.Wireless:
+				case ConnectionType.Remote:
+				case ConnectionType.Wifi:
+					return ConnectionTypes.WIFI;
+				default:
+					return 0;
 			}
 		}
 

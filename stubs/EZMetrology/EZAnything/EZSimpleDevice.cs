@@ -83,8 +83,12 @@ namespace EZMetrology.EZAnything
 
 		public int FirmwareNum { get => _firmwareNum; set => Set(ref _firmwareNum, value); }
 		public string FirmwareVersion { get => _firmwareVersion; set => Set(ref _firmwareVersion, value); }
-		/// <summary>The last firmware image the device accepted.</summary>
+		/// <summary>
+		/// The last firmware image the device accepted, and how many it accepted. The image carries no version (the package's
+		/// metadata does), so FirmwareNum and FirmwareVersion stay what the caller gave.
+		/// </summary>
 		public byte[] FirmwareImage { get; private set; }
+		public int FirmwareUpdates { get; private set; }
 		public int RebootCount { get; internal set; }
 		public bool IsInDeepSleep { get; private set; }
 
@@ -231,8 +235,7 @@ namespace EZMetrology.EZAnything
 		internal void InstallFirmware(byte[] image)
 		{
 			FirmwareImage = (byte[])image.Clone();
-			FirmwareNum++;
-			FirmwareVersion = FirmwareNum.ToString();
+			FirmwareUpdates++;
 		}
 
 		internal void EnterDeepSleep() => IsInDeepSleep = true;

@@ -73,6 +73,9 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 			return folder;
 		}
 
+		/// <summary>Reads the folder of <paramref name="type"/> if it was not read yet (before a new file is written to it).</summary>
+		internal void EnsureRead(DeviceType type) => _ = this[type];
+
 		internal void Saved(ManagedProfile profile)
 		{
 			var saved = SavedOf(profile.Type);
@@ -128,6 +131,7 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 		/// <summary>Writes the profile's file and lists it among the saved profiles.</summary>
 		public void SaveToDisk()
 		{
+			_store.EnsureRead(Type);
 			var path = _filePath ?? Path.Combine(ProfileStore.FolderOf(Type), $"{(uint)UniqueID}.xml");
 			DateModified = Definition.Date;
 			var file = new PersistentProfile.ProfileFile(Name, (uint)UniqueID, DateCreated, DateModified,
