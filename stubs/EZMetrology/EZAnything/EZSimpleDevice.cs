@@ -29,6 +29,14 @@ namespace EZMetrology.EZAnything
 		private int _firmwareNum;
 		private string _firmwareVersion;
 		private DoorLocation _currentDoorLocation;
+		private int _batteryLevel;
+		private int _battery1Level;
+		private int _battery2Level;
+		private int _sDCardCapacity;
+		private int _measurementFrequency;
+		private bool _canStreamMeasurements;
+		private bool _canSendDiagnosticJson;
+		private bool _isPod;
 		private bool _manualRecording;
 		private readonly List<CurveData> _manualData = new List<CurveData>();
 
@@ -62,10 +70,10 @@ namespace EZMetrology.EZAnything
 
 		public bool HasDynamicSettings => Type.HasDynamicSettings();
 		public bool HasSettingProfiles => Type.HasSettingProfiles();
-		public bool CanStreamMeasurements { get; set; }
-		public bool CanSendDiagnosticJson { get; set; }
+		public bool CanStreamMeasurements { get => _canStreamMeasurements; set => Set(ref _canStreamMeasurements, value); }
+		public bool CanSendDiagnosticJson { get => _canSendDiagnosticJson; set => Set(ref _canSendDiagnosticJson, value); }
 		public bool IsPack => Type.IsPack();
-		public bool IsPod { get; set; }
+		public bool IsPod { get => _isPod; set => Set(ref _isPod, value); }
 
 		public ConnectionStatuses ConnectionStatus { get => _connectionStatus; private set => Set(ref _connectionStatus, value); }
 		public ConnectionType ConnectionType { get => _connectionType; private set => Set(ref _connectionType, value); }
@@ -92,11 +100,11 @@ namespace EZMetrology.EZAnything
 		public int RebootCount { get; internal set; }
 		public bool IsInDeepSleep { get; private set; }
 
-		public int BatteryLevel { get; set; }
-		public int Battery1Level { get; set; }
-		public int Battery2Level { get; set; }
-		public int SDCardCapacity { get; set; }
-		public int MeasurementFrequency { get; set; }
+		public int BatteryLevel { get => _batteryLevel; set => Set(ref _batteryLevel, value); }
+		public int Battery1Level { get => _battery1Level; set => Set(ref _battery1Level, value); }
+		public int Battery2Level { get => _battery2Level; set => Set(ref _battery2Level, value); }
+		public int SDCardCapacity { get => _sDCardCapacity; set => Set(ref _sDCardCapacity, value); }
+		public int MeasurementFrequency { get => _measurementFrequency; set => Set(ref _measurementFrequency, value); }
 		public DoorLocation CurrentDoorLocation { get => _currentDoorLocation; set => Set(ref _currentDoorLocation, value); }
 		public float RadiusOfCurvature { get; internal set; }
 

@@ -19,6 +19,11 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 
 		public IEnumerator<DynamicSetting> GetEnumerator() => Order.Select(k => Items[k]).ToList().GetEnumerator();
 
+		/// <summary>Raised after settings are added, replaced, removed or change value (once per deferral scope).</summary>
+		public event EventHandler<DynamicSettingCollection.SettingsChangedEventArgs> SettingsChanged;
+
+		protected void OnSettingsChanged(DynamicSettingCollection.SettingsChangedEventArgs e) => SettingsChanged?.Invoke(this, e);
+
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}
 
@@ -36,9 +41,6 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 			foreach (var setting in settings ?? Enumerable.Empty<DynamicSetting>())
 				Add(setting);
 		}
-
-		/// <summary>Raised after settings are added, replaced, removed or change value (once per deferral scope).</summary>
-		public event EventHandler<SettingsChangedEventArgs> SettingsChanged;
 
 		public void Add(DynamicSetting setting)
 		{
@@ -118,7 +120,7 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 			if (_pending.Count == 0) return;
 			var changes = new Dictionary<DynamicSettingInfo.Key, SettingChange>(_pending);
 			_pending.Clear();
-			SettingsChanged?.Invoke(this, new SettingsChangedEventArgs(changes));
+			OnSettingsChanged(new SettingsChangedEventArgs(changes));
 		}
 
 		private sealed class Deferral : IDisposable
