@@ -18,6 +18,7 @@ namespace EZMetrology.EZAnything
 	{
 		private readonly object _gate = new object();
 		private ReadOnlyCollection<EZSimpleDevice> _devices = Array.AsReadOnly(new EZSimpleDevice[0]);
+		private readonly List<EZSimpleDevice> _present = new List<EZSimpleDevice>();
 		private string _savedDevicesPath;
 
 		public Connect(bool searchUsb, bool searchNetwork, bool searchBluetooth, ProductChecker productChecker, bool autoConnect)
@@ -61,10 +62,11 @@ namespace EZMetrology.EZAnything
 			EZSimpleDevice known;
 			lock (_gate)
 			{
-				known = _devices.FirstOrDefault(d => d.Type == device.Type && d.SerialNumber == device.SerialNumber);
+				known = _present.FirstOrDefault(d => d.Type == device.Type && d.SerialNumber == device.SerialNumber);
 				if (known == null)
 				{
 					device.Owner = this;
+					_present.Add(device);
 					_devices = Array.AsReadOnly(_devices.Append(device).ToArray());
 				}
 			}
@@ -90,7 +92,7 @@ namespace EZMetrology.EZAnything
 				Register(device);
 		}
 
-		/// <summary>Forgets the device and drops it from the saved-devices file.</summary>
+		/// <summary>Drops the device from <see cref="Devices"/> and the saved-devices file; a later search finds it again.</summary>
 		public void SavedDevicesRemove(EZSimpleDevice device)
 		{
 			if (device == null) throw new ArgumentNullException(nameof(device));
@@ -104,9 +106,15 @@ namespace EZMetrology.EZAnything
 			SavedDevicesFile.Write(_savedDevicesPath, _devices);
 		}
 
-		/// <summary>A search finds the registered Bluetooth devices; nothing else is there to be found.</summary>
+		/// <summary>
+		/// A search finds every registered device (nothing else is there to be found), also those removed from the saved
+		/// devices since, and tells the listeners of <see cref="Devices"/>.
+		/// </summary>
 		public Task SearchForBluetoothDevices()
 		{
+			lock (_gate)
+				_devices = Array.AsReadOnly(_present.ToArray());
+			OnPropertyChanged(nameof(Devices));
 			return Task.CompletedTask;
 		}
 
