@@ -67,13 +67,34 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings.Persistence
 				return result;
 			}
 			if (type.IsEnum)
-				return value is string text ? Enum.Parse(type, text) : Enum.ToObject(type, value);
-			if (value is Enum && typeof(IConvertible).IsAssignableFrom(type))
-				return System.Convert.ChangeType(System.Convert.ToInt64(value), type, CultureInfo.InvariantCulture);
-			if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
-				return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
-			return value;
+				return value is string text ? Enum.Parse(type, text) : Enum.ToObject(type, value is Enum ? System.Convert.ToInt64(value) : value);
+			if (Type.GetTypeCode(type) != TypeCode.Object && value is IConvertible)
+				return System.Convert.ChangeType(value is Enum ? System.Convert.ToInt64(value) : value, type, CultureInfo.InvariantCulture);
+			// A value type of the library (UEnum8, UnixTime32...): through its conversion operators.
+			foreach (var op in Operators(type))
+			{
+				var parameter = op.GetParameters()[0].ParameterType;
+				if (parameter.IsInstanceOfType(value))
+					return op.Invoke(null, new[] { value });
+			}
+			foreach (var op in Operators(type))
+			{
+				var parameter = op.GetParameters()[0].ParameterType;
+				if (Type.GetTypeCode(parameter) == TypeCode.Object || !(value is IConvertible)) continue;
+				try
+				{
+					return op.Invoke(null, new[] { System.Convert.ChangeType(value is Enum ? System.Convert.ToInt64(value) : value, parameter, CultureInfo.InvariantCulture) });
+				}
+				catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException || ex is TargetInvocationException)
+				{
+				}
+			}
+			throw new InvalidCastException($"A {value.GetType()} is not a {type}.");
 		}
+
+		/// <summary>The conversion operators of <paramref name="type"/> that make one from a single value.</summary>
+		private static IEnumerable<MethodInfo> Operators(Type type) => type.GetMethods(BindingFlags.Public | BindingFlags.Static)
+			.Where(m => (m.Name == "op_Implicit" || m.Name == "op_Explicit") && m.ReturnType == type && m.GetParameters().Length == 1);
 
 		#region text form
 
@@ -127,11 +148,24 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings.Persistence
 			if (type.IsEnum) return Enum.Parse(type, text);
 			if (type == typeof(DateTime)) return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
 			if (type == typeof(DateTimeOffset)) return DateTimeOffset.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-			if (typeof(IConvertible).IsAssignableFrom(type)) return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+			if (Type.GetTypeCode(type) != TypeCode.Object) return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 			var parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string), typeof(IFormatProvider) }, null);
 			if (parse != null) return parse.Invoke(null, new object[] { text, CultureInfo.InvariantCulture });
 			parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
 			if (parse != null) return parse.Invoke(null, new object[] { text });
+			// A value type of the library: read what one of its conversion operators takes, then convert.
+			foreach (var op in Operators(type))
+			{
+				var parameter = op.GetParameters()[0].ParameterType;
+				if (parameter == typeof(string) || parameter.IsAbstract || Type.GetTypeCode(parameter) == TypeCode.Object && parameter != typeof(DateTimeOffset)) continue;
+				try
+				{
+					return op.Invoke(null, new[] { FromText(parameter, text) });
+				}
+				catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is TargetInvocationException || ex is ArgumentException)
+				{
+				}
+			}
 			throw new NotSupportedException($"Cannot read a {type} from text.");
 		}
 
