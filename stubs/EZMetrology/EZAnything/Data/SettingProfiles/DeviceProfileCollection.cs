@@ -21,6 +21,19 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 			return true;
 		}
 
+		/// <summary>A profile taken off the device is no longer its active one.</summary>
+		protected override void RemoveItem(int index)
+		{
+			if (ReferenceEquals(Device.ActiveProfile, this[index])) Device.ActiveProfile = null;
+			base.RemoveItem(index);
+		}
+
+		protected override void ClearItems()
+		{
+			if (Device.ActiveProfile != null && this.Contains(Device.ActiveProfile)) Device.ActiveProfile = null;
+			base.ClearItems();
+		}
+
 		/// <summary>The names of the profiles on the device, by id (the stand-in holds them all already).</summary>
 		public Task<IReadOnlyDictionary<SettingProfile.ID, string>> InitializeNamesAsync()
 		{

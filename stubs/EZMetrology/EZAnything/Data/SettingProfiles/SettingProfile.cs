@@ -75,10 +75,9 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 		{
 			if (source == null) throw new ArgumentNullException(nameof(source));
 			_name = source.Name;
-			SetSettings(new DynamicSettingCollection(source.Settings.Select(s => s.Clone())));
+			TakeSettings(source);
 			Date = source.Date;
 			OnPropertyChanged(nameof(Name));
-			OnPropertyChanged(nameof(Settings));
 			OnPropertyChanged(nameof(Checksum));
 		}
 
@@ -87,9 +86,8 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 		{
 			if (source == null) throw new ArgumentNullException(nameof(source));
 			Name = source.Name;
-			SetSettings(new DynamicSettingCollection(source.Settings.Select(s => s.Clone())));
+			TakeSettings(source);
 			Touch();
-			OnPropertyChanged(nameof(Settings));
 			OnPropertyChanged(nameof(Checksum));
 		}
 
@@ -122,9 +120,20 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 
 		private void SetSettings(DynamicSettingCollection settings)
 		{
-			if (_settings != null) _settings.SettingsChanged -= Settings_SettingsChanged;
 			_settings = settings;
 			_settings.SettingsChanged += Settings_SettingsChanged;
+		}
+
+		/// <summary>Puts a copy of each setting of <paramref name="source"/> in place of this profile's settings (same collection).</summary>
+		private void TakeSettings(SettingProfile source)
+		{
+			var copies = source.Settings.Select(s => s.Clone()).ToList();
+			using (Settings.DeferSettingsChanged())
+			{
+				Settings.Clear();
+				foreach (var copy in copies)
+					Settings.Add(copy);
+			}
 		}
 
 		private void Settings_SettingsChanged(object sender, DynamicSettingCollection.SettingsChangedEventArgs e)
