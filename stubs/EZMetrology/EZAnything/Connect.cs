@@ -245,7 +245,7 @@ namespace EZMetrology.EZAnything
 			return Task.CompletedTask;
 		}
 
-		/// <summary>Accepts the firmware image and records its version in the device.</summary>
+		/// <summary>Accepts the firmware image and records it in the device (the image carries no version; the package's metadata does).</summary>
 		public Task UpdateFirmwareAsync(EZSimpleDevice device, byte[] image, IProgress<ProgressEventArgs> progress)
 		{
 			Known(device);
@@ -271,8 +271,6 @@ namespace EZMetrology.EZAnything
 		internal void RaiseImage(ImageEventArgs e) => ImageReceived?.Invoke(this, e);
 		internal void RaiseDataDownloadedReady(DownloadDataReadyArgs e) => DataDownloadedReady?.Invoke(this, e);
 		internal void RaiseDataDownloaded(DownloadDataEventArgs e) => (e.Data.Count == 0 ? DataDownloadedZero : DataDownloaded)?.Invoke(this, e);
-		internal void RaiseDataDownloadedError(DownloadDataErrorEventArgs e) => DataDownloadedError?.Invoke(this, e);
-		internal void RaiseSessionEnd(SessionEndEventArgs e) => SessionEnd?.Invoke(this, e);
 
 		#endregion
 
