@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using EZMetrology.Sensor;
 using EZMetrology.EZAnything.Data;
 using MyPod.ViewModel;
 using System.Windows.Media.Animation;

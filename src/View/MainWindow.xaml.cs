@@ -3,6 +3,7 @@ using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Docking.Base;
 using EZMetrology.Data;
 using EZMetrology.DataTypes.Enum;
+using EZMetrology.Enums;
 using EZMetrology.UI.Controls;
 using System;
 using System.ComponentModel;

@@ -10,11 +10,7 @@ using System.Security;
 using System.Security.Principal;
 using System.Windows;
 using DevExpress.Xpf.Core;
-using EZMetrology.AppUpdates;
-using EZMetrology.EZAnything.Streaming;
-using EZMetrology.EZAnything.Streaming.Structures;
 using EZMetrology.MVVM;
-using EZMetrology.MVVM.Commands;
 using EZMetrology.UI.HtmlControl;
 using EZMetrology.UI.Validation;
 using EZMetrology.UI.Windows;
@@ -41,9 +37,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using EZMetrology.EZAnything;
-using EZMetrology.EZAnything.Comms;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.LiveCenter;
 
 namespace MyPod.ViewModel {
     public class MainWindowViewModel : GeneralSettingsViewModelBase {

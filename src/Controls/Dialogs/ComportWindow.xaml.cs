@@ -1,4 +1,3 @@
-using EZMetrology.EZAnything.AppSettings;
 using EZMetrology.EZAnything.Utils;
 using System;
 using System.Collections.Generic;

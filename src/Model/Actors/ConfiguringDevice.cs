@@ -1,9 +1,7 @@
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.DevicePower;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
-using EZMetrology.EZAnything.Data.Models.EZMeasurement;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using MyPod.Data;
 using MyPod.Model.DeviceSettings;

@@ -1,8 +1,6 @@
 using EZMetrology.Data;
 using EZMetrology.DRM;
 using EZMetrology.EZAnything;
-using EZMetrology.EZAnything.Configuration;
-using EZMetrology.EZAnything.Control;
 using EZMetrology.EZAnything.Data;
 using MyPod.Model.Commands;
 using MyPod.Model.Control;

@@ -1,7 +1,6 @@
 using EZMetrology;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.Logging;
 using EZMetrology.Utils;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings;

@@ -10,7 +10,6 @@ using EZMetrology.EZAnything.Data.MeasurementStreams;
 using System.Reactive;
 using System.Reactive.Linq;
 using EZMetrology.Extensions;
-using EZMetrology.EZAnything.Data.MeasurementStreams.Color;
 
 namespace MyPod.Model.Actors
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using MyPod.Model.DeviceSettings.SettingInfos;
 
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.Commands.DynamicSettings;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 
 namespace MyPod.Model.DeviceSettings

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using EZMetrology.MVVM;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.Commands.Firmware;
 using EZMetrology.EZAnything.Data.Models;
 
 namespace MyPod.Model.Firmware

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using MyPod.Extensions;
 using MyPod.ValueConverters;
 
-using EZMetrology.DataTypes.Char;
 using EZMetrology.DataTypes.Enum;
 using EZMetrology.DataTypes.DateTime;
 using EZMetrology.DataTypes.String;

@@ -1,7 +1,6 @@
 using MyPod.Model.DeviceSettings;
 using System.Windows;
 using System.Windows.Controls;
-using EZMetrology.Measurements;
 using MyPod.Model;
 
 namespace MyPod.View.DeviceSettings

@@ -2,7 +2,6 @@ using DevExpress.Collections;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.LatchDetect;
 using EZMetrology.Manager;
 using EZMetrology.UI;
 using EZMetrology.UI.Controls;

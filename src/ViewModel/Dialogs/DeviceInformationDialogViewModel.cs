@@ -2,7 +2,6 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.MVVM;
-using EZMetrology.Serial;
 using GalaSoft.MvvmLight.Command;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;

@@ -8,15 +8,8 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models;
-using EZMetrology.EZAnything.Pods;
-using EZMetrology.EZAnything.Pods.Base;
-using EZMetrology.EZAnything.Pods.EC;
 using EZMetrology.Extensions;
-using EZMetrology.IO.Communication.IPC;
 using EZMetrology.MVVM;
-using EZMetrology.MVVM.Logging;
-using EZMetrology.ServerIPC.Request;
-using EZMetrology.ServerIPC.Responses.V1;
 using GalaSoft.MvvmLight.Command;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
@@ -29,7 +22,6 @@ using MyPod.View.Panes.Base;
 using MyPod.ViewModel.Actors.Base;
 using MyPod.ViewModel.Actors.Settings.Base;
 using DevExpress.Xpf.Core;
-using EZMetrology.MVVM.Commands;
 
 using AngleUnitsOfMeasurement = EZMetrology.EZAnything.Data.AngleUnitsOfMeasurement;
 

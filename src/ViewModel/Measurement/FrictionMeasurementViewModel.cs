@@ -5,7 +5,6 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models;
-using EZMetrology.EZAnything.Devices;
 using EZMetrology.Extensions;
 using EZMetrology.MVVM;
 

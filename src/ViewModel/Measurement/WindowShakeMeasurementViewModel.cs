@@ -9,7 +9,6 @@ using MyPod.ViewModel.Actors.Base;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
-using EZMetrology.EZAnything.Data.Models.Sorting;
 using EZMetrology.MVVM;
 using EZMetrology.Extensions;
 

@@ -66,7 +66,7 @@ namespace MyPod.ViewModel.Panels
             get => _lastKnownDevice;
             // Both commands depend on the device, and the device's own ActiveProfile is observed
             // for ActiveProfileName.
-            private set => SetValue(ref _lastKnownDevice, value,
+            private set => SetValue(ref _lastKnownDevice, value, this,
                 (vmdl, prev, curr) => {
                     vmdl.QuickConnectDisconnectCommand?.RaiseCanExecuteChanged();
                     vmdl.RePairCurrentDeviceCommand?.RaiseCanExecuteChanged();

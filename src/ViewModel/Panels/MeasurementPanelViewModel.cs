@@ -16,7 +16,6 @@ using MyPod.View.Dialogs;
 using System.Windows;
 using MyPod.Properties;
 using System.Collections;
-using EZMetrology.Diagnostics;
 
 namespace MyPod.ViewModel.Panels
 {

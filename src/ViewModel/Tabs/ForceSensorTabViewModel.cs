@@ -5,7 +5,6 @@ using System.Windows;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.MeasurementStreams;
-using EZMetrology.EZLicensing.Configuration;
 using EZMetrology.Utils;
 using EZMetrology.UI.Windows;
 using MyPod.Model.Actors;

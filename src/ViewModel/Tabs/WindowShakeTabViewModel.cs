@@ -5,8 +5,6 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.Extensions;
 using EZMetrology.MVVM;
-using EZMetrology.Model;
-using EZMetrology.Model.Test;
 
 using GalaSoft.MvvmLight.Command;
 

@@ -48,17 +48,17 @@ namespace EZMetrology.MVVM
 		}
 
 		/// <summary>As SetValue, then calls <paramref name="onChanged"/> with the owner and the new value.</summary>
-		protected bool SetValue<TOwner, T>(ref T field, T value, TOwner owner, Action<TOwner, T> onChanged, [CallerMemberName] string notifyPropertyName = null)
+		protected bool SetValue<TOwner, T>(ref T field, T value, TOwner owner, Action<TOwner, T> onChanged, [CallerMemberName] string notifyPropertyName = null, bool fireBase = true)
 		{
-			if (!SetValue(ref field, value, true, notifyPropertyName)) return false;
+			if (!SetValue(ref field, value, fireBase, notifyPropertyName)) return false;
 			onChanged?.Invoke(owner, value);
 			return true;
 		}
 
 		/// <summary>As SetValue, then calls <paramref name="onChanged"/> with the owner.</summary>
-		protected bool SetValue<TOwner, T>(ref T field, T value, TOwner owner, Action<TOwner> onChanged, [CallerMemberName] string notifyPropertyName = null)
+		protected bool SetValue<TOwner, T>(ref T field, T value, TOwner owner, Action<TOwner> onChanged, [CallerMemberName] string notifyPropertyName = null, bool fireBase = true)
 		{
-			if (!SetValue(ref field, value, true, notifyPropertyName)) return false;
+			if (!SetValue(ref field, value, fireBase, notifyPropertyName)) return false;
 			onChanged?.Invoke(owner);
 			return true;
 		}

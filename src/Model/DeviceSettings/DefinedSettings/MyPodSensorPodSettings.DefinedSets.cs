@@ -1,7 +1,6 @@
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
-using EZMetrology.EZAnything.Data.Models.EZDevice.AbstractDevices;
 using EZMetrology.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 

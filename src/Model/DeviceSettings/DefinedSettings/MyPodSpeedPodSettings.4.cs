@@ -4,7 +4,6 @@ using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Utils;
-using EZMetrology.Utilities;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;

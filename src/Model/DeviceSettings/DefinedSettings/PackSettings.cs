@@ -2,7 +2,7 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Utils;
-using EZMetrology.Factories;
+using EZMetrology.Enums;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;

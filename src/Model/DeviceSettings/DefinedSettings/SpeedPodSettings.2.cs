@@ -1,4 +1,3 @@
-using EZMetrology.EZAnything.Data.Models.EZDevice.Data_Transfor_Objects;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 

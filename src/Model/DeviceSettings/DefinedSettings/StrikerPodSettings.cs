@@ -3,7 +3,6 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.AutomationSetting;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
-using EZMetrology.EZAnything.Data.StackData;
 using EZMetrology.Enums;
 using EZMetrology.DataTypes;
 using EZMetrology.DataTypes.Enum;
