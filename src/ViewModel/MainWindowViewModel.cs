@@ -9,11 +9,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Principal;
 using System.Windows;
-using EZMetrology.AppUpdates;
-using EZMetrology.EZAnything.Streaming;
-using EZMetrology.EZAnything.Streaming.Structures;
 using EZMetrology.MVVM;
-using EZMetrology.MVVM.Commands;
 using EZMetrology.UI.Windows;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Win32;
@@ -38,9 +34,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using EZMetrology.EZAnything;
-using EZMetrology.EZAnything.Comms;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.LiveCenter;
 
 namespace MyPod.ViewModel {
     public class MainWindowViewModel : GeneralSettingsViewModelBase {

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.LatchDetect;
 using EZMetrology.UI.Controls;
 using MyPod.Manager;
 using MyPod.Model;
