@@ -23,7 +23,6 @@ using EZMetrology.Tasks;
 using EZMetrology.TaskTracking;
 using MyPod.Properties;
 using MyPod.View;
-using MyPod.ViewModel.ToolTips;
 
 namespace MyPod.Model
 {

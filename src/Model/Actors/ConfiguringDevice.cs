@@ -5,7 +5,6 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Data.Models.EZMeasurement;
 using EZMetrology.EZAnything.Data.LatchDetect;
-using MyPod.Data;
 using MyPod.Model.DeviceSettings;
 using MyPod.Services;
 using System;

@@ -3,14 +3,12 @@ using System.IO;
 using System.Threading.Tasks;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything;
-using Data;
 using EZMetrology.Data;
 using EZMetrology.EZAnything.Utils;
 using EZMetrology.Extensions;
 using JetBrains.Annotations;
 using MyPod.Enums;
 using MyPod.Extensions;
-using MyPod.Model.Configuration;
 using MyPod.Model.Firmware;
 
 namespace MyPod.Model.Actors;

@@ -4,10 +4,6 @@ using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Configuration;
 using EZMetrology.EZAnything.Control;
 using EZMetrology.EZAnything.Data;
-using MyPod.Model.Commands;
-using MyPod.Model.Control;
-using MyPod.Model.Control.Axes;
-using MyPod.Utilities.Logging;
 
 using System;
 using System.IO;

@@ -1,6 +1,5 @@
 using EZMetrology.Data;
 using EZMetrology.EZAnything.Data;
-using MyPod.Model.Commands;
 
 using System.Threading;
 using System.Threading.Tasks;

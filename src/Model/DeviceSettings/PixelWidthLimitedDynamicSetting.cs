@@ -8,7 +8,6 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Extensions;
 using MyPod.Model.DeviceSettings.SettingInfos;
 
-using static MyPod.Extensions.NotifyPropertyChanged;
 
 namespace MyPod.Model.DeviceSettings
 {

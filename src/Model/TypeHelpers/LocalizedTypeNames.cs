@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 using MyPod.Extensions;
-using MyPod.ValueConverters;
+using Strings = MyPod.Properties.strings;
 
 using EZMetrology.DataTypes.Char;
 using EZMetrology.DataTypes.Enum;

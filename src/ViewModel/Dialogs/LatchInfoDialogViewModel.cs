@@ -115,8 +115,8 @@ namespace MyPod.ViewModel.Dialogs
         {
             base.OnConfiguringDeviceChanged(previous);
             OnObservablePropertyChanged(previous, this, ConfiguringDevice, nameof(ConfiguringDevice),
-                                       (nameof(Model.Actors.ConfiguringDevice.IsBusy), vmdl => { ResetToDefaultCommand?.RaiseCanExecuteChanged(); }),
-                                       (nameof(Model.Actors.ConfiguringDevice.LatchDetectManager), vmdl => { Manager = ConfiguringDevice?.LatchDetectManager; }));
+                                       (nameof(MyPod.Model.Actors.ConfiguringDevice.IsBusy), vmdl => { ResetToDefaultCommand?.RaiseCanExecuteChanged(); }),
+                                       (nameof(MyPod.Model.Actors.ConfiguringDevice.LatchDetectManager), vmdl => { Manager = ConfiguringDevice?.LatchDetectManager; }));
         }
 
         /// <summary>

@@ -155,17 +155,17 @@ namespace MyPod.ViewModel.Dialogs
 		/// The device setting is preferred as the unit provider; the shared default instance is
 		/// used only when the setting is absent.
 		/// </summary>
-		private IUnitProviderViewModel GetSpeedUnitProvider() => (IUnitProviderViewModel)SpeedUnitsSetting ?? Model.UnitProviders.SpeedUnitProvider.Instance;
+		private IUnitProviderViewModel GetSpeedUnitProvider() => (IUnitProviderViewModel)SpeedUnitsSetting ?? MyPod.Model.UnitProviders.SpeedUnitProvider.Instance;
 
-		private IUnitProviderViewModel GetDisplacementUnitProvider() => (IUnitProviderViewModel)DisplacementUnitsSetting ?? Model.UnitProviders.DisplacementUnitProvider.Instance;
+		private IUnitProviderViewModel GetDisplacementUnitProvider() => (IUnitProviderViewModel)DisplacementUnitsSetting ?? MyPod.Model.UnitProviders.DisplacementUnitProvider.Instance;
 
-		private IUnitProviderViewModel GetForceUnitProvider() => (IUnitProviderViewModel)ForceUnitsSetting ?? Model.UnitProviders.ForceUnitProvider.Instance;
+		private IUnitProviderViewModel GetForceUnitProvider() => (IUnitProviderViewModel)ForceUnitsSetting ?? MyPod.Model.UnitProviders.ForceUnitProvider.Instance;
 
-		private IUnitProviderViewModel GetPressureUnitProvider() => (IUnitProviderViewModel) PressureUnitsSetting ?? Model.UnitProviders.PressureUnitProvider.Instance;
+		private IUnitProviderViewModel GetPressureUnitProvider() => (IUnitProviderViewModel) PressureUnitsSetting ?? MyPod.Model.UnitProviders.PressureUnitProvider.Instance;
 
-		private IUnitProviderViewModel GetAccelerationUnitProvider() => (IUnitProviderViewModel)AccelerationUnitsSetting ?? Model.UnitProviders.AccelerationUnitProvider.Instance;
+		private IUnitProviderViewModel GetAccelerationUnitProvider() => (IUnitProviderViewModel)AccelerationUnitsSetting ?? MyPod.Model.UnitProviders.AccelerationUnitProvider.Instance;
 
-		private IUnitProviderViewModel GetTemperatureUnitProvider() => (IUnitProviderViewModel) TemperatureUnitsSetting ?? Model.UnitProviders.TemperatureUnitProvider.Instance;
+		private IUnitProviderViewModel GetTemperatureUnitProvider() => (IUnitProviderViewModel) TemperatureUnitsSetting ?? MyPod.Model.UnitProviders.TemperatureUnitProvider.Instance;
 
 
 		/// <summary>

@@ -75,7 +75,7 @@ public class UpdateDialogViewModel
 		// install availability when the feature is enabled or disabled.
 		PropertyChangedEventManager.AddHandler(InstallFirmwareFeature,
 			(_, __) => { InstallFirmwareCommand.RaiseCanExecuteChanged(); },
-			nameof(Model.Feature.IsEnabled)
+			nameof(MyPod.Model.Feature.IsEnabled)
 			);
 	}
 	#endregion Constructors
@@ -90,12 +90,12 @@ public class UpdateDialogViewModel
 		OnPropertyChanged(nameof(AvailableFirmware));
 		
 		OnObservablePropertyChanged(previous, this, Firmware, nameof(Firmware),
-			(nameof(Model.Actors.FirmwareManager.IsBusy), vmdl =>
+			(nameof(MyPod.Model.Actors.FirmwareManager.IsBusy), vmdl =>
 			{
 				InstallFirmwareCommand?.RaiseCanExecuteChanged();
 				    ImportFirmwareCommand?.RaiseCanExecuteChanged();
 			}),
-			(nameof(Model.Actors.FirmwareManager.ActiveFirmwareInstallation), vmdl => UpdateShownFirmwareInstallation())
+			(nameof(MyPod.Model.Actors.FirmwareManager.ActiveFirmwareInstallation), vmdl => UpdateShownFirmwareInstallation())
 			);
 	}
 	

@@ -234,7 +234,7 @@ namespace MyPod.ViewModel.Measurement
 		private PressureUnitProviderType GetPressureUnitProvider()
 		{
 			// Get current UnitProvider based on DynamicSetting
-			PressureUnitProviderType provider = PressureUnitSetting != null ? UnitProviderShim.Create<PressureUnitsOfMeasurement>(PressureUnitSetting) : Model.UnitProviders.PressureUnitProvider.Instance;
+			PressureUnitProviderType provider = PressureUnitSetting != null ? UnitProviderShim.Create<PressureUnitsOfMeasurement>(PressureUnitSetting) : MyPod.Model.UnitProviders.PressureUnitProvider.Instance;
 
 			return provider;
 		}

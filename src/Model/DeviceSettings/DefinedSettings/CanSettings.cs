@@ -5,7 +5,6 @@ using CalvoMex.Enums;
 
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
-using MyPod.Utility;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using MyPod.Enums;
-using MyPod.Utilities;
 using EZMetrology.EZAnything.Data;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using EZMetrology.Enums;

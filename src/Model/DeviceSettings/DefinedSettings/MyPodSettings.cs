@@ -7,19 +7,9 @@ using EZMetrology.Enums;
 using System.Windows.Controls;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
-using MyPod.Utilities.Extensions;
 using System.Linq.Expressions;
-using MyPod.Utilities;
-using MyPod.Model.EZDeviceImplementations;
-using MyPod.Model.EZDeviceImplementations.InputObjects;
-using MyPod.Model.EZDeviceImplementations.InputObjectGenerationMethods;
-using MyPod.Model.Definitions;
-using MyPod.Messages;
 using EZMetrology.DataTypes.DateTime;
-using MyPod.Model.EZDeviceImplementations.OutputObjects.System;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
-using MyPod.ViewModels;
-using MyPod.Model.AdapterImplementations;
 using EZMetrology.EZAnything.Utils;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings

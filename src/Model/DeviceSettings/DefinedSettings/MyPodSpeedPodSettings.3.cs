@@ -1,4 +1,3 @@
-using MyPod.Model.DeviceSettings.SettingsDataTypes;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -4,6 +4,7 @@ using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Utils;
 using EZMetrology.Factories;
 using MyPod.Enums;
+using MyPod.Properties;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;
 using System.Collections.Generic;
@@ -34,8 +35,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000960, // 2400
                     DataType = EZMetrology.Enums.DataType.String.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PackNickname_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_PackNicknameToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_PackNickname_255),
+                    LocalizedTooltipKey = nameof(strings.A_PackNicknameToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Pack", "Nickname" }
                 },
@@ -56,8 +57,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000002BC, // 700
                     DataType = EZMetrology.Enums.DataType.Enumeration.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TransmissionFrequency_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TransmissionFrequencyToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TransmissionFrequency_255),
+                    LocalizedTooltipKey = nameof(strings.A_TransmissionFrequencyToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "BrakeTempPack", "Transmission Frequency", "Streaming" }
                 },
@@ -66,9 +67,9 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     Type = typeof(EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency),
                     LocalizedKeyMap = new Dictionary<Enum, string>()
                     {
-                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._1Hz, StringsAA.Strings._0000.A_1HZ_20 },
-                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._5Hz, StringsAA.Strings._0000.A_5HZ_20 },
-                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._20Hz, StringsAA.Strings._0000.A_20HZ_20 }
+                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._1Hz, nameof(strings.A_1HZ_20) },
+                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._5Hz, nameof(strings.A_5HZ_20) },
+                        { EZMetrology.EZAnything.Data.BrakeTempPackTransmissionFrequency._20Hz, nameof(strings.A_20HZ_20) }
                     }
                 });
 
@@ -83,8 +84,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000002BD, // 701
                     DataType = EZMetrology.Enums.DataType.Enumeration.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureUnits_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureUnitsToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureUnits_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureUnitsToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Units" }
                 },
@@ -93,9 +94,9 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     Type = typeof(TemperatureUnitsOfMeasurement),
                     LocalizedKeyMap = new Dictionary<Enum, string>()
                     {
-                        { TemperatureUnitsOfMeasurement.Celsius,    StringsAA.Strings._0000.A_Celsius_20    },
-                        { TemperatureUnitsOfMeasurement.Fahrenheit, StringsAA.Strings._0000.A_Fahrenheit_20  },
-                        { TemperatureUnitsOfMeasurement.Kelvin,     StringsAA.Strings._0000.A_Kelvin_20     }
+                        { TemperatureUnitsOfMeasurement.Celsius,    nameof(strings.A_Celsius_20)    },
+                        { TemperatureUnitsOfMeasurement.Fahrenheit, nameof(strings.A_Fahrenheit_20)  },
+                        { TemperatureUnitsOfMeasurement.Kelvin,     nameof(strings.A_Kelvin_20)     }
                     }
                 },
                 new SettingInfos.UnitInfo()
@@ -134,8 +135,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000002BE, // 702
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureAmbientEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_ChannelEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureAmbientEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_ChannelEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Ambient", "Channel", "Streaming" }
                 }
@@ -148,8 +149,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000002BF, // 703
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObjectEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_ChannelEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObjectEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_ChannelEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Object", "Channel", "Streaming" }
                 }
@@ -167,8 +168,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000006A4, // 1700
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureAmbientOffset_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureAmbientOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureAmbientOffset_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureAmbientOffsetToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Ambient", "Offset" }
                 },
@@ -185,8 +186,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000006A5, // 1701
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureAmbientScale_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureAmbientScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureAmbientScale_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureAmbientScaleToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Ambient", "Scale" }
                 },
@@ -203,8 +204,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000006A6, // 1702
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObjectOffset_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObjectOffset_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectOffsetToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Object", "Offset" }
                 },
@@ -221,8 +222,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000006A7, // 1703
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObjectScale_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObjectScale_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectScaleToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Object", "Scale" }
                 },
@@ -239,8 +240,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000006A8, // 1704
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObjectEmissivity_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectEmissivityToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObjectEmissivity_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectEmissivityToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "Temperature", "Object", "Emissivity" }
                 },
@@ -263,8 +264,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000003B7, // 951
                     DataType = EZMetrology.Enums.DataType.Enumeration.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LowTransmitFrequency_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LowTransmitFrequencyToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LowTransmitFrequency_255),
+                    LocalizedTooltipKey = nameof(strings.A_LowTransmitFrequencyToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Low", "Transmit", "Frequency" }
                 },
@@ -273,12 +274,12 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     Type = typeof(LowTransmissionFrequency),
                     LocalizedKeyMap = new Dictionary<Enum, string>()
                     {
-                        { LowTransmissionFrequency._0Point1Hz, StringsAA.Strings._0000.A_0P1HZ_20 },
-                        { LowTransmissionFrequency._0Point5Hz, StringsAA.Strings._0000.A_0P5HZ_20 },
-                        { LowTransmissionFrequency._1Hz, StringsAA.Strings._0000.A_1HZ_20 },
-                        { LowTransmissionFrequency._5Hz, StringsAA.Strings._0000.A_5HZ_20 },
-                        { LowTransmissionFrequency._10Hz, StringsAA.Strings._0000.A_10HZ_20 },
-                        { LowTransmissionFrequency._20Hz, StringsAA.Strings._0000.A_20HZ_20 }
+                        { LowTransmissionFrequency._0Point1Hz, nameof(strings.A_0P1HZ_20) },
+                        { LowTransmissionFrequency._0Point5Hz, nameof(strings.A_0P5HZ_20) },
+                        { LowTransmissionFrequency._1Hz, nameof(strings.A_1HZ_20) },
+                        { LowTransmissionFrequency._5Hz, nameof(strings.A_5HZ_20) },
+                        { LowTransmissionFrequency._10Hz, nameof(strings.A_10HZ_20) },
+                        { LowTransmissionFrequency._20Hz, nameof(strings.A_20HZ_20) }
                     }
                 });
 
@@ -292,8 +293,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000714, // 1812
                     DataType = EZMetrology.Enums.DataType.Enumeration.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureUnit_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_PressureUnitTooltip_255,
+                    LocalizedNameKey = nameof(strings.A_PressureUnit_255),
+                    LocalizedTooltipKey = nameof(strings.A_PressureUnitTooltip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Pressure", "Unit" }
                 },
@@ -302,11 +303,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     Type = typeof(PressureUnitsOfMeasurement),
                     LocalizedKeyMap = new Dictionary<Enum, string>()
                     {
-                        { PressureUnitsOfMeasurement.mbar,  StringsAA.Strings._0000.A_mbar_20    },
-                        { PressureUnitsOfMeasurement.Pascal,StringsAA.Strings._0000.A_Pascal_20  },
-                        { PressureUnitsOfMeasurement.mmHg,  StringsAA.Strings._0000.A_mmHg_20    },
-                        { PressureUnitsOfMeasurement.mmH2O, StringsAA.Strings._0000.A_mmH2O_20   },
-                        { PressureUnitsOfMeasurement.psi,   StringsAA.Strings._0000.A_psi_20     }
+                        { PressureUnitsOfMeasurement.mbar,  nameof(strings.A_mbar_20)    },
+                        { PressureUnitsOfMeasurement.Pascal,nameof(strings.A_Pascal_20)  },
+                        { PressureUnitsOfMeasurement.mmHg,  nameof(strings.A_mmHg_20)    },
+                        { PressureUnitsOfMeasurement.mmH2O, nameof(strings.A_mmH2O_20)   },
+                        { PressureUnitsOfMeasurement.psi,   nameof(strings.A_psi_20)     }
                     }
                 });
 
@@ -322,7 +323,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_PressureEnabledToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_PressureEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Pressure", "Channel", "Enabled" }
                 }
@@ -339,7 +340,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000715, // 1813
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled1_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled1_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 1", PressureEnabledInfo.Known.Tags[3] }
                 }
             };
@@ -352,7 +353,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000716, // 1814
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled2_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled2_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 2", PressureEnabledInfo.Known.Tags[3] }
                 }
             };
@@ -365,7 +366,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000717, // 1815
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled3_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled3_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 3", PressureEnabledInfo.Known.Tags[3] }
 }
             };
@@ -378,7 +379,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000718, // 1816
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled4_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled4_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 4", PressureEnabledInfo.Known.Tags[3] }
 }
             };
@@ -391,7 +392,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000719, // 1817
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled5_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled5_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 5", PressureEnabledInfo.Known.Tags[3] }
                 }
             };
@@ -405,7 +406,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000071A, // 1818
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureEnabled6_255,
+                    LocalizedNameKey = nameof(strings.A_PressureEnabled6_255),
                     Tags = new string[] { PressureEnabledInfo.Known.Tags[0], PressureEnabledInfo.Known.Tags[1], "Channel 6", PressureEnabledInfo.Known.Tags[3] }
             }
             };
@@ -422,7 +423,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_PressureOffsetToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_PressureOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Pressure", "Offset", "Channel" }
                 },
@@ -445,7 +446,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000708, // 1800
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset1_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset1_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2], "Channel 1" }
             }
             };
@@ -458,7 +459,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000709, // 1801
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset2_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset2_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2], "Channel 2" }
             }
             };
@@ -471,7 +472,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070A, // 1802
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset3_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset3_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2],"Channel 3" }
                 }
             };
@@ -484,7 +485,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070B, // 1803
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset4_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset4_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2], "Channel 4" }
                 }
             };
@@ -497,7 +498,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070C, // 1804
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset5_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset5_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2], "Channel 5" }
                 }
             };
@@ -510,7 +511,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070D, // 1805
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureOffset6_30,
+                    LocalizedNameKey = nameof(strings.A_PressureOffset6_30),
                     Tags = new string[] { PressureOffsetInfo.Known.Tags[0], PressureOffsetInfo.Known.Tags[1], PressureOffsetInfo.Known.Tags[2], "Channel 6" }
                 }
             };
@@ -525,7 +526,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_PressureScaleToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_PressureScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Pressure", "Scale", "Channel" }
                 },
@@ -547,7 +548,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070E, // 1806
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale1_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale1_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 1" }
             }
             };
@@ -560,7 +561,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000070F, // 1807
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale2_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale2_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 2" }
             }
             };
@@ -573,7 +574,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000710, // 1808
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale3_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale3_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 3" }
             }
             };
@@ -586,7 +587,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000711, // 1809
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale4_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale4_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 4" }
             }
             };
@@ -599,7 +600,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000712, // 1810
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale5_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale5_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 5" }
             }
             };
@@ -612,7 +613,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(PressureScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000713, // 1811
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_PressureScale6_30,
+                    LocalizedNameKey = nameof(strings.A_PressureScale6_30),
                     Tags = new string[] { PressureScaleInfo.Known.Tags[0], PressureScaleInfo.Known.Tags[1], PressureScaleInfo.Known.Tags[2], "Channel 6" }
             }
             };
@@ -629,8 +630,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000834, // 2100
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_AmbientTemperatureEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_AmbientTemperatureEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_AmbientTemperatureEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_AmbientTemperatureEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Ambient", "Temperature", "Enabled" }
                 }
@@ -646,7 +647,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectEnabledToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Temperature", "Object", "Channel", "Enabled" }
                 }
@@ -660,7 +661,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000835, // 2101
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject1Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject1Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 1", TemperatureObjectEnabledInfo.Known.Tags[4] }
 }
             };
@@ -673,7 +674,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000836, // 2102
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject2Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject2Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 2", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -686,7 +687,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000837, // 2103
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject3Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject3Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 3", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -699,7 +700,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000838, // 2104
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject4Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject4Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 4", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -712,7 +713,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000839, // 2105
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject5Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject5Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 5", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -725,7 +726,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000083A, // 2106
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject6Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject6Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 6", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -738,7 +739,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000083B, // 2107
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject7Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject7Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 7", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -751,7 +752,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000083C, // 2108
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject8Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject8Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 8", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -764,7 +765,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000083D, // 2109
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject9Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject9Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 9", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -777,7 +778,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEnabledInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000083E, // 2110
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject10Enabled_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject10Enabled_255),
                     Tags = new string[] { TemperatureObjectEnabledInfo.Known.Tags[0], TemperatureObjectEnabledInfo.Known.Tags[1], TemperatureObjectEnabledInfo.Known.Tags[2], "Channel 10", TemperatureObjectEnabledInfo.Known.Tags[4] }
             }
             };
@@ -793,8 +794,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BB9, // 3001
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_AmbientTemperatureOffset_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_AmbientTemperatureOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_AmbientTemperatureOffset_30),
+                    LocalizedTooltipKey = nameof(strings.A_AmbientTemperatureOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Ambient", "Temperature", "Offset" }
                 },
@@ -817,8 +818,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBA, // 3002
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_AmbientTemperatureScale_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_AmbientTemperatureScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_AmbientTemperatureScale_30),
+                    LocalizedTooltipKey = nameof(strings.A_AmbientTemperatureScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Ambient", "Temperature", "Scale" }
                 },
@@ -841,7 +842,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectOffsetToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Temperature", "Object", "Channel", "Offset" }
                 },
@@ -862,7 +863,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBB, // 3003
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject1Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject1Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 1", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -875,7 +876,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBC, // 3004
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject2Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject2Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 2", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -888,7 +889,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBD, // 3005
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject3Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject3Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 3", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -901,7 +902,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBE, // 3006
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject4Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject4Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 4", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -914,7 +915,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BBF, // 3007
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject5Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject5Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 5", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -927,7 +928,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC0, // 3008
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject6Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject6Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 6", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -940,7 +941,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC1, // 3009
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject7Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject7Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 7", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -953,7 +954,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC2, // 3010
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject8Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject8Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 8", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -966,7 +967,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC3, // 3011
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject9Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject9Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 9", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -979,7 +980,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectOffsetInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC4, // 3012
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject10Offset_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject10Offset_30),
                     Tags = new string[] { TemperatureObjectOffsetInfo.Known.Tags[0], TemperatureObjectOffsetInfo.Known.Tags[1], TemperatureObjectOffsetInfo.Known.Tags[2], "Channel 10", TemperatureObjectOffsetInfo.Known.Tags[4] }
                 }
             };
@@ -994,7 +995,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectScaleToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Temperature", "Object", "Channel", "Scale" }
                 },
@@ -1015,7 +1016,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC5, // 3013
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject1Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject1Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 1", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1028,7 +1029,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC6, // 3014
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject2Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject2Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 2", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1041,7 +1042,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC7, // 3015
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject3Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject3Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 3", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1054,7 +1055,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC8, // 3016
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject4Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject4Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 4", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1067,7 +1068,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BC9, // 3017
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject5Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject5Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 5", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1080,7 +1081,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCA, // 3018
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject6Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject6Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 6", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1093,7 +1094,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCB, // 3019
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject7Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject7Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 7", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1106,7 +1107,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCC, // 3020
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject8Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject8Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 8", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1119,7 +1120,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCD, // 3021
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject9Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject9Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 9", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1132,7 +1133,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectScaleInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCE, // 3022
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject10Scale_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject10Scale_30),
                     Tags = new string[] { TemperatureObjectScaleInfo.Known.Tags[0], TemperatureObjectScaleInfo.Known.Tags[1], TemperatureObjectScaleInfo.Known.Tags[2], "Channel 10", TemperatureObjectScaleInfo.Known.Tags[4] }
                 }
             };
@@ -1147,7 +1148,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo()
                 {
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureObjectEmissivityToolTip_255,
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureObjectEmissivityToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Temperature", "Object", "Channel", "Emissivity" }
                 },
@@ -1168,7 +1169,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BCF, // 3023
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject1Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject1Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 1", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1181,7 +1182,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD0, // 3024
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject2Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject2Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 2", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1194,7 +1195,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD1, // 3025
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject3Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject3Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 3", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1207,7 +1208,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD2, // 3026
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject4Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject4Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 4", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1220,7 +1221,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD3, // 3027
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject5Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject5Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 5", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1233,7 +1234,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD4, // 3028
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject6Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject6Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 6", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1246,7 +1247,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD5, // 3029
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject7Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject7Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 7", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1259,7 +1260,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD6, // 3030
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject8Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject8Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 8", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1272,7 +1273,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD7, // 3031
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject9Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject9Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 9", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1285,7 +1286,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Known = new SettingInfos.KnownInfo(TemperatureObjectEmissivityInfo.Known)
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000BD8, // 3032
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureObject10Emissivity_30,
+                    LocalizedNameKey = nameof(strings.A_TemperatureObject10Emissivity_30),
                     Tags = new string[] { TemperatureObjectEmissivityInfo.Known.Tags[0], TemperatureObjectEmissivityInfo.Known.Tags[1], TemperatureObjectEmissivityInfo.Known.Tags[2], "Channel 10", TemperatureObjectEmissivityInfo.Known.Tags[4] }
                 }
             };
@@ -1301,8 +1302,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000898, // 2200
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldXEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldXEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldXEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldXEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Mag", "Field X", "Enabled" }
                 }
@@ -1317,8 +1318,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000899, // 2201
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldYEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldYEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldYEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldYEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Mag", "Field Y", "Enabled" }
                 }
@@ -1333,8 +1334,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000089A, // 2202
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldZEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldZEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldZEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldZEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Mag", "Field Z", "Enabled" }
                 }
@@ -1350,8 +1351,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000089B, // 2203
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Temperature", "Enabled" }
                 }
@@ -1367,8 +1368,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000089C, // 2204
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LatitudeEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LatitudeEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LatitudeEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LatitudeEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Latitude", "Enabled" }
                 }
@@ -1384,8 +1385,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x0000089D, // 2205
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LongitudeEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LongitudeEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LongitudeEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LongitudeEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Longitude", "Enabled" }
                 }
@@ -1403,8 +1404,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C1D, // 3101
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldXOffset_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldXOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldXOffset_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldXOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field X", "Offset" }
                 },
@@ -1427,8 +1428,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C1E, // 3102
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldYOffset_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldYOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldYOffset_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldYOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field Y", "Offset" }
                 },
@@ -1451,8 +1452,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C1F, // 3103
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldZOffset_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldZOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldZOffset_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldZOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field Z", "Offset" }
                 },
@@ -1476,8 +1477,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C20, // 3104
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureOffset_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureOffsetToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureOffset_30),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureOffsetToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Temperature", "Offset" }
                 },
@@ -1500,8 +1501,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C21, // 3105
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldXScale_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldXScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldXScale_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldXScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field X", "Scale" }
                 },
@@ -1524,8 +1525,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C22, // 3106
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldYScale_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldYScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldYScale_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldYScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field Y", "Scale" }
                 },
@@ -1548,8 +1549,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C23, // 3107
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_MagFieldZScale_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_MagFieldZScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_MagFieldZScale_30),
+                    LocalizedTooltipKey = nameof(strings.A_MagFieldZScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Mag", "Field Z", "Scale" }
                 },
@@ -1572,8 +1573,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000C24, // 3108
                     DataType = EZMetrology.Enums.DataType.Float.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_TemperatureScale_30,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_TemperatureScaleToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_TemperatureScale_30),
+                    LocalizedTooltipKey = nameof(strings.A_TemperatureScaleToolTip_255),
                     Category = SettingCategory.Factory,
                     Tags = new string[] { "Factory", "Temperature", "Scale" }
                 },
@@ -1597,8 +1598,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000008FC, // 2300
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LeftDeltaXEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LeftDeltaXEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LeftDeltaXEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LeftDeltaXEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Left", "Delta", "X", "Enabled" }
                 }
@@ -1613,8 +1614,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000008FD, // 2301
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LeftDeltaYEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LeftDeltaYEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LeftDeltaYEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LeftDeltaYEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Left", "Delta", "Y", "Enabled" }
                 }
@@ -1630,8 +1631,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000008FE, // 2302
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LeftSurfaceQuality1Enabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LeftSurfaceQualityEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LeftSurfaceQuality1Enabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LeftSurfaceQualityEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Left", "Surface Quality", "Channel 1", "Enabled" }
                 }
@@ -1647,8 +1648,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x000008FF, // 2303
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_LeftSurfaceQuality2Enabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_LeftSurfaceQualityEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_LeftSurfaceQuality2Enabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_LeftSurfaceQualityEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Left", "Surface Quality", "Channel 2", "Enabled" }
                 }
@@ -1664,8 +1665,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000900, // 2304
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_SwitchStreamImageEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_SwitchStreamImageEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_SwitchStreamImageEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_SwitchStreamImageEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Switch", "Stream", "Enabled" }
                 }
@@ -1681,8 +1682,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000901, // 2305
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_RightDeltaXEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_RightDeltaXEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_RightDeltaXEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_RightDeltaXEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Right", "Delta", "X", "Enabled" }
                 }
@@ -1697,8 +1698,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000902, // 2306
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_RightDeltaYEnabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_RightDeltaYEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_RightDeltaYEnabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_RightDeltaYEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Right", "Delta", "Y", "Enabled" }
                 }
@@ -1713,8 +1714,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000903, // 2307
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_RightSurfaceQuality1Enabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_RightSurfaceQualityEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_RightSurfaceQuality1Enabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_RightSurfaceQualityEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Right", "Surface Quality", "Channel 1", "Enabled" }
                 }
@@ -1729,8 +1730,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 {
                     UniqueKey = (DynamicSettingInfo.Key)0x00000904, // 2308
                     DataType = EZMetrology.Enums.DataType.Bool.ToType(),
-                    LocalizedNameKey = StringsAZ.Strings_0000.A_RightSurfaceQuality2Enabled_255,
-                    LocalizedTooltipKey = StringsAZ.Strings_0000.A_RightSurfaceQualityEnabledToolTip_255,
+                    LocalizedNameKey = nameof(strings.A_RightSurfaceQuality2Enabled_255),
+                    LocalizedTooltipKey = nameof(strings.A_RightSurfaceQualityEnabledToolTip_255),
                     Category = SettingCategory.General,
                     Tags = new string[] { "General", "Right", "Surface Quality", "Channel 2", "Enabled" }
                 }

@@ -1,4 +1,3 @@
-using MyPod.Model.Utilities;
 using MyPod.Model.DeviceSettings;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings

@@ -1,6 +1,5 @@
 using System;
 using MyPod.Model.DeviceSettings.SettingInfos;
-using MyPod.Data;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

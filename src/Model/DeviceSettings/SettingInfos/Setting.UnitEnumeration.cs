@@ -5,6 +5,13 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 
 namespace MyPod.Model.DeviceSettings.SettingInfos;
 
+public struct UnitInfo
+{
+    public Dictionary<Enum, int> AllowedDecimalPlacesMap;
+
+    public UnitEnumerationDynamicSettingInfo.ConversionDelegate ConversionFunction;
+}
+
 public class UnitEnumerationDynamicSettingInfo : EnumerationDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 {
     public IReadOnlyDictionary<Enum, int> UnitAllowedDecimalPlaces

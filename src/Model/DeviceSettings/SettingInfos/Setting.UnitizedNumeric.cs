@@ -3,6 +3,19 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 
 namespace MyPod.Model.DeviceSettings.SettingInfos;
 
+public struct UnitizedInfo
+{
+    public Enum BaseUnit;
+
+    public string BaseUnitLocalizationKey;
+
+    public int BaseUnitAllowedDecimalPlaces;
+
+    public LinkedUnit? LinkedUnit;
+
+    public LinkedRadius? LinkedRadius;
+}
+
 public class UnitizedNumericDynamicSettingInfo : NumericDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 {
     public LinkedUnit? LinkedUnit
