@@ -17,7 +17,7 @@ namespace MyPod.Model.DeviceSettings
 
         #region Constructors
 
-        public ArrayDynamicSetting(ArrayDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public ArrayDynamicSetting(ArrayDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
         }

@@ -116,7 +116,7 @@ namespace MyPod.Model.DeviceSettings
         }
 
 
-        public BitFlagDynamicSetting(BitFlagDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public BitFlagDynamicSetting(BitFlagDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
             LocalizedEnumList = CreateFromEnumValues(Info.LocalizedEnumNames);

@@ -30,7 +30,7 @@ namespace MyPod.Model.DeviceSettings
         /// </summary>
         public bool IsEffectivelyTrue => Convert.ToBoolean(EffectiveValue);
         public BooleanDynamicSetting(BooleanDynamicSettingInfo settingInfo,
-            DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+            EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
 
         }

@@ -130,7 +130,7 @@ namespace MyPod.Model.DeviceSettings
 
         #region Constructors
 
-        public ByteDynamicSetting(ByteDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public ByteDynamicSetting(ByteDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
             Mode = settingInfo.Mode;

@@ -30,7 +30,7 @@ namespace MyPod.Model.DeviceSettings
         }
         public string EffectiveUserValue => Convert.ToString(EffectiveValue);
         public CharacterLimitedDynamicSetting(CharacterLimitedDynamicSettingInfo settingInfo,
-            DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+            EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
 
         }

@@ -20,7 +20,7 @@ namespace MyPod.Model.DeviceSettings
             set => Value = value;
         }
 
-        public DateTimeDynamicSetting(DateTimeDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+        public DateTimeDynamicSetting(DateTimeDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         { }
 
         public DateTimeDynamicSetting(DateTimeDynamicSettingInfo settingInfo, Func<object> getter, Action<object> setter, bool shouldNotifyPropertyChanged = true) : base(settingInfo, getter, setter, shouldNotifyPropertyChanged)

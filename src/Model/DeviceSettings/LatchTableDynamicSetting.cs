@@ -19,7 +19,7 @@ namespace MyPod.Model.DeviceSettings
         /// </summary>
         public new LatchTableDynamicSettingInfo Info => (LatchTableDynamicSettingInfo) base.Info;
 
-        public LatchTableDynamicSetting(LatchTableDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+        public LatchTableDynamicSetting(LatchTableDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
         }
 

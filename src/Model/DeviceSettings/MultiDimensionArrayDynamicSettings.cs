@@ -61,7 +61,7 @@ namespace MyPod.Model.DeviceSettings
         private bool _suppressValueSync = false;
         private ObservableCollection<ObservableCollection<FloatItem>> _rowsMutable = new ObservableCollection<ObservableCollection<FloatItem>>();
 
-        public MultiDimensionArrayDynamicSetting(MultiDimensionArrayDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+        public MultiDimensionArrayDynamicSetting(MultiDimensionArrayDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
             // The read-only view must wrap the mutable list before rows are built, because the row
             // loader reads through it.

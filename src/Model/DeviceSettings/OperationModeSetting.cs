@@ -133,7 +133,7 @@ namespace MyPod.Model.DeviceSettings
         /// </summary>
         /// <param name="settingInfo">The info specific to this <see cref="OperationModeSetting"/>.</param>
         /// <param name="dynamicSetting">The wrapped <see cref="DynamicSetting"/>.</param>
-        public OperationModeSetting(OperationModeSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public OperationModeSetting(OperationModeSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
             // Built at construction with the device type still at its default, so the default enum

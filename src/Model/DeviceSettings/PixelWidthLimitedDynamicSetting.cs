@@ -96,7 +96,7 @@ namespace MyPod.Model.DeviceSettings
         /// </summary>
         /// <param name="settingInfo">The info specific to this PixelWidthLimitedDynamicSetting.</param>
         /// <param name="dynamicSetting">The wrapped DynamicSetting.</param>
-        public PixelWidthLimitedDynamicSetting(PixelWidthLimitedDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public PixelWidthLimitedDynamicSetting(PixelWidthLimitedDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
         }

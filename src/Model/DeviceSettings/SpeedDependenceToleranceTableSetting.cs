@@ -51,7 +51,7 @@ namespace MyPod.Model.DeviceSettings
         public decimal? CurrentRadius => LinkedRadiusSetting?.UserValue ?? Info.LinkedRadius?.DefaultRadius;
 
         public SpeedDependenceToleranceTableSetting(SpeedDependenceToleranceTableSettingInfo settingInfo,
-        DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+        EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
             _unitProviderDict = new Dictionary<Type, IUnitProvider>();
         }

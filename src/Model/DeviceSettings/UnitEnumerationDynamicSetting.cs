@@ -78,7 +78,7 @@ namespace MyPod.Model.DeviceSettings
         public event EventHandler<EventArgs> UnitChanged;
 
         public UnitEnumerationDynamicSetting(UnitEnumerationDynamicSettingInfo settingInfo,
-            DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+            EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
             // Select is deferred, so the names are translated each time the sequence is
             // enumerated.

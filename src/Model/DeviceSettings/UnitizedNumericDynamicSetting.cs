@@ -134,7 +134,7 @@ namespace MyPod.Model.DeviceSettings
         }
         public decimal? CurrentRadius => LinkedRadiusSetting?.UserValue ?? Info.LinkedRadius?.DefaultRadius;
         public UnitizedNumericDynamicSetting(UnitizedNumericDynamicSettingInfo settingInfo,
-            DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
+            EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) : base(settingInfo, dynamicSetting)
         {
         }
         public UnitizedNumericDynamicSetting(UnitizedNumericDynamicSettingInfo settingInfo,

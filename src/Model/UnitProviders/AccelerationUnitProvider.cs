@@ -22,7 +22,7 @@ namespace MyPod.Model.UnitProviders
         /// The symbol strings are resource keys, not display text. An unmapped unit throws instead
         /// of returning null.
         /// </summary>
-        protected override (int Precision, string Symbol)? GetUnitDefinition(AccelerationUnitsOfMeasurement forUnit)
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(AccelerationUnitsOfMeasurement forUnit)
         {
             switch (forUnit)
             {

@@ -16,7 +16,7 @@ namespace MyPod.Model.UnitProviders
 
         }
 
-        protected override (int Precision, string Symbol)? GetUnitDefinition(AngleUnitsOfMeasurement forUnit)
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(AngleUnitsOfMeasurement forUnit)
         {
             switch (forUnit)
             {

@@ -20,7 +20,7 @@ namespace MyPod.Model.UnitProviders
         /// <summary>
         /// The symbols are resource keys; an unmapped unit throws NotImplementedException.
         /// </summary>
-        protected override (int Precision, string Symbol)? GetUnitDefinition(DisplacementUnitsOfMeasurement forUnit)
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(DisplacementUnitsOfMeasurement forUnit)
         {
             switch (forUnit)
             {

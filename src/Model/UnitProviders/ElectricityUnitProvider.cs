@@ -19,7 +19,7 @@ namespace MyPod.Model.UnitProviders
         /// <summary>
         /// An unmapped unit throws; the symbols are resource keys.
         /// </summary>
-        protected override (int Precision, string Symbol)? GetUnitDefinition(ElectricityUnitsOfMeasurement forUnit)
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(ElectricityUnitsOfMeasurement forUnit)
         {
             switch (forUnit)
             {

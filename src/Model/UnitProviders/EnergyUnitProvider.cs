@@ -19,7 +19,7 @@ namespace MyPod.Model.UnitProviders
         /// <summary>
         /// Any other unit throws NotImplementedException; the symbol is a resource key.
         /// </summary>
-        protected override (int Precision, string Symbol)? GetUnitDefinition(EnergyUnitsOfMeasurement forUnit)
+        protected override (int DecimalPlaces, string LocalizedKey)? GetUnitDefinition(EnergyUnitsOfMeasurement forUnit)
         {
             switch (forUnit)
             {

@@ -59,7 +59,7 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
         /// </summary>
         DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(Func<object> getter, Action<object> setter, bool shouldNotifyPropertyChanged) => new KnownDynamicSetting(this, getter, setter, shouldNotifyPropertyChanged);
         DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(DeviceSetting.IValueRouter valueRouter) => new KnownDynamicSetting(this, valueRouter);
-        DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(DynamicSetting dynamicSetting) => new KnownDynamicSetting(this, dynamicSetting);
+        DynamicSetting IDynamicSettingInfo.CreateDynamicSetting(EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting) => new KnownDynamicSetting(this, dynamicSetting);
         /// <summary>
         /// Device settings created through this route always notify on property change.
         /// </summary>
