@@ -1,3 +1,7 @@
+using EZMetrology.EZAnything.Data.DynamicSettings;
+
+using MyPod.Enums;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +32,29 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
     /// <summary>Represents enumeration setting information with an "enumeration" dynamic data type like <see cref="Enum"/>.</summary>
     public class EnumerationDynamicSettingInfo : KnownDynamicSettingInfo, IEnumerationDynamicSettingInfo
     {
+        /// <summary>Initializes a new instance of the <see cref="EnumerationDynamicSettingInfo"/> class.</summary>
+        public EnumerationDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, Type enumeration,
+                                             string localizedNameKey,
+                                             string localizedTooltipKey,
+                                             LinkedIsEnabled? linkedIsEnabled,
+                                             LinkedIsInert? linkedIsInert,
+                                             SettingCategory category,
+                                             Dictionary<Enum, string> valueToLocalizedKeyMap,
+                                             params string[] tags
+            ) : this(new KnownInfo()
+            {
+                UniqueKey = uniqueKey,
+                DataType = dataType,
+                LocalizedNameKey = localizedNameKey,
+                LocalizedTooltipKey = localizedTooltipKey,
+                LinkedIsEnabled = linkedIsEnabled,
+                LinkedIsInert = linkedIsInert,
+                Category = category,
+                Tags = tags,
+            },
+            new EnumerationInfo() { Type = enumeration, LocalizedKeyMap = valueToLocalizedKeyMap })
+        { }
+
         /// <summary>Initializes a new instance of the <see cref="EnumerationDynamicSettingInfo"/> class.</summary>
         /// <param name="known">Known setting information.</param>
         /// <param name="enumeration">Enumeration information.</param>

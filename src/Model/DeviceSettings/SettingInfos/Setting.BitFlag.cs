@@ -13,7 +13,7 @@ namespace MyPod.Model.DeviceSettings.SettingInfos;
 public class BitFlagDynamicSettingInfo : EnumerationDynamicSettingInfo, IBitFlagDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 {
     public BitFlagDynamicSettingInfo(
-        Key uniqueKey,
+        DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         Type enumeration,
         string localizedNameKey,

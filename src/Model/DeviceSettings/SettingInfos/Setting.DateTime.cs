@@ -9,7 +9,7 @@ namespace MyPod.Model.DeviceSettings.SettingInfos;
 public class DateTimeDynamicSettingInfo : KnownDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 {
     public DateTimeDynamicSettingInfo(
-        Key uniqueKey,
+        DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
         string localizedToolTipKey,

@@ -42,7 +42,7 @@ public class PixelWidthLimitedDynamicSettingInfo : KnownDynamicSettingInfo, IDyn
     }
 
     public PixelWidthLimitedDynamicSettingInfo(
-        Key uniqueKey,
+        DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
         string localizedTooltipKey,

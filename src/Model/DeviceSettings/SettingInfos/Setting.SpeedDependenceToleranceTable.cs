@@ -47,7 +47,7 @@ public class SpeedDependenceToleranceTableSettingInfo : ArrayDynamicSettingInfo,
     }
 
     public SpeedDependenceToleranceTableSettingInfo(
-        Key uniqueKey,
+        DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
         string localizedToolTipKey,
