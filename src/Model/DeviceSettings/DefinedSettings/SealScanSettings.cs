@@ -165,7 +165,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -184,7 +184,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -203,7 +203,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -222,7 +222,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -241,7 +241,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -260,7 +260,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -279,7 +279,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -298,7 +298,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
@@ -316,7 +316,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
@@ -334,7 +334,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
@@ -352,7 +352,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
@@ -370,7 +370,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unit: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,

@@ -18,7 +18,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// other, and the value is enabled through its paired boolean setting.
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo UpperTolerance_WindowSetter_0000= new UnitizedNumericDynamicSettingInfo(
-            info: new KnownInfo()
+            known: new KnownInfo()
             {
                 UniqueKey = DynamicSettingInfo.Key.Presetter_WindowUpperTolerance0000,
                 DataType = DataType.SEnum16.ToType(),
@@ -28,7 +28,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Tags = new[] { "Upper Tolerance", "Window Penetration" },
                 LinkedIsEnabled = new LinkedIsEnabled(() => UpperToleranceEnabled_WindowSetter_0000),
             },
-            numericInfo: new NumericInfo()
+            numeric: new NumericInfo()
             {
                 AllowDecimal = true,
                 MaxValue = 99.99m,
@@ -39,7 +39,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     new LinkedMinLimit(() => LowerTolerance_WindowSetter_0000)
                 },
             },
-            unitizedInfo: new UnitizedInfo()
+            unitized: new UnitizedInfo()
             {
                 BaseUnit = DisplacementUnitsOfMeasurement.milliDisplacement,
                 BaseUnitAllowedDecimalPlaces = 2,
@@ -51,7 +51,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// tolerance, and switched by its own enable flag.
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo LowerTolerance_WindowSetter_0000 = new UnitizedNumericDynamicSettingInfo(
-            info: new KnownInfo()
+            known: new KnownInfo()
             {
                 UniqueKey = DynamicSettingInfo.Key.Presetter_WindowLowerTolerance0000,
                 DataType = DataType.SEnum16.ToType(),
@@ -61,7 +61,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 Tags = new[] { "Lower Tolerance", "Window Penetration" },
                 LinkedIsEnabled = new LinkedIsEnabled(() => LowerToleranceEnabled_WindowSetter_0000),
             },
-            numericInfo: new NumericInfo()
+            numeric: new NumericInfo()
             {
                 AllowDecimal = true,
                 MaxValue = 99.99m,
@@ -72,7 +72,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     new LinkedMaxLimit(() => UpperTolerance_WindowSetter_0000)
                 },
             },
-            unitizedInfo: new UnitizedInfo()
+            unitized: new UnitizedInfo()
             {
                 BaseUnit = DisplacementUnitsOfMeasurement.milliDisplacement,
                 BaseUnitAllowedDecimalPlaces = 2,
