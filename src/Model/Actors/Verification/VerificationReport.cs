@@ -5,6 +5,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
 using EZMetrology.EZAnything;
 using MyPod.ViewModel.Windows;
+using MyPod.ViewModel.Verification;
 using System.Linq;
 
 namespace MyPod.Model.Actors.Verification
