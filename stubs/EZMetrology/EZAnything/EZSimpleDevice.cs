@@ -70,7 +70,7 @@ namespace EZMetrology.EZAnything
 		public ConnectionStatuses ConnectionStatus { get => _connectionStatus; private set => Set(ref _connectionStatus, value); }
 		public ConnectionType ConnectionType { get => _connectionType; private set => Set(ref _connectionType, value); }
 		public InitializationStatus Status { get => _status; internal set { if (Set(ref _status, value)) OnPropertyChanged(nameof(DeviceReady)); } }
-		public DeviceReadyStatus DeviceReady => Status == InitializationStatus.Initialized ? DeviceReadyStatus.Ready : DeviceReadyStatus.NotReady;
+		public DeviceReadyStatus DeviceReady => Status == InitializationStatus.Initialized ? DeviceReadyStatus.Ready : default(DeviceReadyStatus);
 		public DeviceMode Mode { get => _mode; set => Set(ref _mode, value); }
 		public bool PreviouslyConnected { get => _previouslyConnected; set => Set(ref _previouslyConnected, value); }
 
@@ -83,8 +83,12 @@ namespace EZMetrology.EZAnything
 
 		public int FirmwareNum { get => _firmwareNum; set => Set(ref _firmwareNum, value); }
 		public string FirmwareVersion { get => _firmwareVersion; set => Set(ref _firmwareVersion, value); }
-		/// <summary>The last firmware image the device accepted.</summary>
+		/// <summary>
+		/// The last firmware image the device accepted, and how many it accepted. The image carries no version (the package's
+		/// metadata does), so FirmwareNum and FirmwareVersion stay what the caller gave.
+		/// </summary>
 		public byte[] FirmwareImage { get; private set; }
+		public int FirmwareUpdates { get; private set; }
 		public int RebootCount { get; internal set; }
 		public bool IsInDeepSleep { get; private set; }
 
@@ -187,6 +191,8 @@ namespace EZMetrology.EZAnything
 
 		#region device state changed by Connect
 
+		internal Data.LatchDetect.LatchDetectManager LatchDetectManager { get; set; }
+
 		internal IEnumerable<ConnectionType> ConnectionTypesOffered() => _connectionTypes;
 
 		internal void EnableConnectionType(ConnectionType type)
@@ -229,8 +235,7 @@ namespace EZMetrology.EZAnything
 		internal void InstallFirmware(byte[] image)
 		{
 			FirmwareImage = (byte[])image.Clone();
-			FirmwareNum++;
-			FirmwareVersion = FirmwareNum.ToString();
+			FirmwareUpdates++;
 		}
 
 		internal void EnterDeepSleep() => IsInDeepSleep = true;
