@@ -22,7 +22,6 @@ using EZMetrology.Network;
 using EZMetrology.Tasks;
 using EZMetrology.TaskTracking;
 using MyPod.Properties;
-using MyPod.View;
 
 namespace MyPod.Model
 {

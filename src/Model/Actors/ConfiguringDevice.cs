@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
+using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
 
 namespace MyPod.Model.Actors
 {

@@ -574,7 +574,7 @@ namespace MyPod.Model.Actors
                 // Single() throws unless the library returns exactly one stream task and one stop
                 // task. Any such throw surfaces through both returned tasks.
                 _eza.Connect.Select(Device).StreamMeasurements(out var streamTasks, out var stopStreamTasks, null);
-                return (streamTasks.Single(), stopStreamTasks.Single());
+                return (getCompletedStreamTask: streamTasks.Single(), stopStreamingTask: stopStreamTasks.Single());
             });
 
             // Both local functions are invoked here, before returning, so each one is already
@@ -608,7 +608,7 @@ namespace MyPod.Model.Actors
             var task = StartWriteTask(() =>
             {
                 _eza.Connect.Select(Device).StreamMeasurements(out var streamTasks, out var stopStreamTasks, configuration, null);
-                return (streamTasks.Single(), stopStreamTasks.Single());
+                return (getCompletedStreamTask: streamTasks.Single(), stopStreamingTask: stopStreamTasks.Single());
             });
 
             return (getCompletedStreamTask: getCompleted(), stopStreamingTask: stopStreaming());

@@ -15,6 +15,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
 
 namespace MyPod.Model.Actors
 {
@@ -681,7 +682,7 @@ namespace MyPod.Model.Actors
         // Loading twice throws; UnloadAll must run first.
         if(IsLoaded) throw new InvalidOperationException("Profiles already loaded.");
 
-        BooleanDynamicSetting lockSetting = _settings.GeneralSettings.OfType<BooleanDynamicSetting>().FirstOrDefault(x => x.UniqueKey == 140);
+        BooleanDynamicSetting lockSetting = _settings.GeneralSettings.OfType<BooleanDynamicSetting>().FirstOrDefault(x => x.UniqueKey == (DynamicSettingInfo.Key)140);
 
         // The lock setting is excluded so it is not linked to itself.
         var profileSettingsRequiringInit = _settings.GeneralSettings.Where(IsProfileSetting).Where(b => lockSetting != b).OfType<KnownDynamicSetting>();

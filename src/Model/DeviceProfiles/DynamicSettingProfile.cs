@@ -911,7 +911,7 @@ namespace MyPod.Model.DeviceProfiles
         /// </summary>
         public override Task<DeviceSettingProfile> CopyAsync()
         {
-            return StartReadTask(async () =>
+            return StartReadTask<DeviceSettingProfile>(async () =>
             {
                 // Download is a write, so it is run as a separate write task from inside this read
                 // task.

@@ -9,7 +9,6 @@ namespace MyPod.Model.DeviceProfiles.ConflictResolution
     [Flags()]
     public enum ResolutionOptions
     {
-        NotResolved = -1,
         MostRecent = 0,
         KeepLocal = 1,
         KeepDevice = 2,

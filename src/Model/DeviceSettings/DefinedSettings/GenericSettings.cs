@@ -4,7 +4,7 @@ using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
-using Resources = MyPod.Properties.strings;
+using EZMetrology.EZAnything.Resources.Properties;
 using EZMetrology.EZAnything.Utils;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;

@@ -14,8 +14,15 @@ using EZMetrology.Exceptions;
 using EZMetrology.Globalization;
 using EZMetrology.Tools;
 using MyPod.Enums;
-using Local = MyPod.Properties.strings;
+using MyPod.LocalSaving;
 using MyPod.Model.DeviceSettings.SettingInfos;
+using MyPod.Model.DeviceSettings.SettingInfos.Extensions;
+using MyPod.Model.SessionData;
+using MyPod.Model.SessionData.Measurements.Inertial;
+using MyPod.Model.SessionData.Measurements.Utilities;
+using MyPod.Models.EZPod;
+using MyPod.Utilities;
+using MyPod.ViewModel.Calibrations;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -7,7 +7,6 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
     using EZMetrology.Enums;
     using EZMetrology.EZAnything.Data.DynamicSettings;
     using MyPod.Enums;
-    using MyPod.Properties;
     using MyPod.Model.DeviceSettings.SettingInfos;
 
     /// <summary>
@@ -67,16 +66,16 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_ObjectType,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(SurfaceType),
-            nameof(strings.A_ObjectType_30),
-            nameof(strings.A_ObjectTypeToolTip_255),
+            AnyCategory.A_ObjectType_30.ToString(),
+            AnyCategory.A_ObjectTypeToolTip_255.ToString(),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { SurfaceType.Standard, nameof(strings.A_Standard_20) },
-                { SurfaceType.MultiSurface, nameof(strings.A_MultiSurface_20) },
-            { SurfaceType.Translucent, nameof(strings.A_Translucent_20) }
+                { SurfaceType.Standard, AnyCategory.A_Standard_20.ToString() },
+                { SurfaceType.MultiSurface, AnyCategory.A_MultiSurface_20.ToString() },
+            { SurfaceType.Translucent, AnyCategory.A_Translucent_20.ToString() }
         },
         "Object Type", "SealScan", "General");
 
@@ -87,16 +86,16 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_Averaging,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(Averaging),
-            nameof(strings.A_AveragingMethod_20),
-            nameof(strings.A_AveragingMethodTooltip_255),
+            AnyCategory.A_AveragingMethod_20.ToString(),
+            AnyCategory.A_AveragingMethodTooltip_255.ToString(),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { Averaging.None, nameof(strings.A_NoneLabel_20) },
-                { Averaging.FiftyPercent, nameof(strings.A_FiftyPercentLabel_30) },
-                { Averaging.Percent100, nameof(strings.A_HundredPercent_30) }
+                { Averaging.None, AnyCategory.A_NoneLabel_20.ToString() },
+                { Averaging.FiftyPercent, AnyCategory.A_FiftyPercentLabel_30.ToString() },
+                { Averaging.Percent100, AnyCategory.A_HundredPercent_30.ToString() }
             },
         "Averaging", "SealScan", "General");
 
@@ -107,22 +106,22 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_SampleRate,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(SensorPodFrequency),
-            nameof(strings.A_SampleRate_30),
-            nameof(strings.A_SampleRateTooltip_255),
+            AnyCategory.A_SampleRate_30.ToString(),
+            AnyCategory.A_SampleRateTooltip_255.ToString(),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { SensorPodFrequency._50HTZ, nameof(strings.A_50HTZ_20) },
-                { SensorPodFrequency._125HTZ, nameof(strings.A_125HTZ_20) },
-                { SensorPodFrequency._250HTZ, nameof(strings.A_250HTZ_20) },
-                { SensorPodFrequency._500HTZ, nameof(strings.A_500HTZ_20) },
-                { SensorPodFrequency._1000HTZ, nameof(strings.A_1000HTZ_20) },
-                { SensorPodFrequency._2000HTZ, nameof(strings.A_2000HTZ_20) },
-                { SensorPodFrequency._4000HTZ, nameof(strings.A_4000HTZ_20) },
-                { SensorPodFrequency._8000HTZ, nameof(strings.A_8000HTZ_20) },
-                { SensorPodFrequency._16000HTZ, nameof(strings.A_16000HTZ_20) }
+                { SensorPodFrequency._50HTZ, AnyCategory.A_50HTZ_20.ToString() },
+                { SensorPodFrequency._125HTZ, AnyCategory.A_125HTZ_20.ToString() },
+                { SensorPodFrequency._250HTZ, AnyCategory.A_250HTZ_20.ToString() },
+                { SensorPodFrequency._500HTZ, AnyCategory.A_500HTZ_20.ToString() },
+                { SensorPodFrequency._1000HTZ, AnyCategory.A_1000HTZ_20.ToString() },
+                { SensorPodFrequency._2000HTZ, AnyCategory.A_2000HTZ_20.ToString() },
+                { SensorPodFrequency._4000HTZ, AnyCategory.A_4000HTZ_20.ToString() },
+                { SensorPodFrequency._8000HTZ, AnyCategory.A_8000HTZ_20.ToString() },
+                { SensorPodFrequency._16000HTZ, AnyCategory.A_16000HTZ_20.ToString() }
             },
             "Sample Rate", "Frequency", "SealScan", "General");
 
@@ -133,17 +132,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_MaxAllowableSpeed,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(MaxAllowableSpeed),
-            nameof(strings.A_MaxAllowableSpeed_30),
-            nameof(strings.A_MaxAllowableSpeedTooltip_255),
+            AnyCategory.A_MaxAllowableSpeed_30.ToString(),
+            AnyCategory.A_MaxAllowableSpeedTooltip_255.ToString(),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { MaxAllowableSpeed.None, nameof(strings.A_NoneLabel_20) },
-                { MaxAllowableSpeed.Low, nameof(strings.A_LowLabel_20) },
-                { MaxAllowableSpeed.Medium, nameof(strings.A_MediumLabel_20) },
-                { MaxAllowableSpeed.High, nameof(strings.A_HighLabel_20) },
+                { MaxAllowableSpeed.None, AnyCategory.A_NoneLabel_20.ToString() },
+                { MaxAllowableSpeed.Low, AnyCategory.A_LowLabel_20.ToString() },
+                { MaxAllowableSpeed.Medium, AnyCategory.A_MediumLabel_20.ToString() },
+                { MaxAllowableSpeed.High, AnyCategory.A_HighLabel_20.ToString() },
             },
         "Max Allowed Speed", "SealScan", "General");
 
@@ -151,25 +150,25 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Date of Calibration.
         /// </summary>
         public static DateTimeDynamicSettingInfo CalibrationDate_Any_0023 = new DateTimeDynamicSettingInfo(
-           DynamicSettingInfoConstants.FormulaVariables.D_CalibrationDate, typeof(UnixTime32), nameof(strings.A_CalibrationDate_255), nameof(strings.A_CalibrationDateToolTip_255), null, null,
+           DynamicSettingInfoConstants.FormulaVariables.D_CalibrationDate, typeof(UnixTime32), AnyCategory.A_CalibrationDate_255.ToString(), AnyCategory.A_CalibrationDateToolTip_255.ToString(), null, null,
             SettingCategory.Factory, "Factory");
 
         /// <summary>
         /// Defining Calibration D0
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD0_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D0, typeof(float), nameof(strings.A_D0Label_10), nameof(strings.A_D0Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D0, typeof(float), AnyCategory.A_D0Label_10.ToString(), AnyCategory.A_D0Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D0");
 
@@ -177,18 +176,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration D1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D1, typeof(float), nameof(strings.A_D1Label_10), nameof(strings.A_D1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D1, typeof(float), AnyCategory.A_D1Label_10.ToString(), AnyCategory.A_D1Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D1");
 
@@ -196,18 +195,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration D2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D2, typeof(float), nameof(strings.A_D2Label_10), nameof(strings.A_D2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D2, typeof(float), AnyCategory.A_D2Label_10.ToString(), AnyCategory.A_D2Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D2");
 
@@ -215,18 +214,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DL1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDL1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DL1, typeof(float), nameof(strings.A_DL1Label_10), nameof(strings.A_DL1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DL1, typeof(float), AnyCategory.A_DL1Label_10.ToString(), AnyCategory.A_DL1Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DL1");
 
@@ -234,18 +233,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DL2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDL2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DL2, typeof(float), nameof(strings.A_DL2Label_10), nameof(strings.A_DL2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DL2, typeof(float), AnyCategory.A_DL2Label_10.ToString(), AnyCategory.A_DL2Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DL2");
 
@@ -253,18 +252,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), nameof(strings.A_DT1Label_10), nameof(strings.A_DT1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), AnyCategory.A_DT1Label_10.ToString(), AnyCategory.A_DT1Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DT1");
 
@@ -272,18 +271,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), nameof(strings.A_DT2Label_10), nameof(strings.A_DT2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), AnyCategory.A_DT2Label_10.ToString(), AnyCategory.A_DT2Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DT2");
 
@@ -291,17 +290,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O1, typeof(float), nameof(strings.A_O1Label_10), nameof(strings.A_O1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O1, typeof(float), AnyCategory.A_O1Label_10.ToString(), AnyCategory.A_O1Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O1");
 
@@ -309,17 +308,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O2, typeof(float), nameof(strings.A_O2Label_10), nameof(strings.A_O2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O2, typeof(float), AnyCategory.A_O2Label_10.ToString(), AnyCategory.A_O2Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O2");
 
@@ -327,17 +326,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O3
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO3_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O3, typeof(float), nameof(strings.A_O3Label_10), nameof(strings.A_O3Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O3, typeof(float), AnyCategory.A_O3Label_10.ToString(), AnyCategory.A_O3Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O3");
 
@@ -345,17 +344,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O3T
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO3T_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), nameof(strings.A_O3TLabel_10), nameof(strings.A_O3TTooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), AnyCategory.A_O3TLabel_10.ToString(), AnyCategory.A_O3TTooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O3T");
 
@@ -363,18 +362,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration B0
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingB0_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), nameof(strings.A_B0Label_10), nameof(strings.A_B0Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), AnyCategory.A_B0Label_10.ToString(), AnyCategory.A_B0Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            unit: new UnitizedInfo()
+            UnitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = AnyCategory.A_MilliMeterDisplacement_20.ToString(),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "B0");
     }

@@ -37,6 +37,34 @@ public class CharacterLimitedDynamicSettingInfo : KnownDynamicSettingInfo, IDyna
         get;
     }
 
+    /// <summary>
+    /// Flat-parameter form that is packed into KnownInfo and CharacterLimitedInfo.
+    /// </summary>
+    public CharacterLimitedDynamicSettingInfo(
+        DynamicSettingInfo.Key uniqueKey,
+        System.Type dataType,
+        string localizedNameKey,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabled = null,
+        LinkedIsInert? isInert = null,
+        Enums.SettingCategory category = default,
+        int maxCharacters = 0,
+        params string[] tags)
+        : this(new KnownInfo()
+        {
+            UniqueKey = uniqueKey,
+            DataType = dataType,
+            LocalizedNameKey = localizedNameKey,
+            LocalizedTooltipKey = localizedTooltipKey,
+            LinkedIsEnabled = isEnabled,
+            LinkedIsInert = isInert,
+            Category = category,
+            Tags = tags
+        },
+        new CharacterLimitedInfo() { CharacterLimit = maxCharacters })
+    {
+    }
+
     public CharacterLimitedDynamicSettingInfo(KnownInfo known, CharacterLimitedInfo characterLimited) : base(known)
     {
         // The limit is not checked here; a zero or negative value is stored as it is.
