@@ -9,18 +9,13 @@ using System.Threading.Tasks;
 using EZMetrology.DRM;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.Calibration.Commands;
 using EZMetrology.EZAnything.Data.Calibration.Messaging;
 using EZMetrology.EZAnything.Data.Calibration.Messaging.Interfaces;
-using EZMetrology.EZAnything.Data.Commands.Interfaces;
-using EZMetrology.EZAnything.Data.Commands.Interfaces.Telemetry;
 using EZMetrology.EZAnything.Data.Models;
 using EZMetrology.EZAnything.Data.SettingProfiles;
 using EZMetrology.Extensions;
 using EZMetrology.MVVM;
-using EZMetrology.Network;
 using EZMetrology.Tasks;
-using EZMetrology.TaskTracking;
 using MyPod.Properties;
 
 namespace MyPod.Model

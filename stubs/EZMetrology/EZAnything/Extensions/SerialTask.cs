@@ -1,35 +1,35 @@
-// Stand-in for the maker's library (EZMetrology): runs an asynchronous job one run at a time. A Schedule while a run is
-// going asks for one more run after it; further Schedules until then ask for nothing more.
+// Stand-in for the maker's library (EZMetrology): runs an asynchronous job one run at a time. Schedule starts a run, or,
+// while one is running, asks for one more run after it (several requests in that time make one run).
 namespace EZMetrology.EZAnything.Extensions
 {
 	public class SerialTask
 	{
-		private readonly Func<Task> _job;
-		private readonly object _gate = new object();
-		private Task _running = Task.CompletedTask;
-		private bool _pending;
+		readonly Func<Task> _job;
+		readonly object _lock = new object();
+		Task _running = Task.CompletedTask;
+		bool _pending;
 
 		public SerialTask(Func<Task> job)
 		{
 			_job = job ?? throw new ArgumentNullException(nameof(job));
 		}
 
-		/// <summary>Runs the job now, or once more after the current run; the task completes when that run ends.</summary>
+		/// <summary>Schedules a run; the task completes when that run has.</summary>
 		public Task Schedule()
 		{
-			lock (_gate)
+			lock (_lock)
 			{
-				if (_running.IsCompleted)
-					return _running = _job();
-				if (_pending)
-					return _running;
+				if (_pending) return _running;
 				_pending = true;
-				return _running = _running.ContinueWith(_ =>
-				{
-					lock (_gate) _pending = false;
-					return _job();
-				}, TaskScheduler.Default).Unwrap();
+				_running = _running.ContinueWith(_ => RunAsync(), CancellationToken.None, TaskContinuationOptions.None, TaskScheduler.Default).Unwrap();
+				return _running;
 			}
+		}
+
+		async Task RunAsync()
+		{
+			lock (_lock) _pending = false;
+			await _job().ConfigureAwait(false);
 		}
 	}
 }
