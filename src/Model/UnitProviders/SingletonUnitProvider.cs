@@ -6,6 +6,7 @@ using MyPod.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using UnitProviderInterface = EZUtils.UnitConverter.IUnitProvider;
 
 namespace MyPod.Model.UnitProviders
 {
@@ -120,7 +121,7 @@ namespace MyPod.Model.UnitProviders
             UnitChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        Enum IUnitProvider.CurrentUnit
+        Enum UnitProviderInterface.CurrentUnit
         {
             get => CurrentUnit;
         }
@@ -128,9 +129,14 @@ namespace MyPod.Model.UnitProviders
         /// <summary>
         /// The non-generic interface path applies the same default radius of 1000.
         /// </summary>
-        decimal IUnitProvider.ConvertToUnit(decimal unconvertedValue, Enum fromUnit, Enum toUnit)
+        decimal UnitProviderInterface.ConvertToUnit(decimal unconvertedValue, Enum fromUnit, Enum toUnit)
         {
             return ((IUnitProvider)this).ConvertToUnit(unconvertedValue, RADIUS_DEFAULT, fromUnit, toUnit);
+        }
+
+        decimal UnitProviderInterface.ConvertToUnit(decimal unconvertedValue, decimal radius, Enum fromUnit, Enum toUnit)
+        {
+            return ConvertToUnit(unconvertedValue, radius, (TUnitEnum)fromUnit, (TUnitEnum)toUnit);
         }
     }
 }

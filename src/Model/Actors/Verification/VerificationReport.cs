@@ -4,7 +4,6 @@ using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
 using EZMetrology.EZAnything;
-using MyPod.ViewModel.Windows;
 using MyPod.ViewModel.Verification;
 using System.Linq;
 
@@ -506,7 +505,7 @@ namespace MyPod.Model.Actors.Verification
         public bool CalculateOverallResult(out double maxDeviation, VerificationResults newResults)
         {
             // Calculate the maximum deviation
-            maxDeviation = newResults.Tests.Values
+            maxDeviation = newResults.Tests
                 .Select(a => a.New.Value)
                 .Where(a => a is double)
                 .Select(a => (double)a.Value)
@@ -514,7 +513,7 @@ namespace MyPod.Model.Actors.Verification
                 .Max();
 
             // Determine if all test evaluations pass
-            return newResults.Tests.Values
+            return newResults.Tests
                 .Select(a => a.New.Evaluation)
                 .Where(a => a is bool)
                 .All(a => a == true);
