@@ -24,8 +24,6 @@ using MyPod.Model;
 using MyPod.Model.Actors;
 using MyPod.Model.Actors.Base;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.Database;
-using MyPod.Model.Database.Enums;
 using MyPod.Properties;
 using MyPod.View;
 using MyPod.View.Dialogs;

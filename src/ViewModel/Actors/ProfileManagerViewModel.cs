@@ -13,6 +13,7 @@ using MyPod.Model.DeviceSettings.SettingInfos;
 using MyPod.Properties;
 using MyPod.View.Dialogs;
 using MyPod.ViewModel.Actors.Base;
+using MyPod.ViewModel.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -225,6 +226,14 @@ namespace MyPod.ViewModel.Actors
                 EZMDialogView.Show(userMessage, TITLE_ERROR, MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
+        }
+
+        /// <summary>Removes all profiles from the device through <see cref="ProfileManager.ClearDevice"/>.</summary>
+        public Task ClearDevice()
+        {
+            if (Profiles == null) throw new InvalidOperationException($"{nameof(Profiles)} is null.");
+
+            return Profiles.ClearDevice();
         }
         /// <summary>
         /// Asynchronously activates the specified profile for this instance.

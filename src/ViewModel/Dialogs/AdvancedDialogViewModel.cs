@@ -1,7 +1,7 @@
 using DynamicData;
 using DynamicData.Binding;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using GalaSoft.MvvmLight.Command;
-using MyPod.Control.Behaviors;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.DeviceSettings;
@@ -10,8 +10,6 @@ using System.Collections.ObjectModel;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Windows.Threading;
-using static MyPod.Model.DeviceSettings.KnownSetting;
-using static MyPod.Model.DeviceSettings.SettingsModel;
 
 namespace MyPod.ViewModel.Dialogs
 {
@@ -54,7 +52,7 @@ namespace MyPod.ViewModel.Dialogs
                 .ToObservableChangeSet()
                 .Filter(ds =>
                     //Show all settings except ShowAdvanced
-                    ((ds is KnownDynamicSetting dynamicSetting && dynamicSetting.UniqueKey != KnownSetting.ShowAdvanced) || !(ds is KnownDynamicSetting))
+                    ((ds is KnownDynamicSetting dynamicSetting && dynamicSetting.UniqueKey != DynamicSettingInfo.Key.ShowAdvanced) || !(ds is KnownDynamicSetting))
                 )
                 .AutoRefreshOnObservable( _ => this.WhenValueChanged(t=>t.ShowAdvancedSettings) );
 

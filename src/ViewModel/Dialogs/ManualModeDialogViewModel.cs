@@ -250,7 +250,7 @@ namespace MyPod.ViewModel.Dialogs
         /// Ticks once per second. The Elapsed handler runs on a thread-pool thread, not the UI
         /// thread.
         /// </summary>
-        readonly Timer _countdownTimer = new Timer(1000) { AutoReset = true };
+        readonly System.Timers.Timer _countdownTimer = new System.Timers.Timer(1000) { AutoReset = true };
 
         public ManualModeDialogViewModel(MyPodApp model)
             : base(model)

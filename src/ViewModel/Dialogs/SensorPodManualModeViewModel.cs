@@ -14,15 +14,11 @@ namespace MyPod.ViewModel.Dialogs
     /// </summary>
     public class SensorPodManualModeViewModel : ReactiveBindableBase, IManualModeCountdownViewModel
     {
-        int IManualModeCountdownViewModel.StartingCountdown
-        {
-            get => _startingCountdown;
-            set
-            {
-                _startingCountdown = value;
-                OnPropertyChanged(nameof(_startingCountdown));
-            }
-        }
+        int IManualModeCountdownViewModel.StartingCountdown => _startingCountdown;
+
+        public EnumerationDynamicSetting FrequencySetting { get; set; }
+
+        public NumericDynamicSetting BufferSizeSetting { get; set; }
         private const int DEFAULT_BUFFER_SIZE = 2000;
 
         private SensorPodFrequency _selectedFrequency;
@@ -34,7 +30,7 @@ namespace MyPod.ViewModel.Dialogs
 
         /// <summary>
         /// This one field backs both SelectedBufferSize and the explicit StartingCountdown, so
-        /// setting either one changes the other.
+        /// setting SelectedBufferSize changes the countdown.
         /// </summary>
         private int _startingCountdown;
         public int SelectedBufferSize
@@ -51,6 +47,8 @@ namespace MyPod.ViewModel.Dialogs
                 // null selects the defaults below.
                 var frequencySetting = dynamicSettingIndexer[DynamicSettingInfo.Key.SensorPodBufferSizePerSecond] as EnumerationDynamicSetting;
                 var bufferSizeSetting = dynamicSettingIndexer[DynamicSettingInfo.Key.SensorPodBufferSizeTotal] as NumericDynamicSetting;
+                FrequencySetting = frequencySetting;
+                BufferSizeSetting = bufferSizeSetting;
 
                 if (frequencySetting == null)
                     SelectedFrequency = SensorPodFrequency.SAMPLE_RATE_100;

@@ -35,7 +35,7 @@ namespace MyPod.ViewModel.Measurement
             this.ClearVehicleInfoCommand = new RelayCommand(this.ClearVehicleInfo);
         }
 
-        /// <inheritdoc cref="MeasurementManager.UserVIN"/>
+        /// <inheritdoc cref="ConfiguringDevice.UserVIN"/>
         public string Vin
         {
             // Returns the value typed by the user until the device activation started with it
@@ -142,9 +142,9 @@ namespace MyPod.ViewModel.Measurement
         protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)
         {
             base.OnConfiguringDeviceChanged(previous);
-            // Moves the property-changed subscription from the previous device's measurements to
-            // the new one. When ActiveDoorLocation changes, all six door flags are refreshed; when
-            // UserVIN changes, Vin is refreshed.
+            // Moves the property-changed subscriptions from the previous device (and its
+            // measurements) to the new one. When ActiveDoorLocation changes, all six door flags are
+            // refreshed; when the device's UserVIN changes, Vin is refreshed.
             OnObservablePropertyChanged(previous?.Measurements, this, ConfiguringDevice?.Measurements, nameof(ConfiguringDevice), (nameof(MeasurementManager.ActiveDoorLocation), vmdl =>
             {
                 vmdl.OnPropertyChanged(nameof(LHFRDoorActive));
@@ -153,8 +153,8 @@ namespace MyPod.ViewModel.Measurement
                 vmdl.OnPropertyChanged(nameof(RHRRDoorActive));
                 vmdl.OnPropertyChanged(nameof(TrunkActive));
                 vmdl.OnPropertyChanged(nameof(HoodActive));
-            }),
-            (nameof(MeasurementManager.UserVIN), vmdl => vmdl.OnPropertyChanged(nameof(Vin))));
+            }));
+            OnObservablePropertyChanged(previous, this, ConfiguringDevice, nameof(ConfiguringDevice), nameof(ConfiguringDevice.UserVIN), vmdl => vmdl.OnPropertyChanged(nameof(Vin)));
         }
         protected override IEnumerable<DeviceSetting> EnumerateAllSettings()
         {

@@ -61,7 +61,7 @@ namespace MyPod.ViewModel.Measurement
 			}
 		}
 
-		public BooleanDynamicSetting SaveMeasurentsSDSetting => Indexer[DynamicEnum.DynamicSaveMeasurementsToSD] as BooleanDynamicSetting;
+		public BooleanDynamicSetting SaveMeasurentsSDSetting => Indexer[EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.KEY_SD_SAVE_MEASUREMENTS] as BooleanDynamicSetting;
 
 		public BooleanDynamicSetting CSVModuleEnabledSetting => _factoryIndexer[DynamicCSVModuleEnabled.Key] as BooleanDynamicSetting;
 
@@ -291,6 +291,7 @@ namespace MyPod.ViewModel.Measurement
 		{
 			if (Properties.Settings.Default != null)
 				SaveMeasurementToPC = Properties.Settings.Default.SaveToPC;
+			SaveMeasurementCommand = new RelayCommand(() => SaveMeasurementToPC = !SaveMeasurementToPC);
 
 			// Length has no provider assigned here, so LengthUnitProvider stays null, the length
 			// converter stays null, and the door radius is written unconverted.

@@ -8,7 +8,6 @@ using EZMetrology.Extensions;
 using EZMetrology.MVVM;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.UnitProviders;
-using MyPod.ViewModel.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -21,13 +21,8 @@ using GalaSoft.MvvmLight.Command;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.DeviceSettings.Configurations;
-using MyPod.Model.DeviceSettings.Files;
-using MyPod.Model.Measurement;
 using MyPod.Model.UnitProviders;
-using MyPod.View.Panes.Base;
 using MyPod.ViewModel.Actors.Base;
-using MyPod.ViewModel.Actors.Settings.Base;
 using DevExpress.Xpf.Core;
 using EZMetrology.MVVM.Commands;
 

@@ -9,11 +9,9 @@ using EZMetrology.EZAnything.Devices;
 using EZMetrology.Extensions;
 using EZMetrology.MVVM;
 
-using MyPod.ControlLogic.PLC.SetupParameters;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.DeviceSettings.EnumerationSources;
 using MyPod.Model.UnitProviders;
 using MyPod.ViewModel.Actors.Base;
 

@@ -14,7 +14,6 @@ using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.UnitProviders;
 using MyPod.ViewModel.Actors.Base;
-using MyPod.ViewModel.LaunchingActors;
 
 namespace MyPod.ViewModel.Measurement;
 

@@ -6,10 +6,8 @@ using GalaSoft.MvvmLight.Command;
 
 using MyPod.Extensions;
 using MyPod.Model.Actors;
-using MyPod.Model.DeviceLabels;
 using MyPod.Model.DeviceProfiles;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.EZAnythingX;
 using MyPod.Properties;
 using MyPod.ViewModel.Actors.Base;
 
@@ -55,7 +53,7 @@ namespace MyPod.ViewModel.Panels
             private set => SetObservableValue(ref _devices, value,
                 (vmdl) => vmdl.LastKnownDevice = vmdl.Devices.LastKnownDevice,
                 (nameof(LastKnownDevice), vmdl => vmdl.LastKnownDevice = vmdl.Devices.LastKnownDevice),
-                (nameof(IsBusy), (vmdl) =>
+                (nameof(DeviceManager.IsBusy), (vmdl) =>
                 { vmdl.RePairCurrentDeviceCommand?.RaiseCanExecuteChanged(); })
                 );
         }
@@ -130,7 +128,7 @@ namespace MyPod.ViewModel.Panels
             VerificationIntervalSetting = GetVerificationIntervalSetting();
             System.ComponentModel.PropertyChangedEventManager.AddHandler(base.Configuration, (s, e) => {
                 RePairCurrentDeviceCommand.RaiseCanExecuteChanged();
-            }, nameof(Configuration.IsBusy));
+            }, nameof(MyPod.Model.Actors.DeviceConfigurer.IsBusy));
         }
 
         protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)

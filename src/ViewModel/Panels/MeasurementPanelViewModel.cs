@@ -11,7 +11,6 @@ using EZMetrology.EZAnything.Data.MessageBuilders;
 using MyPod.ViewModel.Actors.Base;
 using EZMetrology.MVVM;
 using EZMetrology.UI.Windows;
-using MyPod.ViewModel.Constants;
 using MyPod.View.Dialogs;
 using System.Windows;
 using MyPod.Properties;

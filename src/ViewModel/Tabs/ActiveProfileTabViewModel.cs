@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using MyPod.Model.Actors;
 using MyPod.ViewModel.Actors.Base;
 using MyPod.ViewModel.ProfileManagement;
-using MyPod.ViewModel.ProtocolConfiguration;
 
 using EZMetrology.MVVM;
 using MyPod.Model.DeviceProfiles;
@@ -67,7 +66,7 @@ namespace MyPod.ViewModel.Tabs
             // The mode flags are derived from SelectedEnum, so every change of this setting raises
             // all four.
             set => SetObservableValue(ref _operationModeSetting, value, this,
-                nameof(SelectedEnum),
+                nameof(OperationModeSetting.SelectedEnum),
                 vmdl =>
                 {
                     vmdl.OnPropertyChanged(nameof(IsEZMode));

@@ -5,7 +5,7 @@ using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.Properties;
 
-using static MyPod.Services.Logging.CPULogService;
+using MyPod.ViewModel.Actors.Base;
 
 namespace MyPod.ViewModel.Tabs
 {

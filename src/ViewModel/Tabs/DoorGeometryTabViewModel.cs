@@ -10,7 +10,7 @@ using MyPod.Model.DeviceSettings;
 using MyPod.Model.UnitProviders;
 using MyPod.Properties;
 
-using static MyPod.Services.Logging.CPULogService;
+using MyPod.ViewModel.Actors.Base;
 
 namespace MyPod.ViewModel.Tabs
 {

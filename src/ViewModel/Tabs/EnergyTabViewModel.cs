@@ -4,6 +4,7 @@ using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.Properties;
+using MyPod.ViewModel.Actors.Base;
 
 namespace MyPod.ViewModel.Tabs
 {

@@ -13,7 +13,6 @@ using GalaSoft.MvvmLight.Command;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.DeviceSettings.ToleranceSettings;
 using MyPod.Model.UnitProviders;
 using MyPod.Properties;
 
