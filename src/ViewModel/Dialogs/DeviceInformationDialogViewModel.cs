@@ -24,16 +24,16 @@ namespace MyPod.ViewModel.Dialogs
         private EZSimpleDevice _device;
         private bool _showBlurEffect;
 
-        public BooleanDynamicSetting WindowModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_WINDOW_ENABLED, nameof(WindowModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting DoorAngleModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_DOORANGLE_ENABLED, nameof(DoorAngleModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting HingetipModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_HINGETIP_ENABLED, nameof(HingetipModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting FrictionModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_FRICTION_ENABLED, nameof(FrictionModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TrajectoryModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_TRAJECTORY_ENABLED, nameof(TrajectoryModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting CSVModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_CSVEXPORT_ENABLED, nameof(CSVModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting UniversalHingeModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_UNIVERSALHINGE_ENABLED, nameof(UniversalHingeModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting SlidingDoorModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_SLIDINGDOOR_ENABLED, nameof(SlidingDoorModuleEnabledSetting)] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LatchAnalysisModuleEnabledSetting => _factoryIndexer[DynamicSettingsID.MODULE_LATCHANALYSIS_ENABLED, nameof(LatchAnalysisModuleEnabledSetting)] as BooleanDynamicSetting;
-        public DateTimeDynamicSetting CalibrationDateSetting => _factoryIndexer[DynamicSettingsID.CALIBRATIONDATE, nameof(CalibrationDateSetting)] as DateTimeDynamicSetting;
+        public BooleanDynamicSetting WindowModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.WindowModuleEnabled, nameof(WindowModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting DoorAngleModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.DoorAngleModuleEnabled, nameof(DoorAngleModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting HingetipModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.HINGE_TIP_MEASUREMENT_MODULE_ENABLED, nameof(HingetipModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting FrictionModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.ModulePowerFriction, nameof(FrictionModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TrajectoryModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED, nameof(TrajectoryModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting CSVModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.KEY_CSV_MODULE_ENABLED, nameof(CSVModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting UniversalHingeModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.UniversalHingeModuleEnabled, nameof(UniversalHingeModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting SlidingDoorModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.SlidingDoorModuleEnabled, nameof(SlidingDoorModuleEnabledSetting)] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LatchAnalysisModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.LatchAnalysisModuleEnabled, nameof(LatchAnalysisModuleEnabledSetting)] as BooleanDynamicSetting;
+        public DateTimeDynamicSetting CalibrationDateSetting => _factoryIndexer[DynamicSettingInfo.Key.CalibrationDate, nameof(CalibrationDateSetting)] as DateTimeDynamicSetting;
         /// <summary>
         /// A missing calibration date counts as today, so the device reads as valid; the date stays
         /// valid for one year, up to and including the expiry moment.
@@ -53,8 +53,8 @@ namespace MyPod.ViewModel.Dialogs
         /// settings second.
         /// </summary>
         public DateTimeDynamicSetting VerificationDateSetting =>
-            Indexer[DynamicSettingsID.VERIFICATIONDATE, nameof(VerificationDateSetting)] as DateTimeDynamicSetting ??
-            _factoryIndexer[DynamicSettingsID.VERIFICATIONDATE_V2, nameof(VerificationDateSetting)] as DateTimeDynamicSetting;
+            Indexer[DynamicSettingInfo.Key.VerificationDate, nameof(VerificationDateSetting)] as DateTimeDynamicSetting ??
+            _factoryIndexer[DynamicSettingInfo.Key.FactoryVerificationDate, nameof(VerificationDateSetting)] as DateTimeDynamicSetting;
 
         public EnumerationDynamicSetting VerificationIntervalSetting
         {

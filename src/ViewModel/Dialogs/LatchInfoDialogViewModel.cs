@@ -75,22 +75,22 @@ namespace MyPod.ViewModel.Dialogs
         /// Each setting is looked up by key in the base indexer; a missing key or a setting of
         /// another type yields null instead of throwing.
         /// </summary>
-        public NumericDynamicSetting? LatchScoreToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.LatchScoreToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? A_UpperToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.A_UpperToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? G_UpperToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.G_UpperToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? V_UpperToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.V_UpperToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? A_LowerToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.A_LowerToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? G_LowerToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.G_LowerToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? V_LowerToleranceSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.V_LowerToleranceSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? A_WeightSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.A_WeightSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? G_WeightSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.G_WeightSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting? V_WeightSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.V_WeightSetting] as NumericDynamicSetting;
-        public BooleanDynamicSetting? A_InvertedSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.A_InvertedSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting? G_InvertedSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.G_InvertedSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting? V_InvertedSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.V_InvertedSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting? A_EnabledSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.A_EnabledSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting? G_EnabledSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.G_EnabledSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting? V_EnabledSetting => this[(DynamicSettingInfo.Key) MyPod.Model.Actors.SettingsFetch.V_EnabledSetting] as BooleanDynamicSetting;
+        public NumericDynamicSetting? LatchScoreToleranceSetting => this[DynamicSettingInfo.Key.LatchScoreTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? A_UpperToleranceSetting => this[DynamicSettingInfo.Key.A_UpperTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? G_UpperToleranceSetting => this[DynamicSettingInfo.Key.G_UpperTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? V_UpperToleranceSetting => this[DynamicSettingInfo.Key.V_UpperTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? A_LowerToleranceSetting => this[DynamicSettingInfo.Key.A_LowerTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? G_LowerToleranceSetting => this[DynamicSettingInfo.Key.G_LowerTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? V_LowerToleranceSetting => this[DynamicSettingInfo.Key.V_LowerTolerance] as NumericDynamicSetting;
+        public NumericDynamicSetting? A_WeightSetting => this[DynamicSettingInfo.Key.A_Weight] as NumericDynamicSetting;
+        public NumericDynamicSetting? G_WeightSetting => this[DynamicSettingInfo.Key.G_Weight] as NumericDynamicSetting;
+        public NumericDynamicSetting? V_WeightSetting => this[DynamicSettingInfo.Key.V_Weight] as NumericDynamicSetting;
+        public BooleanDynamicSetting? A_InvertedSetting => this[DynamicSettingInfo.Key.A_Inverted] as BooleanDynamicSetting;
+        public BooleanDynamicSetting? G_InvertedSetting => this[DynamicSettingInfo.Key.G_Inverted] as BooleanDynamicSetting;
+        public BooleanDynamicSetting? V_InvertedSetting => this[DynamicSettingInfo.Key.V_Inverted] as BooleanDynamicSetting;
+        public BooleanDynamicSetting? A_EnabledSetting => this[DynamicSettingInfo.Key.A_Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting? G_EnabledSetting => this[DynamicSettingInfo.Key.G_Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting? V_EnabledSetting => this[DynamicSettingInfo.Key.V_Enabled] as BooleanDynamicSetting;
         #endregion
 
 

@@ -253,21 +253,21 @@ public class DoorAngleMeasurementViewModel : GeneralSettingsViewModelBase
     /// </summary>
     /// <returns>The setting that tells us if door angle mode is enabled.</returns>
     private BooleanDynamicSetting GetDoorAngleModeEnabledSetting() =>
-        this.Indexer[DynamicSettingId.RIVETDOORANGLEMODEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this.Indexer[DynamicSettingInfo.Key.DoorAngleModeEnabled] is BooleanDynamicSetting bs ? bs : null;
 
     /// <summary>
     /// Gets us our setting that tells us if door angle module is enabled.
     /// </summary>
     /// <returns>The setting that tells us if door angle module is enabled.</returns>
     private BooleanDynamicSetting GetDoorAngleModuleEnabledSetting() =>
-        this.Indexer[DynamicSettingId.RIVETDOORANGLEMODULEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this.Indexer[DynamicSettingInfo.Key.DoorAngleModuleEnabled] is BooleanDynamicSetting bs ? bs : null;
 
     /// <summary>
     /// Gets us our setting that tells us if trajectory module is enabled.
     /// </summary>
     /// <returns>The setting that tells us if trajectory module is enabled.</returns>
     private BooleanDynamicSetting GetTrajectoryModuleEnabledSetting() =>
-        this._factoryIndexer[DynamicSettingId.RIVETTRAJECTORYMODULEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this._factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED] is BooleanDynamicSetting bs ? bs : null;
 
     /// <inheritdoc />
     protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)

@@ -237,7 +237,7 @@ namespace MyPod.ViewModel.Measurement
         /// </summary>
         /// <returns>The setting that tells us if energy mode is enabled.</returns>
         private BooleanDynamicSetting GetEnergyModeEnabledSetting() =>
-            this.Indexer[DynamicSettingId.ENERGYMODEENABLED] is BooleanDynamicSetting bs ? bs : null;
+            this.Indexer[DynamicSettingInfo.Key.EnergyModeEnabled_Any_0000] is BooleanDynamicSetting bs ? bs : null;
 
         /// <inheritdoc />
         protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)

@@ -66,7 +66,7 @@ namespace MyPod.ViewModel.Measurement
         /// Read from the factory-settings indexer, unlike the other settings, which come from the
         /// general Indexer.
         /// </summary>
-        public BooleanDynamicSetting WindowModuleEnabledSetting => _factoryIndexer[DynamicSetting.DSWindowModuleEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting WindowModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.WindowModuleEnabled] as BooleanDynamicSetting;
 
         public bool IsMeasurementFinished => WindowVibrationMeasurement?.Evaluation == Evaluation.Evaluated;
         public LedState LedColor => WindowVibrationMeasurement?.Leds ?? LedState.Off;
@@ -138,9 +138,9 @@ namespace MyPod.ViewModel.Measurement
             }
         }
 
-        public UnitEnumerationDynamicSetting SpeedUnitSetting => Indexer[DynamicSetting.DSGeneralSpeedUnits] as UnitEnumerationDynamicSetting;
+        public UnitEnumerationDynamicSetting SpeedUnitSetting => Indexer[DynamicSettingInfo.Key.SPEED_UNIT] as UnitEnumerationDynamicSetting;
 
-        public UnitEnumerationDynamicSetting DisplacementUnitSetting => Indexer[DynamicSetting.DSGeneralDistanceUnits] as UnitEnumerationDynamicSetting;
+        public UnitEnumerationDynamicSetting DisplacementUnitSetting => Indexer[DynamicSettingInfo.Key.DISPLACEMENT_UNIT] as UnitEnumerationDynamicSetting;
 
         /// <summary>
         /// Getter for human readable setting
@@ -366,9 +366,9 @@ namespace MyPod.ViewModel.Measurement
             return DisplacementUnitSetting is null ? null : UnitProviderShim.Create<DisplacementUnitsOfMeasurement>(DisplacementUnitSetting);
         }
 
-        private UnitizedNumericDynamicSetting GetWindowRadiusSetting() => Indexer[DynamicSetting.DSWindowModeRadius] as UnitizedNumericDynamicSetting;
+        private UnitizedNumericDynamicSetting GetWindowRadiusSetting() => Indexer[DynamicSettingInfo.Key.WindowRadius] as UnitizedNumericDynamicSetting;
 
-        private BooleanDynamicSetting GetWindowModeEnabledSetting() => Indexer[DynamicSetting.DSWindowModeEnabled] as BooleanDynamicSetting;
+        private BooleanDynamicSetting GetWindowModeEnabledSetting() => Indexer[DynamicSettingInfo.Key.WindowModeEnabled] as BooleanDynamicSetting;
         protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)
         {
             base.OnConfiguringDeviceChanged(previous);

@@ -1,5 +1,6 @@
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.MVVM;
 
 using GalaSoft.MvvmLight.Command;
@@ -141,7 +142,7 @@ namespace MyPod.ViewModel.Panels
         }
 
 
-        public EnumerationDynamicSetting OperationModeSetting { get => Indexer[DefinedSettings.DeviceSettings.OperationModeSettingInfoX64.UniqueKey, $"{nameof(OperationModeSetting)}"] as EnumerationDynamicSetting; }
+        public EnumerationDynamicSetting OperationModeSetting { get => Indexer[DynamicSettingInfo.Key.OperationMode, $"{nameof(OperationModeSetting)}"] as EnumerationDynamicSetting; }
 
         private DateTimeDynamicSetting _calibrationDateSetting;
         public DateTimeDynamicSetting CalibrationDateSetting { get => _calibrationDateSetting; private set => SetObservableValue(ref _calibrationDateSetting, value, (b) => b.OnPropertyChanged(nameof(IsCalibrationValid))); }
@@ -159,7 +160,7 @@ namespace MyPod.ViewModel.Panels
                 return now <= calibrationEndDate;
             }
         }
-        public DateTimeDynamicSetting GetCalibrationDateSetting() => _factoryIndexer[DefinedSettings.DeviceSettings.X64.CalibDateSettingInfoX64.UniqueKey, $"{nameof(GetCalibrationDateSetting)}"] as DateTimeDynamicSetting;
+        public DateTimeDynamicSetting GetCalibrationDateSetting() => _factoryIndexer[DynamicSettingInfo.Key.CalibrationDate, $"{nameof(GetCalibrationDateSetting)}"] as DateTimeDynamicSetting;
 
         private DateTimeDynamicSetting _verificationDateSetting;
         public DateTimeDynamicSetting VerificationDateSetting { get => _verificationDateSetting; private set => SetObservableValue(ref _verificationDateSetting, value, (b) => b.OnPropertyChanged(nameof(IsVerificationValid))); }
@@ -190,8 +191,8 @@ namespace MyPod.ViewModel.Panels
         /// The profile's verification date wins, and the factory date is used only when the profile
         /// has none. Both lookups share one caller name, so a change in either refreshes it.
         /// </summary>
-        public DateTimeDynamicSetting GetVerificationDateSetting() => Indexer[DefinedSettings.DeviceSettings.VerificationDateSettingInfo.UniqueKey, $"{nameof(GetVerificationDateSetting)}"] as DateTimeDynamicSetting ?? _factoryIndexer[DefinedSettings.DeviceSettings.X64.VerificationDateSettingInfo.UniqueKey, $"{nameof(GetVerificationDateSetting)}"] as DateTimeDynamicSetting;
-        public EnumerationDynamicSetting GetVerificationIntervalSetting() => Indexer[DefinedSettings.DeviceSettings.VerificationIntervalSettingInfo.UniqueKey, $"{nameof(GetVerificationIntervalSetting)}"] as EnumerationDynamicSetting;
+        public DateTimeDynamicSetting GetVerificationDateSetting() => Indexer[DynamicSettingInfo.Key.VerificationDate, $"{nameof(GetVerificationDateSetting)}"] as DateTimeDynamicSetting ?? _factoryIndexer[DynamicSettingInfo.Key.FactoryVerificationDate, $"{nameof(GetVerificationDateSetting)}"] as DateTimeDynamicSetting;
+        public EnumerationDynamicSetting GetVerificationIntervalSetting() => Indexer[DynamicSettingInfo.Key.VerificationInterval, $"{nameof(GetVerificationIntervalSetting)}"] as EnumerationDynamicSetting;
 
         /// <summary>
         /// Re-reads the cached settings; their setters re-raise the matching validity property.

@@ -14,9 +14,9 @@ namespace MyPod.ViewModel.Tabs
 {
 	public class CANPodTabViewModel : GeneralSettingsViewModelBase
 	{
-		private const ushort CanOperatingBitRateKey = 852;
-		private const ushort CanBusTerminationSwitchKey = 853;
-		private const ushort CanHighLowSelectKey = 855;
+		private const DynamicSettingInfo.Key CanOperatingBitRateKey = (DynamicSettingInfo.Key)852;
+		private const DynamicSettingInfo.Key CanBusTerminationSwitchKey = (DynamicSettingInfo.Key)853;
+		private const DynamicSettingInfo.Key CanHighLowSelectKey = (DynamicSettingInfo.Key)855;
 
 		public string[] CANPodSendChannelOptions { get; } =
 		{

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+using EZMetrology.EZAnything.Data.DynamicSettings;
+
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
@@ -34,16 +36,16 @@ namespace MyPod.ViewModel.Tabs
 
         #region Properties
 
-        public EnumerationDynamicSetting OperationModeSetting => Indexer[Properties.DynamicSettingInfo.Keys.OperationModeSetting] as EnumerationDynamicSetting;
-        public BooleanDynamicSetting DoorAngleModuleEnabledSetting => _factoryIndexer[Properties.DynamicSettingInfo.Keys.DoorAngleModuleEnabledSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TrajectoryModuleEnabledSetting => _factoryIndexer[Properties.DynamicSettingInfo.Keys.TrajectoryModuleEnabledSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting DoorAngleModeEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.DoorAngleModeEnabledSetting] as BooleanDynamicSetting;
+        public EnumerationDynamicSetting OperationModeSetting => Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting;
+        public BooleanDynamicSetting DoorAngleModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.DoorAngleModuleEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TrajectoryModuleEnabledSetting => _factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED] as BooleanDynamicSetting;
+        public BooleanDynamicSetting DoorAngleModeEnabledSetting => Indexer[DynamicSettingInfo.Key.DoorAngleModeEnabled] as BooleanDynamicSetting;
 
-        public BooleanDynamicSetting DAUpperToleranceEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.DAUpperToleranceEnabledSetting] as BooleanDynamicSetting;
-        public UnitizedNumericDynamicSetting DAUpperToleranceSetting => Indexer[Properties.DynamicSettingInfo.Keys.DAUpperToleranceSetting] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting DAUpperToleranceEnabledSetting => Indexer[DynamicSettingInfo.Key.DoorAngleUpperToleranceEnabled] as BooleanDynamicSetting;
+        public UnitizedNumericDynamicSetting DAUpperToleranceSetting => Indexer[DynamicSettingInfo.Key.DoorAngleUpperTolerance] as UnitizedNumericDynamicSetting;
 
-        public BooleanDynamicSetting DALowerToleranceEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.DALowerToleranceEnabledSetting] as BooleanDynamicSetting;
-        public UnitizedNumericDynamicSetting DALowerToleranceSetting => Indexer[Properties.DynamicSettingInfo.Keys.DALowerToleranceSetting] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting DALowerToleranceEnabledSetting => Indexer[DynamicSettingInfo.Key.DoorAngleLowerToleranceEnabled] as BooleanDynamicSetting;
+        public UnitizedNumericDynamicSetting DALowerToleranceSetting => Indexer[DynamicSettingInfo.Key.DoorAngleLowerTolerance] as UnitizedNumericDynamicSetting;
 
         public BooleanDynamicSetting DAUncertainityEnabledSetting => Indexer[DynamicSettingInfo.Keys.DAUncertainityEnabledSetting] as BooleanDynamicSetting;
         UnitizedNumericDynamicSetting _doorAngleUncertaintySetting;
@@ -56,7 +58,7 @@ namespace MyPod.ViewModel.Tabs
         /// OnIndexerSettingChanged matches on this method's name, so renaming it with nameof keeps
         /// the case label in step.
         /// </summary>
-        UnitizedNumericDynamicSetting GetDAUncertainitySetting() => Indexer[Properties.DynamicSettingInfo.Keys.DAUncertainitySetting] as UnitizedNumericDynamicSetting;
+        UnitizedNumericDynamicSetting GetDAUncertainitySetting() => Indexer[DynamicSettingInfo.Key.DoorAngleUncertainity] as UnitizedNumericDynamicSetting;
 
         
         #endregion

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using EZMetrology.MVVM;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 
 using MyPod.Enums;
 using MyPod.Extensions;
@@ -45,7 +46,7 @@ namespace MyPod.ViewModel.Tabs
 
         #region Properties
 
-        public BooleanDynamicSetting LatchAnalysisModuleSetting => _factoryIndexer[Properties.DynamicSettingInfo.Keys.LatchAnalysisModuleSetting] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LatchAnalysisModuleSetting => _factoryIndexer[DynamicSettingInfo.Key.LatchAnalysisModuleEnabled] as BooleanDynamicSetting;
 
         BooleanDynamicSetting _isVerticalHingeSetting;
         /// <summary>
@@ -87,28 +88,28 @@ namespace MyPod.ViewModel.Tabs
                 IsVerticalHingeSetting.IsTrue = value == VerticalHingeType || value != NonVerticalHingeType;
             }
         }
-        public UnitizedNumericDynamicSetting WindowRadiusWMSetting => Indexer[Properties.DynamicSettingInfo.Keys.WindowRadiusWMSetting] as UnitizedNumericDynamicSetting;
-        public UnitizedNumericDynamicSetting DoorRadiusCSSetting => Indexer[Properties.DynamicSettingInfo.Keys.DoorRadiusCSSetting] as UnitizedNumericDynamicSetting;
-        public BooleanDynamicSetting IsFramelessWindowSetting => Indexer[Properties.DynamicSettingInfo.Keys.IsFramelessWindowSetting] as BooleanDynamicSetting;
-        public EnumerationDynamicSetting FramelessWindowSensitivitySetting => Indexer[Properties.DynamicSettingInfo.Keys.FramelessWindowSensitivitySetting] as EnumerationDynamicSetting;
-        public EnumerationDynamicSetting GyroRangeSetting => Indexer[Properties.DynamicSettingInfo.Keys.GyroRangeSetting] as EnumerationDynamicSetting;
-        public BooleanDynamicSetting OperationChecksEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.OperationChecksEnabledSetting] as BooleanDynamicSetting;
-        public EnumerationDynamicSetting OperationModeSetting => Indexer[Properties.DynamicSettingInfo.Keys.OperationModeSetting] as EnumerationDynamicSetting;
+        public UnitizedNumericDynamicSetting WindowRadiusWMSetting => Indexer[DynamicSettingInfo.Key.WindowRadiusWM] as UnitizedNumericDynamicSetting;
+        public UnitizedNumericDynamicSetting DoorRadiusCSSetting => Indexer[DynamicSettingInfo.Key.DoorRadiusCS] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting IsFramelessWindowSetting => Indexer[DynamicSettingInfo.Key.IsFramelessWindow] as BooleanDynamicSetting;
+        public EnumerationDynamicSetting FramelessWindowSensitivitySetting => Indexer[DynamicSettingInfo.Key.FramelessWindowSensitivity] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting GyroRangeSetting => Indexer[DynamicSettingInfo.Key.GyroRange] as EnumerationDynamicSetting;
+        public BooleanDynamicSetting OperationChecksEnabledSetting => Indexer[DynamicSettingInfo.Key.OperationChecksEnabled] as BooleanDynamicSetting;
+        public EnumerationDynamicSetting OperationModeSetting => Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting;
 
-        public BooleanDynamicSetting MaxReleaseAngleEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.MaxReleaseAngleEnabledSetting] as BooleanDynamicSetting;
-        public NumericDynamicSetting MaxReleaseAngleSetting => Indexer[Properties.DynamicSettingInfo.Keys.MaxReleaseAngleSetting] as NumericDynamicSetting;
+        public BooleanDynamicSetting MaxReleaseAngleEnabledSetting => Indexer[DynamicSettingInfo.Key.MaxReleaseAngleEnabled] as BooleanDynamicSetting;
+        public NumericDynamicSetting MaxReleaseAngleSetting => Indexer[DynamicSettingInfo.Key.MaxReleaseAngle] as NumericDynamicSetting;
 
-        public BooleanDynamicSetting StartMMTAngleEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.StartMMTAngleEnabledSetting] as BooleanDynamicSetting;
-        public NumericDynamicSetting StartMMTAngleSetting => Indexer[Properties.DynamicSettingInfo.Keys.StartMMTAngleSetting] as NumericDynamicSetting;
-        public NumericDynamicSetting MinimumTravelSetting => Indexer[Properties.DynamicSettingInfo.Keys.MinimumTravelSetting] as NumericDynamicSetting;
-        public BooleanDynamicSetting MinimumJerkEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.MinimumJerkEnabledSetting] as BooleanDynamicSetting;
-        public NumericDynamicSetting MinimumJerkSetting => Indexer[Properties.DynamicSettingInfo.Keys.MinimumJerkSetting] as NumericDynamicSetting;
+        public BooleanDynamicSetting StartMMTAngleEnabledSetting => Indexer[DynamicSettingInfo.Key.StartMMTAngleEnabled] as BooleanDynamicSetting;
+        public NumericDynamicSetting StartMMTAngleSetting => Indexer[DynamicSettingInfo.Key.StartMMTAngle] as NumericDynamicSetting;
+        public NumericDynamicSetting MinimumTravelSetting => Indexer[DynamicSettingInfo.Key.MinimumTravel] as NumericDynamicSetting;
+        public BooleanDynamicSetting MinimumJerkEnabledSetting => Indexer[DynamicSettingInfo.Key.MinimumJerkEnabled] as BooleanDynamicSetting;
+        public NumericDynamicSetting MinimumJerkSetting => Indexer[DynamicSettingInfo.Key.MinimumJerk] as NumericDynamicSetting;
 
 
         /// <summary>
         /// OnIndexerSettingChanged matches on this method's name to refresh IsVerticalHingeSetting.
         /// </summary>
-        BooleanDynamicSetting GetIsVerticalHinge() => Indexer[Properties.DynamicSettingInfo.Keys.IsVerticalHinge] as BooleanDynamicSetting;
+        BooleanDynamicSetting GetIsVerticalHinge() => Indexer[DynamicSettingInfo.Key.IsVerticalHinge] as BooleanDynamicSetting;
 		public BooleanDynamicSetting IsVerticalHingeSetting
 		{
 			get => _isVerticalHingeSetting;

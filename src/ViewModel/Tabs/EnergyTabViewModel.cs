@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+using EZMetrology.EZAnything.Data.DynamicSettings;
+
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
@@ -26,10 +28,10 @@ namespace MyPod.ViewModel.Tabs
         #endregion
 
         #region Properties
-        public EnumerationDynamicSetting OperationModeSetting => Indexer[Properties.DynamicSettingInfo.Keys.OperationModeSetting] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting OperationModeSetting => Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting;
 
-        public BooleanDynamicSetting EnergyModeEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.EnergyModeEnabledSetting] as BooleanDynamicSetting;
-        public BooleanDynamicSetting UncertainityEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.UncertainityEnabledSetting] as BooleanDynamicSetting;
+        public BooleanDynamicSetting EnergyModeEnabledSetting => Indexer[DynamicSettingInfo.Key.EnergyModeEnabled_Any_0000] as BooleanDynamicSetting;
+        public BooleanDynamicSetting UncertainityEnabledSetting => Indexer[DynamicSettingInfo.Key.EnergyUncertainityEnabled_EnergyPod_0010] as BooleanDynamicSetting;
 
         /// <summary>
         /// Held in a field so a new instance from the indexer raises PropertyChanged through
@@ -42,22 +44,22 @@ namespace MyPod.ViewModel.Tabs
             set => SetValue(ref _uncertainitySetting, value);
         }
 
-        public BooleanDynamicSetting UpperToleranceEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.UpperToleranceEnabledSetting] as BooleanDynamicSetting;
-        public UnitizedNumericDynamicSetting UpperToleranceSetting => Indexer[Properties.DynamicSettingInfo.Keys.UpperToleranceSetting] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting UpperToleranceEnabledSetting => Indexer[DynamicSettingInfo.Key.EnergyUpperToleranceEnabled_EnergyPod_0030] as BooleanDynamicSetting;
+        public UnitizedNumericDynamicSetting UpperToleranceSetting => Indexer[DynamicSettingInfo.Key.EnergyUpperTolerance_EnergyPod_0030] as UnitizedNumericDynamicSetting;
 
-        public BooleanDynamicSetting LowerToleranceEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.LowerToleranceEnabledSetting] as BooleanDynamicSetting;
-        public UnitizedNumericDynamicSetting LowerToleranceSetting => Indexer[Properties.DynamicSettingInfo.Keys.LowerToleranceSetting] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting LowerToleranceEnabledSetting => Indexer[DynamicSettingInfo.Key.EnergyLowerToleranceEnabled_EnergyPod_0030] as BooleanDynamicSetting;
+        public UnitizedNumericDynamicSetting LowerToleranceSetting => Indexer[DynamicSettingInfo.Key.EnergyLowerTolerance_EnergyPod_0030] as UnitizedNumericDynamicSetting;
 
-        public BooleanDynamicSetting GapModeEnabledSetting => Indexer[Properties.DynamicSettingInfo.Keys.GapModeEnabledSetting] as BooleanDynamicSetting;
-        public UnitizedNumericDynamicSetting GapToleranceSetting => Indexer[Properties.DynamicSettingInfo.Keys.GapToleranceSetting] as UnitizedNumericDynamicSetting;
-        public NumericDynamicSetting MultiGapCountSetting => Indexer[Properties.DynamicSettingInfo.Keys.MultiGapCountSetting] as NumericDynamicSetting;
-        public UnitizedNumericDynamicSetting SelfClosingLimitSetting => Indexer[Properties.DynamicSettingInfo.Keys.SelfClosingLimitSetting] as UnitizedNumericDynamicSetting;
+        public BooleanDynamicSetting GapModeEnabledSetting => Indexer[DynamicSettingInfo.Key.GAP_MODE_ENABLED] as BooleanDynamicSetting;
+        public UnitizedNumericDynamicSetting GapToleranceSetting => Indexer[DynamicSettingInfo.Key.ENGapTolerance_EnergyPod_0030] as UnitizedNumericDynamicSetting;
+        public NumericDynamicSetting MultiGapCountSetting => Indexer[DynamicSettingInfo.Key.MULTI_GAP_COUNT] as NumericDynamicSetting;
+        public UnitizedNumericDynamicSetting SelfClosingLimitSetting => Indexer[DynamicSettingInfo.Key.EnergySelfClosingLimit_EnergyPod_0030] as UnitizedNumericDynamicSetting;
 
         /// <summary>
         /// OnIndexerSettingChanged matches on this method's name, so the name and the case label
         /// must stay in step.
         /// </summary>
-        UnitizedNumericDynamicSetting GetENUncertainitySetting() => Indexer[Properties.DynamicSettingInfo.Keys.ENuncertainitySetting] as UnitizedNumericDynamicSetting;
+        UnitizedNumericDynamicSetting GetENUncertainitySetting() => Indexer[DynamicSettingInfo.Key.EnergyUncertainity_EnergyPod_0020] as UnitizedNumericDynamicSetting;
         #endregion
 
         #region Overrides

@@ -1,3 +1,4 @@
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.Actors.Base;
@@ -30,7 +31,7 @@ namespace MyPod.ViewModel.Tabs
             // Each read looks the setting up again through the shared indexer, so the binding
             // follows whichever collection the indexer currently points at. The "as" cast yields
             // null when the key is absent or holds a different setting type.
-            get { return Indexer[DynamicSettingDataKeys.OperationMode_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -38,7 +39,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public EnumerationDynamicSetting ForceModeSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceMode_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.ForceMode_Integer_Int32] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -46,7 +47,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting ForceUpperTolEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceUpperTolEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.TwoPointForceUpperTolEnabled_Boolean] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -54,7 +55,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting ForceUpperWarnEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceUpperWarnEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.TwoPointForceUpperWarningEnabled_Boolean] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -62,7 +63,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting ForceLowerTolEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceLowerTolEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.TwoPointForceLowerTolEnabled_Boolean] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -70,7 +71,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting ForceLowerWarnEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceLowerWarnEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.TwoPointForceLowerWarningEnabled_Boolean] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting ForceUpperTolSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceUpperTol_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.Length_TwoPointForceUpperTol_Float] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -86,7 +87,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting ForceLowerTolSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceLowerTol_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.Length_TwoPointForceLowerTol_Float] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -94,7 +95,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting ForceUpperWarningSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceUpperWarn_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.Length_TwoPointForceUpperWarning_Float] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -102,7 +103,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting ForceLowerWarningSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceLowerWarn_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.Length_TwoPointForceLowerWarning_Float] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -111,7 +112,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public EnumerationDynamicSetting ForceInputChannelSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceInputChannelNumber_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.ForceInputChannels_NotApplicableForAnything_Int32] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -119,7 +120,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public EnumerationDynamicSetting ForceMetricSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceMetric_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.ForceMetric_Integer_Int32] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -128,7 +129,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public NumericDynamicSetting TriggerThresholdSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ForceTriggerThreshold_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.ForceTriggerThreshold_Any_0000] as NumericDynamicSetting; }
         }
 
         //
@@ -226,7 +227,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public EnumerationDynamicSetting OperationModeSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.OperationMode_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -236,7 +237,7 @@ namespace MyPod.ViewModel.Tabs
         {
             // Read from the factory collection, so this flag changes only when the factory
             // settings change, not through edits on this tab.
-            get { return _factoryIndexer[DynamicSettingDataKeys.FrictionModuleInstalled_Bool] as BooleanDynamicSetting; }
+            get { return _factoryIndexer[DynamicSettingInfo.Key.ModulePowerFriction] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -244,7 +245,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting TrajectoryModuleEnabledSetting
         {
-            get { return _factoryIndexer[DynamicSettingDataKeys.TrajectoryModuleInstalled_Bool] as BooleanDynamicSetting; }
+            get { return _factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -252,7 +253,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting FrictionModeEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionModeEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.PowerFrictionId] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -260,7 +261,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting FrictionToleranceEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionToleranceModeEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionToleranceModeEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -270,7 +271,7 @@ namespace MyPod.ViewModel.Tabs
         {
             // Only the on/off switch for uncertainty input is looked up live here. The value
             // itself is held in a field further down.
-            get { return Indexer[DynamicSettingDataKeys.FrictionUncertainityEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionUncertainityEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -278,7 +279,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting FrictionLowerToleranceEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionLowerToleranceEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionLowerToleranceEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -286,7 +287,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting FrictionUpperToleranceEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionLowerToleranceEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionLowerToleranceEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -296,7 +297,7 @@ namespace MyPod.ViewModel.Tabs
         {
             // Like the other getters, this returns null when the key is absent or the stored
             // setting is not unitized.
-            get { return Indexer[DynamicSettingDataKeys.FrictionUpperTolerance_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionUpperTolerance] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -320,7 +321,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         private UnitizedNumericDynamicSetting GetFrictionUncertainitySetting()
         {
-            return Indexer[DynamicSettingDataKeys.FrictionUncertainity_pcnt] as UnitizedNumericDynamicSetting;
+            return Indexer[DynamicSettingInfo.Key.FrictionUncertainity] as UnitizedNumericDynamicSetting;
         }
 
         private UnitizedNumericDynamicSetting _frictionUncertainitySetting;
@@ -330,7 +331,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting FrictionLowerToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionLowerTolerance_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionLowerTolerance] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -338,7 +339,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public NumericDynamicSetting FrictionSlopeSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.FrictionSlope] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.FrictionSlope] as NumericDynamicSetting; }
         }
 
         //
@@ -438,7 +439,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public EnumerationDynamicSetting OperationModeSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.OperationMode_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting; }
         }
 
         /// <summary>
@@ -448,7 +449,7 @@ namespace MyPod.ViewModel.Tabs
         {
             // Read from the factory collection, so it reflects what is installed rather than what
             // this tab edits.
-            get { return _factoryIndexer[DynamicSettingDataKeys.HingetipModuleInstalled_Bool] as BooleanDynamicSetting; }
+            get { return _factoryIndexer[DynamicSettingInfo.Key.HINGE_TIP_MEASUREMENT_MODULE_ENABLED] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -456,7 +457,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting TrajectoryModuleEnabledSetting
         {
-            get { return _factoryIndexer[DynamicSettingDataKeys.TrajectoryModuleInstalled_Bool] as BooleanDynamicSetting; }
+            get { return _factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -464,7 +465,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HingetipModeEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HingetipModeEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HINGETIP_MODE_SETTING] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -472,7 +473,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HTUpperToleranceXEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTUpperToleranceXEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipUpperToleranceXEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -480,7 +481,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HTUpperToleranceYEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTUpperToleranceYEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipUpperToleranceYEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -488,7 +489,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HTLowerToleranceXEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTLowerToleranceXEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipLowerToleranceXEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -496,7 +497,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HTLowerToleranceYEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTLowerToleranceYEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipLowerToleranceYEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -504,7 +505,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting HTUpperToleranceXSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTUpperToleranceX_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipUpperToleranceX] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -512,7 +513,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting HTUpperToleranceYSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTUpperToleranceY_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipUpperToleranceY] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -520,7 +521,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting HTLowerToleranceXSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTLowerToleranceX_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipLowerToleranceX] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -528,7 +529,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public UnitizedNumericDynamicSetting HTLowerToleranceYSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTLowerToleranceY_mm] as UnitizedNumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipLowerToleranceY] as UnitizedNumericDynamicSetting; }
         }
 
         /// <summary>
@@ -536,7 +537,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting HTUncertainityEnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.HTUncertainityEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.HingeTipUncertainityEnabled] as BooleanDynamicSetting; }
         }
 
         /// <summary>
@@ -556,7 +557,7 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         private UnitizedNumericDynamicSetting GetHTUncertainitySetting()
         {
-            return Indexer[DynamicSettingDataKeys.HingetipUncertainity_pcnt] as UnitizedNumericDynamicSetting;
+            return Indexer[DynamicSettingInfo.Key.HingeTipUncertainity] as UnitizedNumericDynamicSetting;
         }
 
         //

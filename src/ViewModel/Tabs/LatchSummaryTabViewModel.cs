@@ -1,3 +1,4 @@
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.Actors.Base;
@@ -17,14 +18,14 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public BooleanDynamicSetting AutoLatchDetectionSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.AutoLatchDetectionMode_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.AutoLatchDetection] as BooleanDynamicSetting; }
         }
 
         public NumericDynamicSetting LatchScoreToleranceSetting
         {
             // This property is backed by the ConfidenceScoreThreshold key, so the property name
             // and the key name differ.
-            get { return Indexer[DynamicSettingDataKeys.ConfidenceScoreThreshold_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.LatchScoreTolerance] as NumericDynamicSetting; }
         }
 
         /// <summary>
@@ -33,32 +34,32 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public NumericDynamicSetting A_UpperToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ActualUpperTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.A_UpperTolerance] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting G_UpperToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.GapUpperTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.G_UpperTolerance] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting V_UpperToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.VoidUpperTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.V_UpperTolerance] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting A_LowerToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ActualLowerTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.A_LowerTolerance] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting G_LowerToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.GapLowerTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.G_LowerTolerance] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting V_LowerToleranceSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.VoidLowerTolerance_mm] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.V_LowerTolerance] as NumericDynamicSetting; }
         }
 
         /// <summary>
@@ -67,52 +68,52 @@ namespace MyPod.ViewModel.Tabs
         /// </summary>
         public NumericDynamicSetting A_WeightSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.ActualPassFail_weight] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.A_Weight] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting G_WeightSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.GapPassFail_weight] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.G_Weight] as NumericDynamicSetting; }
         }
 
         public NumericDynamicSetting V_WeightSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.VoidPassFail_weight] as NumericDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.V_Weight] as NumericDynamicSetting; }
         }
 
         public BooleanDynamicSetting A_InvertedSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Actual_InvertedEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.A_Inverted] as BooleanDynamicSetting; }
         }
 
         public BooleanDynamicSetting G_InvertedSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Gap_InvertedEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.G_Inverted] as BooleanDynamicSetting; }
         }
 
         public BooleanDynamicSetting V_InvertedSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Void_InvertedEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.V_Inverted] as BooleanDynamicSetting; }
         }
 
         public BooleanDynamicSetting A_EnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Actual_ErrorEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.A_Enabled] as BooleanDynamicSetting; }
         }
 
         public BooleanDynamicSetting G_EnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Gap_ErrorEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.G_Enabled] as BooleanDynamicSetting; }
         }
 
         public BooleanDynamicSetting V_EnabledSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.Void_ErrorEnabled_Bool] as BooleanDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.V_Enabled] as BooleanDynamicSetting; }
         }
 
         public EnumerationDynamicSetting OperationModeSetting
         {
-            get { return Indexer[DynamicSettingDataKeys.OperationMode_Enum] as EnumerationDynamicSetting; }
+            get { return Indexer[DynamicSettingInfo.Key.OperationMode] as EnumerationDynamicSetting; }
         }
 
         /// <summary>

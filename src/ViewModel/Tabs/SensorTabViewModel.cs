@@ -138,7 +138,7 @@ namespace MyPod.ViewModel.Tabs
             // This property is resolved from the indexer on every read, with no backing field. Its
             // change notice arrives through the default branch of OnIndexerSettingChanged, using
             // this property name as the key.
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1ReferenceVoltage, nameof(Channel1ReferenceVoltageSetting)] as EnumerationDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel1ReferenceVoltage, nameof(Channel1ReferenceVoltageSetting)] as EnumerationDynamicSetting;
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The reference voltage setting for channel 2.</value>
         public EnumerationDynamicSetting Channel2ReferenceVoltageSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2ReferenceVoltage, nameof(Channel2ReferenceVoltageSetting)] as EnumerationDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel2ReferenceVoltage, nameof(Channel2ReferenceVoltageSetting)] as EnumerationDynamicSetting;
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The reference voltage setting for channel 3.</value>
         public EnumerationDynamicSetting Channel3ReferenceVoltageSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3ReferenceVoltage, nameof(Channel3ReferenceVoltageSetting)] as EnumerationDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel3ReferenceVoltage, nameof(Channel3ReferenceVoltageSetting)] as EnumerationDynamicSetting;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The reference voltage setting for channel 4.</value>
         public EnumerationDynamicSetting Channel4ReferenceVoltageSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4ReferenceVoltage, nameof(Channel4ReferenceVoltageSetting)] as EnumerationDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel4ReferenceVoltage, nameof(Channel4ReferenceVoltageSetting)] as EnumerationDynamicSetting;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The data acquisition frequency setting.</value>
         public EnumerationDynamicSetting DataAcquisitionFrequencySetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_DataAcquisitionFrequency, nameof(DataAcquisitionFrequencySetting)] as EnumerationDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.DataAcquisitionFrequency, nameof(DataAcquisitionFrequencySetting)] as EnumerationDynamicSetting;
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The display name setting for channel 1.</value>
         public PixelWidthLimitedDynamicSetting Channel1DisplayNameSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1DisplayName, nameof(Channel1DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel1DisplayName, nameof(Channel1DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The display name setting for channel 2.</value>
         public PixelWidthLimitedDynamicSetting Channel2DisplayNameSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2DisplayName, nameof(Channel2DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel2DisplayName, nameof(Channel2DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The display name setting for channel 3.</value>
         public PixelWidthLimitedDynamicSetting Channel3DisplayNameSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3DisplayName, nameof(Channel3DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel3DisplayName, nameof(Channel3DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace MyPod.ViewModel.Tabs
         /// <value>The display name setting for channel 4.</value>
         public PixelWidthLimitedDynamicSetting Channel4DisplayNameSetting
         {
-            get => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4DisplayName, nameof(Channel4DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
+            get => Indexer[DynamicSettingInfo.Key.Channel4DisplayName, nameof(Channel4DisplayNameSetting)] as PixelWidthLimitedDynamicSetting;
         }
 
         /// <summary>
@@ -838,97 +838,97 @@ namespace MyPod.ViewModel.Tabs
         /// Gets the channel 1 enabled setting.
         /// </summary>
         /// <returns>The enabled setting for channel 1.</returns>
-        private BooleanDynamicSetting GetChannel1EnabledSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1Enabled, nameof(GetChannel1EnabledSetting)] as BooleanDynamicSetting;
+        private BooleanDynamicSetting GetChannel1EnabledSetting() => Indexer[DynamicSettingInfo.Key.Channel1Enabled, nameof(GetChannel1EnabledSetting)] as BooleanDynamicSetting;
 
         /// <summary>
         /// Gets the channel 2 enabled setting.
         /// </summary>
         /// <returns>The enabled setting for channel 2.</returns>
-        private BooleanDynamicSetting GetChannel2EnabledSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2Enabled, nameof(GetChannel2EnabledSetting)] as BooleanDynamicSetting;
+        private BooleanDynamicSetting GetChannel2EnabledSetting() => Indexer[DynamicSettingInfo.Key.Channel2Enabled, nameof(GetChannel2EnabledSetting)] as BooleanDynamicSetting;
 
         /// <summary>
         /// Gets the channel 3 enabled setting.
         /// </summary>
         /// <returns>The enabled setting for channel 3.</returns>
-        private BooleanDynamicSetting GetChannel3EnabledSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3Enabled, nameof(GetChannel3EnabledSetting)] as BooleanDynamicSetting;
+        private BooleanDynamicSetting GetChannel3EnabledSetting() => Indexer[DynamicSettingInfo.Key.Channel3Enabled, nameof(GetChannel3EnabledSetting)] as BooleanDynamicSetting;
 
         /// <summary>
         /// Gets the channel 4 enabled setting.
         /// </summary>
         /// <returns>The enabled setting for channel 4.</returns>
-        private BooleanDynamicSetting GetChannel4EnabledSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4Enabled, nameof(GetChannel4EnabledSetting)] as BooleanDynamicSetting;
+        private BooleanDynamicSetting GetChannel4EnabledSetting() => Indexer[DynamicSettingInfo.Key.Channel4Enabled, nameof(GetChannel4EnabledSetting)] as BooleanDynamicSetting;
 
         /// <summary>
         /// Gets the channel 1 offset setting.
         /// </summary>
         /// <returns>The offset setting for channel 1.</returns>
-        private NumericDynamicSetting GetChannel1OffsetSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1Offset, nameof(GetChannel1OffsetSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel1OffsetSetting() => Indexer[DynamicSettingInfo.Key.Channel1Offset, nameof(GetChannel1OffsetSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 2 offset setting.
         /// </summary>
         /// <returns>The offset setting for channel 2.</returns>
-        private NumericDynamicSetting GetChannel2OffsetSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2Offset, nameof(GetChannel2OffsetSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel2OffsetSetting() => Indexer[DynamicSettingInfo.Key.Channel2Offset, nameof(GetChannel2OffsetSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 3 offset setting.
         /// </summary>
         /// <returns>The offset setting for channel 3.</returns>
-        private NumericDynamicSetting GetChannel3OffsetSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3Offset, nameof(GetChannel3OffsetSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel3OffsetSetting() => Indexer[DynamicSettingInfo.Key.Channel3Offset, nameof(GetChannel3OffsetSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 4 offset setting.
         /// </summary>
         /// <returns>The offset setting for channel 4.</returns>
-        private NumericDynamicSetting GetChannel4OffsetSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4Offset, nameof(GetChannel4OffsetSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel4OffsetSetting() => Indexer[DynamicSettingInfo.Key.Channel4Offset, nameof(GetChannel4OffsetSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 1 gain setting.
         /// </summary>
         /// <returns>The gain setting for channel 1.</returns>
-        private NumericDynamicSetting GetChannel1GainSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1Gain, nameof(GetChannel1GainSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel1GainSetting() => Indexer[DynamicSettingInfo.Key.Channel1Gain, nameof(GetChannel1GainSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 2 gain setting.
         /// </summary>
         /// <returns>The gain setting for channel 2.</returns>
-        private NumericDynamicSetting GetChannel2GainSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2Gain, nameof(GetChannel2GainSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel2GainSetting() => Indexer[DynamicSettingInfo.Key.Channel2Gain, nameof(GetChannel2GainSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 3 gain setting.
         /// </summary>
         /// <returns>The gain setting for channel 3.</returns>
-        private NumericDynamicSetting GetChannel3GainSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3Gain, nameof(GetChannel3GainSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel3GainSetting() => Indexer[DynamicSettingInfo.Key.Channel3Gain, nameof(GetChannel3GainSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 4 gain setting.
         /// </summary>
         /// <returns>The gain setting for channel 4.</returns>
-        private NumericDynamicSetting GetChannel4GainSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4Gain, nameof(GetChannel4GainSetting)] as NumericDynamicSetting;
+        private NumericDynamicSetting GetChannel4GainSetting() => Indexer[DynamicSettingInfo.Key.Channel4Gain, nameof(GetChannel4GainSetting)] as NumericDynamicSetting;
 
         /// <summary>
         /// Gets the channel 1 units setting.
         /// </summary>
         /// <returns>The units setting for channel 1.</returns>
-        private CharacterLimitedDynamicSetting GetChannel1UnitsSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel1GainUnits, nameof(GetChannel1UnitsSetting)] as CharacterLimitedDynamicSetting;
+        private CharacterLimitedDynamicSetting GetChannel1UnitsSetting() => Indexer[DynamicSettingInfo.Key.Channel1Units, nameof(GetChannel1UnitsSetting)] as CharacterLimitedDynamicSetting;
 
         /// <summary>
         /// Gets the channel 2 units setting.
         /// </summary>
         /// <returns>The units setting for channel 2.</returns>
-        private CharacterLimitedDynamicSetting GetChannel2UnitsSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel2GainUnits, nameof(GetChannel2UnitsSetting)] as CharacterLimitedDynamicSetting;
+        private CharacterLimitedDynamicSetting GetChannel2UnitsSetting() => Indexer[DynamicSettingInfo.Key.Channel2Units, nameof(GetChannel2UnitsSetting)] as CharacterLimitedDynamicSetting;
 
         /// <summary>
         /// Gets the channel 3 units setting.
         /// </summary>
         /// <returns>The units setting for channel 3.</returns>
-        private CharacterLimitedDynamicSetting GetChannel3UnitsSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel3GainUnits, nameof(GetChannel3UnitsSetting)] as CharacterLimitedDynamicSetting;
+        private CharacterLimitedDynamicSetting GetChannel3UnitsSetting() => Indexer[DynamicSettingInfo.Key.Channel3Units, nameof(GetChannel3UnitsSetting)] as CharacterLimitedDynamicSetting;
 
         /// <summary>
         /// Gets the channel 4 units setting.
         /// </summary>
         /// <returns>The units setting for channel 4.</returns>
-        private CharacterLimitedDynamicSetting GetChannel4UnitsSetting() => Indexer[USB637DeviceSetting.DynamicIndexID_Channel4GainUnits, nameof(GetChannel4UnitsSetting)] as CharacterLimitedDynamicSetting;
+        private CharacterLimitedDynamicSetting GetChannel4UnitsSetting() => Indexer[DynamicSettingInfo.Key.Channel4Units, nameof(GetChannel4UnitsSetting)] as CharacterLimitedDynamicSetting;
 
         /// <summary>
         /// Method that's called immediately after the configuring device has changed.

@@ -64,7 +64,7 @@ namespace MyPod.ViewModel.Windows
                 {
                     // Missing, null or unparseable dates all give null instead of throwing to the
                     // binding.
-                    var calibrationDateVar = BayDevice?.FactorySettings[(uint)DynamicSettingCode.Calibration_date]?.Value;
+                    var calibrationDateVar = BayDevice?.FactorySettings[DynamicSettingInfo.Key.CalibrationDate]?.Value;
                     if (calibrationDateVar != null)
                     {
                         return Convert.ToDateTime(calibrationDateVar);
@@ -77,19 +77,19 @@ namespace MyPod.ViewModel.Windows
                 }
             }
         }
-        public NumericDynamicSetting AccelerationXOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationX_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting AccelerationYOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationY_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting AccelerationZOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationZ_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroXOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroX_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroYOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroY_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroZOffsetSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroZ_Offset] as NumericDynamicSetting;
-        public NumericDynamicSetting AccelerationXScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationX_Scale] as NumericDynamicSetting;
-        public NumericDynamicSetting AccelerationYScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationY_Scale] as NumericDynamicSetting;
-        public NumericDynamicSetting AccelerationZScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.AccelerationZ_Scale] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroXScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroX_Scale] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroYScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroY_Scale] as NumericDynamicSetting;
-        public NumericDynamicSetting GyroZScaleSetting => _factoryIndexer[(uint)DynamicSettingCode.GyroZ_Scale] as NumericDynamicSetting;
-        public DateTimeDynamicSetting CalibrationDateSetting => _factoryIndexer[(uint)DynamicSettingCode.Calibration_date] as DateTimeDynamicSetting;
+        public NumericDynamicSetting AccelerationXOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerXOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting AccelerationYOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerYOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting AccelerationZOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerZOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroXOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroXOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroYOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroYOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroZOffsetSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroZOffset] as NumericDynamicSetting;
+        public NumericDynamicSetting AccelerationXScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerXScale] as NumericDynamicSetting;
+        public NumericDynamicSetting AccelerationYScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerYScale] as NumericDynamicSetting;
+        public NumericDynamicSetting AccelerationZScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialAccelerometerZScale] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroXScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroXScale] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroYScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroYScale] as NumericDynamicSetting;
+        public NumericDynamicSetting GyroZScaleSetting => _factoryIndexer[DynamicSettingInfo.Key.InertialGyroZScale] as NumericDynamicSetting;
+        public DateTimeDynamicSetting CalibrationDateSetting => _factoryIndexer[DynamicSettingInfo.Key.CalibrationDate] as DateTimeDynamicSetting;
 
         public EnumerationDynamicSetting GyroRangeSetting
         {
@@ -103,15 +103,15 @@ namespace MyPod.ViewModel.Windows
         /// The user verification date is used when present. Otherwise the factory verification date
         /// is used.
         /// </summary>
-        public DateTimeDynamicSetting VerificationDateSetting => Indexer[(uint)DynamicSettingCode.VerificationDate] as DateTimeDynamicSetting ?? _factoryIndexer[(uint)DynamicSettingCode.FactoryVerificationDate] as DateTimeDynamicSetting;
-        public NumericDynamicSetting StaticResultSetting => Indexer[(uint)DynamicSettingCode.StaticResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _6DPSResultSetting => Indexer[(uint)DynamicSettingCode._6DpsResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _25DPSResultSetting => Indexer[(uint)DynamicSettingCode._25DpsResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _50DPSResultSetting => Indexer[(uint)DynamicSettingCode._50DpsResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _100DPSResultSetting => Indexer[(uint)DynamicSettingCode._100DpsResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _190DPSResultSetting => Indexer[(uint)DynamicSettingCode._190DpsResult] as NumericDynamicSetting;
-        public NumericDynamicSetting _390DPSResultSetting => Indexer[(uint)DynamicSettingCode._390DpsResult] as NumericDynamicSetting;
-        public EnumerationDynamicSetting VerificationIntervalSetting => Indexer[(uint)DynamicSettingCode.VerificationInterval] as EnumerationDynamicSetting;
+        public DateTimeDynamicSetting VerificationDateSetting => Indexer[DynamicSettingInfo.Key.VerificationDate] as DateTimeDynamicSetting ?? _factoryIndexer[DynamicSettingInfo.Key.FactoryVerificationDate] as DateTimeDynamicSetting;
+        public NumericDynamicSetting StaticResultSetting => Indexer[DynamicSettingInfo.Key.VerificationStaticTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _6DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification6DPSTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _25DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification25DPSTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _50DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification50DPSTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _100DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification100DPSTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _190DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification190DPSTestResult] as NumericDynamicSetting;
+        public NumericDynamicSetting _390DPSResultSetting => Indexer[DynamicSettingInfo.Key.Verification390DPSTestResult] as NumericDynamicSetting;
+        public EnumerationDynamicSetting VerificationIntervalSetting => Indexer[DynamicSettingInfo.Key.VerificationInterval] as EnumerationDynamicSetting;
         /// <summary>
         /// Door and test status changes re-evaluate the command guards. A change of the
         /// calibrator's BayDevice is mirrored into BayDevice, which re-subscribes connection
@@ -256,7 +256,7 @@ namespace MyPod.ViewModel.Windows
             }
         }
 
-        private EnumerationDynamicSetting GetGyroRangeSetting() => Indexer[(uint)DynamicSettingCode.GyroRange] as EnumerationDynamicSetting;
+        private EnumerationDynamicSetting GetGyroRangeSetting() => Indexer[DynamicSettingInfo.Key.GyroRange] as EnumerationDynamicSetting;
 
         private IEnumerable<bool?> TestEvaluations() => Results.Tests.Select(b => b.New.Evaluation);
 
@@ -975,7 +975,7 @@ namespace MyPod.ViewModel.Windows
             // to 100 Hz before the run and restores it in a finally block before this calculation
             // runs. So the value read here may be the restored rate, not the 100 Hz that the
             // samples were recorded at. Unknown enum values keep the 100 default.
-            if (Device.GeneralSettings[(uint)DynamicSettingCode.GyroAndAccel_frequency]?.Value is object overrideFrequency)
+            if (Device.GeneralSettings[DynamicSettingKeys.GYRO_AND_ACCEL_FREQ]?.Value is object overrideFrequency)
             {
                 var frequency = (GyroAndAccelFrequencies)Enum.ToObject(typeof(GyroAndAccelFrequencies), overrideFrequency);
                 switch (frequency)
