@@ -22,7 +22,6 @@ using GalaSoft.MvvmLight.Command;
 using Microsoft.Win32;
 using MyPod.Model;
 using MyPod.Model.Actors;
-using MyPod.Model.Actors.Base;
 using MyPod.Model.DeviceSettings;
 using MyPod.Properties;
 using MyPod.View;

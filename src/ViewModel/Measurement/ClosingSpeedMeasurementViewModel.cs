@@ -290,7 +290,7 @@ namespace MyPod.ViewModel.Measurement
         string FormatSpeedValue(double? speed)
         {
             // Missing values show as blank instead of zero.
-            if (Measurement.IsMissing(speed))
+            if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(speed))
                 return string.Empty;
 
             // Negative speeds are clamped to zero before conversion.

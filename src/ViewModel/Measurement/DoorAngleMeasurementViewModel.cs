@@ -27,6 +27,7 @@ using DevExpress.Xpf.Core;
 using EZMetrology.MVVM.Commands;
 
 using AngleUnitsOfMeasurement = EZMetrology.EZAnything.Data.AngleUnitsOfMeasurement;
+using Measurement = EZMetrology.EZAnything.Data.Models.Measurement;
 
 /// <summary>
 /// View model for the door angle screen: shows the last door angle measurement from the configuring

@@ -15,6 +15,7 @@ namespace MyPod.ViewModel.Measurement
     using MyPod.Model.UnitProviders;
     using MyPod.ViewModel.Actors.Base;
     using EnergyUnitsOfMeasurement = EZMetrology.EZAnything.Data.EnergyUnitsOfMeasurement;
+    using Measurement = EZMetrology.EZAnything.Data.Models.Measurement;
     using System.Windows;
     
     /// <summary>

@@ -19,6 +19,8 @@ using GalaSoft.MvvmLight.Command;
 
 namespace MyPod.ViewModel.Tabs
 {
+    using Measurement = EZMetrology.EZAnything.Data.MeasurementStreams.Measurement;
+
     public class ForceSensorTabViewModel : GeneralSettingsViewModelBase
     {
         private readonly DynamicSettingIndexer _factoryIndexer;

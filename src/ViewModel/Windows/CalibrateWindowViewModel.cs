@@ -8,7 +8,6 @@ using GalaSoft.MvvmLight.Command;
 using MyPod.Extensions;
 using MyPod.Model;
 using MyPod.Model.Actors;
-using MyPod.Model.Actors.Base;
 using MyPod.Model.DeviceSettings;
 using MyPod.Properties;
 using MyPod.Reports;
