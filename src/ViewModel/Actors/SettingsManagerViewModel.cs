@@ -24,7 +24,7 @@ namespace MyPod.ViewModel.Actors
             // added or removed.
             private set => SetObservableValue(ref _generalSettings, value,
                                               cmdlmb => cmdlmb.ResetGeneralSettingsToDefaultCommand?.RaiseCanExecuteChanged(),
-                                              nameof(DeviceSetting.Count));
+                                              nameof(ReadOnlyObservableCollection<DeviceSetting>.Count));
         }
         public ReadOnlyObservableCollection<DeviceSetting> FactorySettings
         {

@@ -733,7 +733,7 @@ namespace MyPod.ViewModel.Dialogs
         /// </summary>
         public bool ShowSaveManualModeMeasurement(int runNumber, string comment, out string measurementFileName)
         {
-            var vm = new SaveManualModeMeasurementDialogViewModel(ConfiguringDevice.Device.SerialNumber,runNumber, comment);
+            var vm = new SaveManualModeMeasurementDialogViewModel(ConfiguringDevice.Device.SerialNumber) { RunNumber = runNumber, Comment = comment };
             var dlg = new SaveManualModeMeasurementDialog
             {
                 ViewModel = vm,

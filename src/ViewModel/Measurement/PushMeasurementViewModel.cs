@@ -196,7 +196,7 @@ namespace MyPod.ViewModel.Measurement
         {
             // A provider is built over the indexed unit setting when that setting exists.
             // Otherwise the shared force unit provider is used.
-            var forceUnitProvider = (ForceUnitSetting != null)
+            IUnitProvider<ForceUnitsOfMeasurement> forceUnitProvider = (ForceUnitSetting != null)
                 ? UnitProviderShim.Create<ForceUnitsOfMeasurement>(ForceUnitSetting)
                 : MyPod.Model.UnitProviders.ForceUnitProvider.Instance;
 

@@ -93,7 +93,7 @@ namespace MyPod.ViewModel.ProfileManagement
             }
         }
 
-        public static PixelWidthLimitedDynamicSettingInfo DisplayNameSettingInfo { get; } = DefinedSettings.GenericSettings.ProfileDisplayName_Any_0005;
+        public static PixelWidthLimitedDynamicSettingInfo DisplayNameSettingInfo { get; } = MyPod.Model.DeviceSettings.DefinedSettings.GenericSettings.ProfileDisplayName_Any_0005;
 
         /// <summary>
         /// Replacing the setting re-raises DisplayName, so the getter follows the new setting.

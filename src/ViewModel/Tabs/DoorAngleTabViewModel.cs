@@ -47,7 +47,7 @@ namespace MyPod.ViewModel.Tabs
         public BooleanDynamicSetting DALowerToleranceEnabledSetting => Indexer[DynamicSettingInfo.Key.DoorAngleLowerToleranceEnabled] as BooleanDynamicSetting;
         public UnitizedNumericDynamicSetting DALowerToleranceSetting => Indexer[DynamicSettingInfo.Key.DoorAngleLowerTolerance] as UnitizedNumericDynamicSetting;
 
-        public BooleanDynamicSetting DAUncertainityEnabledSetting => Indexer[DynamicSettingInfo.Keys.DAUncertainityEnabledSetting] as BooleanDynamicSetting;
+        public BooleanDynamicSetting DAUncertainityEnabledSetting => Indexer[DynamicSettingInfo.Key.DoorAngleUncertainityEnabled] as BooleanDynamicSetting;
         UnitizedNumericDynamicSetting _doorAngleUncertaintySetting;
         public UnitizedNumericDynamicSetting DAUncertainitySetting
         {

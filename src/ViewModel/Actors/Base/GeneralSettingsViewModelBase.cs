@@ -3,7 +3,6 @@ namespace MyPod.ViewModel.Actors.Base
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using global::EZMetrology.EZAnything.Data.DynamicSettings;
     using global::MyPod.Model.Actors;
     using global::MyPod.Model.DeviceSettings;
 
@@ -18,7 +17,7 @@ namespace MyPod.ViewModel.Actors.Base
         protected DynamicSettingIndexer Indexer { get; }
 
         /// <summary>Looks a general setting up through <see cref="Indexer"/>.</summary>
-        protected DynamicSetting this[DynamicSettingInfo.Key uniqueKey, [CallerMemberName] string callerName = null] => Indexer[uniqueKey, callerName];
+        protected DynamicSetting this[global::EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key uniqueKey, [CallerMemberName] string callerName = null] => Indexer[uniqueKey, callerName];
 
         protected GeneralSettingsViewModelBase(MyPodApp model) : base(model)
         {
