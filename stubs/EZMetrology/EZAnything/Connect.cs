@@ -18,6 +18,7 @@ namespace EZMetrology.EZAnything
 	{
 		private readonly object _gate = new object();
 		private ReadOnlyCollection<EZSimpleDevice> _devices = Array.AsReadOnly(new EZSimpleDevice[0]);
+		private readonly List<EZSimpleDevice> _present = new List<EZSimpleDevice>();
 		private string _savedDevicesPath;
 
 		public Connect(bool searchUsb, bool searchNetwork, bool searchBluetooth, ProductChecker productChecker, bool autoConnect)
@@ -52,8 +53,8 @@ namespace EZMetrology.EZAnything
 		#region devices
 
 		/// <summary>
-		/// Makes a device known to this instance (as a search would find it) and keeps it in the saved-devices file.
-		/// Returns the known device with the same serial number and type if there is one already.
+		/// Makes a device known to this instance (as a search would find it). Once connected it is kept in the saved-devices
+		/// file. Returns the known device with the same serial number and type if there is one already.
 		/// </summary>
 		public EZSimpleDevice Register(EZSimpleDevice device)
 		{
@@ -61,16 +62,16 @@ namespace EZMetrology.EZAnything
 			EZSimpleDevice known;
 			lock (_gate)
 			{
-				known = _devices.FirstOrDefault(d => d.Type == device.Type && d.SerialNumber == device.SerialNumber);
+				known = _present.FirstOrDefault(d => d.Type == device.Type && d.SerialNumber == device.SerialNumber);
 				if (known == null)
 				{
 					device.Owner = this;
+					_present.Add(device);
 					_devices = Array.AsReadOnly(_devices.Append(device).ToArray());
 				}
 			}
 			if (known != null) return known;
 			OnPropertyChanged(nameof(Devices));
-			SavedDevicesSave();
 			return device;
 		}
 
@@ -91,7 +92,7 @@ namespace EZMetrology.EZAnything
 				Register(device);
 		}
 
-		/// <summary>Forgets the device and drops it from the saved-devices file.</summary>
+		/// <summary>Drops the device from <see cref="Devices"/> and the saved-devices file; a later search finds it again.</summary>
 		public void SavedDevicesRemove(EZSimpleDevice device)
 		{
 			if (device == null) throw new ArgumentNullException(nameof(device));
@@ -105,9 +106,15 @@ namespace EZMetrology.EZAnything
 			SavedDevicesFile.Write(_savedDevicesPath, _devices);
 		}
 
-		/// <summary>A search finds the registered Bluetooth devices; nothing else is there to be found.</summary>
+		/// <summary>
+		/// A search finds every registered device (nothing else is there to be found), also those removed from the saved
+		/// devices since, and tells the listeners of <see cref="Devices"/>.
+		/// </summary>
 		public Task SearchForBluetoothDevices()
 		{
+			lock (_gate)
+				_devices = Array.AsReadOnly(_present.ToArray());
+			OnPropertyChanged(nameof(Devices));
 			return Task.CompletedTask;
 		}
 
@@ -132,13 +139,14 @@ namespace EZMetrology.EZAnything
 
 		#region connect / disconnect
 
+		/// <summary>Connects over one of the given kinds of link the device offers (the one it is on, if that is one of them).</summary>
 		public Task ConnectToDeviceAsync(EZSimpleDevice device, ConnectionTypes connectionTypes)
 		{
 			Known(device);
-			var type = device.ConnectionTypesOffered().FirstOrDefault(t => connectionTypes.HasFlag(ToFlag(t)));
-			if (type == default && !connectionTypes.HasFlag(ToFlag(device.ConnectionType)))
+			var usable = device.ConnectionTypesOffered().Where(t => (connectionTypes & ToFlag(t)) != 0).ToList();
+			if (usable.Count == 0)
 				return Task.FromException(new InvalidOperationException($"{device} offers none of {connectionTypes}."));
-			return ConnectAsync(device, type == default ? device.ConnectionType : type, null);
+			return ConnectAsync(device, usable.Contains(device.ConnectionType) ? device.ConnectionType : usable[0], null);
 		}
 
 		public Task ConnectToDeviceAsync(EZSimpleDevice device, ConnectionType connectionType) => ConnectToDeviceAsync(device, connectionType, null);
@@ -157,7 +165,10 @@ namespace EZMetrology.EZAnything
 			var device = _devices.FirstOrDefault(d => d.COMPortAddress == address || d.IpAddress == address || d.BluetoothAddress == address);
 			if (device == null)
 				return Task.FromException<EZSimpleDevice>(new IOException($"No device found at {address}."));
-			return ConnectAsync(device, connectionType, address).ContinueWith(t => { t.GetAwaiter().GetResult(); return device; });
+			if (connectionType != ConnectionType.Any && !device.ConnectionTypesOffered().Contains(connectionType))
+				return Task.FromException<EZSimpleDevice>(new IOException($"{device} at {address} is not reachable over {connectionType}."));
+			return ConnectAsync(device, connectionType == ConnectionType.Any ? device.ConnectionType : connectionType, address)
+				.ContinueWith(t => { t.GetAwaiter().GetResult(); return device; }, TaskScheduler.Default);
 		}
 
 		private Task ConnectAsync(EZSimpleDevice device, ConnectionType connectionType, string address)
@@ -234,7 +245,7 @@ namespace EZMetrology.EZAnything
 			return Task.CompletedTask;
 		}
 
-		/// <summary>Accepts the firmware image and records its version in the device.</summary>
+		/// <summary>Accepts the firmware image and records it in the device (the image carries no version; the package's metadata does).</summary>
 		public Task UpdateFirmwareAsync(EZSimpleDevice device, byte[] image, IProgress<ProgressEventArgs> progress)
 		{
 			Known(device);
@@ -260,8 +271,6 @@ namespace EZMetrology.EZAnything
 		internal void RaiseImage(ImageEventArgs e) => ImageReceived?.Invoke(this, e);
 		internal void RaiseDataDownloadedReady(DownloadDataReadyArgs e) => DataDownloadedReady?.Invoke(this, e);
 		internal void RaiseDataDownloaded(DownloadDataEventArgs e) => (e.Data.Count == 0 ? DataDownloadedZero : DataDownloaded)?.Invoke(this, e);
-		internal void RaiseDataDownloadedError(DownloadDataErrorEventArgs e) => DataDownloadedError?.Invoke(this, e);
-		internal void RaiseSessionEnd(SessionEndEventArgs e) => SessionEnd?.Invoke(this, e);
 
 		#endregion
 
@@ -269,10 +278,17 @@ namespace EZMetrology.EZAnything
 		{
 			switch (type)
 			{
-				case ConnectionType.USB: return ConnectionTypes.COMPort;
-				case ConnectionType.Bluetooth: return ConnectionTypes.Bluetooth;
-				case ConnectionType.Wifi: return ConnectionTypes.WIFI;
-				default: return ConnectionTypes.USBKit;
+				case ConnectionType.USB:
+				case ConnectionType.UART:
+					return ConnectionTypes.COMPort;
+				case ConnectionType.Bluetooth:
+					return ConnectionTypes.Bluetooth;
+				case ConnectionType.Wireless:
+				case ConnectionType.Remote:
+				case ConnectionType.Wifi:
+					return ConnectionTypes.WIFI;
+				default:
+					return 0;
 			}
 		}
 
