@@ -1,5 +1,3 @@
-using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Docking;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;

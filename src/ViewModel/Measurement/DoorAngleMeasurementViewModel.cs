@@ -23,7 +23,6 @@ using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.UnitProviders;
 using MyPod.ViewModel.Actors.Base;
-using DevExpress.Xpf.Core;
 using EZMetrology.MVVM.Commands;
 
 using AngleUnitsOfMeasurement = EZMetrology.EZAnything.Data.AngleUnitsOfMeasurement;
