@@ -55,22 +55,22 @@ namespace MyPod.ViewModel.Tabs
         /// <summary>
         /// Setting for a pack's nickname
         /// </summary>
-        public CharacterLimitedDynamicSetting PackNicknameSetting => Indexer[DynamicSettingInfo.Key.PackNickname] as CharacterLimitedDynamicSetting;
+        public CharacterLimitedDynamicSetting PackNicknameSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PackNickname] as CharacterLimitedDynamicSetting;
         
         /// <summary>
         /// Setting to choose the pack's wifi mode.
         /// </summary>
-        public EnumerationDynamicSetting WifiModeSetting => Indexer[DynamicSettingInfo.Key.WifiMode] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting WifiModeSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.WifiMode] as EnumerationDynamicSetting;
         
         /// <summary>
         /// Setting to set the SSID of the pack's wifi network.
         /// </summary>
-        public CharacterLimitedDynamicSetting WifiSSIDSetting => Indexer[DynamicSettingInfo.Key.WifiSSID] as CharacterLimitedDynamicSetting;
+        public CharacterLimitedDynamicSetting WifiSSIDSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.WifiSSID] as CharacterLimitedDynamicSetting;
         
         /// <summary>
         /// Setting to set the password of the pack's wifi network.
         /// </summary>
-        public CharacterLimitedDynamicSetting WifiPasswordSetting => Indexer[DynamicSettingInfo.Key.WifiPassword] as CharacterLimitedDynamicSetting;
+        public CharacterLimitedDynamicSetting WifiPasswordSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.WifiPassword] as CharacterLimitedDynamicSetting;
 
         #endregion 
 
@@ -83,12 +83,12 @@ namespace MyPod.ViewModel.Tabs
         /// <summary>
         /// Setting that holds the low transmit frequency
         /// </summary>
-        public EnumerationDynamicSetting LowTransmitFreqSetting => Indexer[DynamicSettingInfo.Key.LowTransmitFreq] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting LowTransmitFreqSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LowTransmitFreq] as EnumerationDynamicSetting;
 
         /// <summary>
         /// Setting that holds the high transmit frequency
         /// </summary>
-        public EnumerationDynamicSetting HighTransmitFreqSetting => Indexer[DynamicSettingInfo.Key.HighTransmitFreq] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting HighTransmitFreqSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.HighTransmitFreq] as EnumerationDynamicSetting;
 
         #endregion 
 
@@ -96,67 +96,67 @@ namespace MyPod.ViewModel.Tabs
 
         public bool IsSensorEnableSettingsVisible => IsSectionVisible("Sensor Enable Settings");
 
-        public BooleanDynamicSetting AccelerometerXEnabledSetting => Indexer[DynamicSettingInfo.Key.AccelerometerXEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting AccelerometerYEnabledSetting => Indexer[DynamicSettingInfo.Key.AccelerometerYEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting AccelerometerZEnabledSetting => Indexer[DynamicSettingInfo.Key.AccelerometerZEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting AccelerometerXEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.AccelerometerXEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting AccelerometerYEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.AccelerometerYEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting AccelerometerZEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.AccelerometerZEnabled] as BooleanDynamicSetting;
 
-        public BooleanDynamicSetting GyroscopeXEnabledSetting => Indexer[DynamicSettingInfo.Key.GyroscopeXEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting GyroscopeYEnabledSetting => Indexer[DynamicSettingInfo.Key.GyroscopeYEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting GyroscopeZEnabledSetting => Indexer[DynamicSettingInfo.Key.GyroscopeZEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting GyroscopeXEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.GyroscopeXEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting GyroscopeYEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.GyroscopeYEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting GyroscopeZEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.GyroscopeZEnabled] as BooleanDynamicSetting;
         public bool IsPressureSettingsVisible => IsSectionVisible("Pressure Settings");
-        public EnumerationDynamicSetting PressureUnitSetting => Indexer[DynamicSettingInfo.Key.PressureUnit] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting PressureUnitSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureUnit] as EnumerationDynamicSetting;
 
-        public BooleanDynamicSetting PressureEnabled1Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled1] as BooleanDynamicSetting;
-        public BooleanDynamicSetting PressureEnabled2Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled2] as BooleanDynamicSetting;
-        public BooleanDynamicSetting PressureEnabled3Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled3] as BooleanDynamicSetting;
-        public BooleanDynamicSetting PressureEnabled4Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled4] as BooleanDynamicSetting;
-        public BooleanDynamicSetting PressureEnabled5Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled5] as BooleanDynamicSetting;
-        public BooleanDynamicSetting PressureEnabled6Setting => Indexer[DynamicSettingInfo.Key.PressureEnabled6] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled1Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled1] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled2Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled2] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled3Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled3] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled4Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled4] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled5Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled5] as BooleanDynamicSetting;
+        public BooleanDynamicSetting PressureEnabled6Setting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.PressureEnabled6] as BooleanDynamicSetting;
         public bool IsGpsSettingsVisible => IsSectionVisible("GPS Settings");
 
-        public BooleanDynamicSetting MagFieldXEnabledSetting => Indexer[DynamicSettingInfo.Key.MagFieldXEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting MagFieldYEnabledSetting => Indexer[DynamicSettingInfo.Key.MagFieldYEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting MagFieldZEnabledSetting => Indexer[DynamicSettingInfo.Key.MagFieldZEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LatitudeEnabledSetting => Indexer[DynamicSettingInfo.Key.LatitudeEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LongitudeEnabledSetting => Indexer[DynamicSettingInfo.Key.LongitudeEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting MagFieldXEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.MagFieldXEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting MagFieldYEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.MagFieldYEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting MagFieldZEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.MagFieldZEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LatitudeEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LatitudeEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LongitudeEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LongitudeEnabled] as BooleanDynamicSetting;
         
         #region Temperature Settings
 
         public bool IsTemperatureSettingsVisible => IsSectionVisible("Temperature Settings");
-        public UnitEnumerationDynamicSetting TemperatureUnitsSetting => Indexer[DynamicSettingInfo.Key.TemperatureUnits] as UnitEnumerationDynamicSetting;
+        public UnitEnumerationDynamicSetting TemperatureUnitsSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureUnits] as UnitEnumerationDynamicSetting;
 
         public bool IsBrakeAndTrackTempsVisible => IsSectionVisible("Brake and Track Temperatures");
-        public BooleanDynamicSetting TemperatureAmbientEnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureAmbientEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObjectEnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObjectEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureAmbientEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureAmbientEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObjectEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObjectEnabled] as BooleanDynamicSetting;
 
         public bool IsTireTempsVisible => IsSectionVisible("Tire Temperatures");
-        public BooleanDynamicSetting AmbientTemperatureEnabledSetting => Indexer[DynamicSettingInfo.Key.AmbientTemperatureEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject1EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject1Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject2EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject2Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject3EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject3Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject4EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject4Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject5EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject5Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject6EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject6Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject7EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject7Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject8EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject8Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject9EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject9Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting TemperatureObject10EnabledSetting => Indexer[DynamicSettingInfo.Key.TemperatureObject10Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting AmbientTemperatureEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.AmbientTemperatureEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject1EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject1Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject2EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject2Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject3EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject3Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject4EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject4Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject5EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject5Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject6EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject6Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject7EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject7Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject8EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject8Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject9EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject9Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting TemperatureObject10EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TemperatureObject10Enabled] as BooleanDynamicSetting;
         
         #endregion 
 
         public bool IsSlipAngleSettingsVisible => IsSectionVisible("SlipAngle Settings");
 
-        public BooleanDynamicSetting LeftDeltaXEnabledSetting => Indexer[DynamicSettingInfo.Key.LeftDeltaXEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LeftDeltaYEnabledSetting => Indexer[DynamicSettingInfo.Key.LeftDeltaYEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LeftSurfaceQuality1EnabledSetting => Indexer[DynamicSettingInfo.Key.LeftSurfaceQuality1Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting LeftSurfaceQuality2EnabledSetting => Indexer[DynamicSettingInfo.Key.LeftSurfaceQuality2Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting SwitchStreamImageEnabledSetting => Indexer[DynamicSettingInfo.Key.SwitchStreamImageEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LeftDeltaXEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LeftDeltaXEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LeftDeltaYEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LeftDeltaYEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LeftSurfaceQuality1EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LeftSurfaceQuality1Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting LeftSurfaceQuality2EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.LeftSurfaceQuality2Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting SwitchStreamImageEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.SwitchStreamImageEnabled] as BooleanDynamicSetting;
         public bool IsTrackerSettingsVisible => IsSectionVisible("Tracker Settings");
 
-        public BooleanDynamicSetting RightDeltaXEnabledSetting => Indexer[DynamicSettingInfo.Key.RightDeltaXEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting RightDeltaYEnabledSetting => Indexer[DynamicSettingInfo.Key.RightDeltaYEnabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting RightSurfaceQuality1EnabledSetting => Indexer[DynamicSettingInfo.Key.RightSurfaceQuality1Enabled] as BooleanDynamicSetting;
-        public BooleanDynamicSetting RightSurfaceQuality2EnabledSetting => Indexer[DynamicSettingInfo.Key.RightSurfaceQuality2Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting RightDeltaXEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.RightDeltaXEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting RightDeltaYEnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.RightDeltaYEnabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting RightSurfaceQuality1EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.RightSurfaceQuality1Enabled] as BooleanDynamicSetting;
+        public BooleanDynamicSetting RightSurfaceQuality2EnabledSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.RightSurfaceQuality2Enabled] as BooleanDynamicSetting;
         
         #endregion 
 
@@ -256,9 +256,9 @@ namespace MyPod.ViewModel.Tabs
         /// is index 0.
         /// </summary>
         public string[] ChannelOptions { get; } = new string[] { "Channel 1", "Channel 2", "Channel 3", "Channel 4" };
-        public EnumerationDynamicSetting OperatingBitRateSetting => Indexer[DynamicSettingInfo.Key.OperatingBitRate] as EnumerationDynamicSetting;
-        public EnumerationDynamicSetting BusTerminationSwitchSetting => Indexer[DynamicSettingInfo.Key.BusTerminationSwitch] as EnumerationDynamicSetting;
-        public EnumerationDynamicSetting TransmissionFrequencySetting => Indexer[DynamicSettingInfo.Key.TransmissionFrequency] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting OperatingBitRateSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.OperatingBitRate] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting BusTerminationSwitchSetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.BusTerminationSwitch] as EnumerationDynamicSetting;
+        public EnumerationDynamicSetting TransmissionFrequencySetting => Indexer[(DynamicSettingInfo.Key)DynamicSettingKeys.TransmissionFrequency] as EnumerationDynamicSetting;
         // Helper properties for section visibility by device type
 
         private bool IsSectionVisible(string caption) => AllowedForCaption(caption).Contains(ConnectedDeviceType);
