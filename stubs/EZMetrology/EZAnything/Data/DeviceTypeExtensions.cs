@@ -1,6 +1,7 @@
 // Stand-in for the maker's library (EZMetrology): what each device type can do, decided from the type names and from
 // the program's callers (the pods this program configures; the packs; the firmware download folders).
 using System.IO;
+using System.Reflection;
 
 namespace EZMetrology.EZAnything.Data
 {
@@ -57,8 +58,11 @@ namespace EZMetrology.EZAnything.Data
 		/// <summary>The packs stream images (their settings hold the image-stream switch).</summary>
 		public static bool CanSendImages(this DeviceType type) => type.IsPack();
 
-		/// <summary>The product name shown and passed on for this device type.</summary>
-		public static string GetProductName(this DeviceType type) => type.ToString();
+		/// <summary>The product name shown and passed on for this device type: the first name the type is declared with
+		/// (where a value has two spellings, ToString may give either).</summary>
+		public static string GetProductName(this DeviceType type) =>
+			typeof(DeviceType).GetFields(BindingFlags.Public | BindingFlags.Static)
+				.FirstOrDefault(f => (DeviceType)f.GetValue(null) == type)?.Name ?? type.ToString();
 
 		/// <summary>The folder where firmware images for this device type are downloaded.</summary>
 		public static string GetFirmwareDownloadsPath(this DeviceType type) =>

@@ -59,6 +59,12 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 		public const Key WifiSSID = Key.WifiSSID;
 		public const Key WifiPassword = Key.WifiPassword;
 
+		// Channels 1-4 and 5-10 of the send channels' first four settings lie in separate runs of keys.
+		static readonly int[] SendEnabled = { 856, 857, 858, 859, 892, 893, 894, 895, 896, 897 };
+		static readonly int[] SendId = { 860, 861, 862, 863, 898, 899, 900, 901, 902, 903 };
+		static readonly int[] SendBytes = { 864, 865, 866, 867, 904, 905, 906, 907, 908, 909 };
+		static readonly int[] SendFrequency = { 868, 869, 870, 871, 910, 911, 912, 913, 914, 915 };
+
 		/// <summary>The keys of CAN send channels 1 to 10 (index 0 to 9).</summary>
 		public static IReadOnlyList<CanSendChannelKeys> CanSendChannels { get; } = Enumerable.Range(0, 10).Select(i => new CanSendChannelKeys(
 			(Key)SendEnabled[i], (Key)SendId[i], (Key)SendBytes[i], (Key)SendFrequency[i],
@@ -67,11 +73,6 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 		/// <summary>The keys of CAN pack channels 1 to 10 (index 0 to 9): thirteen keys each, channels 1-4 from 800, 5-10 from 2500.</summary>
 		public static IReadOnlyList<CanPackChannelKeys> CanPackChannels { get; } = Enumerable.Range(1, 10)
 			.Select(channel => new CanPackChannelKeys(channel <= 4 ? 800 + 13 * (channel - 1) : 2500 + 13 * (channel - 5))).ToArray();
-
-		static readonly int[] SendEnabled = { 856, 857, 858, 859, 892, 893, 894, 895, 896, 897 };
-		static readonly int[] SendId = { 860, 861, 862, 863, 898, 899, 900, 901, 902, 903 };
-		static readonly int[] SendBytes = { 864, 865, 866, 867, 904, 905, 906, 907, 908, 909 };
-		static readonly int[] SendFrequency = { 868, 869, 870, 871, 910, 911, 912, 913, 914, 915 };
 
 		/// <summary>True for a setting that a profile activation sets back to its default: the settings of the SpeedPod
 		/// profile set (<see cref="DefinedSettings.SpeedPodSettings.ProfileSet"/>).</summary>
