@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything.Data.LatchDetect;
-using EZMetrology.EZAnything.Data.LatchDetect.LatchDetectAudit.Report;
+using static EZMetrology.EZAnything.Data.LatchDetect.LatchDetectAudit.Report;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.MVVM;
 using GalaSoft.MvvmLight.CommandWpf;
