@@ -3,7 +3,6 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Data.LatchDetect;
-using MyPod.Data;
 using MyPod.Model.DeviceSettings;
 using MyPod.Services;
 using System;
@@ -11,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
+using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
 
 namespace MyPod.Model.Actors
 {

@@ -2,10 +2,6 @@ using EZMetrology.Data;
 using EZMetrology.DRM;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
-using MyPod.Model.Commands;
-using MyPod.Model.Control;
-using MyPod.Model.Control.Axes;
-using MyPod.Utilities.Logging;
 
 using System;
 using System.IO;

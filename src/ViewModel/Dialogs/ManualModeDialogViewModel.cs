@@ -249,7 +249,7 @@ namespace MyPod.ViewModel.Dialogs
         /// Ticks once per second. The Elapsed handler runs on a thread-pool thread, not the UI
         /// thread.
         /// </summary>
-        readonly Timer _countdownTimer = new Timer(1000) { AutoReset = true };
+        readonly System.Timers.Timer _countdownTimer = new System.Timers.Timer(1000) { AutoReset = true };
 
         public ManualModeDialogViewModel(MyPodApp model)
             : base(model)
@@ -732,7 +732,7 @@ namespace MyPod.ViewModel.Dialogs
         /// </summary>
         public bool ShowSaveManualModeMeasurement(int runNumber, string comment, out string measurementFileName)
         {
-            var vm = new SaveManualModeMeasurementDialogViewModel(ConfiguringDevice.Device.SerialNumber,runNumber, comment);
+            var vm = new SaveManualModeMeasurementDialogViewModel(ConfiguringDevice.Device.SerialNumber) { RunNumber = runNumber, Comment = comment };
             var dlg = new SaveManualModeMeasurementDialog
             {
                 ViewModel = vm,

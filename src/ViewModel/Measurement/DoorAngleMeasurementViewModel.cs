@@ -14,15 +14,11 @@ using GalaSoft.MvvmLight.Command;
 using MyPod.Extensions;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
-using MyPod.Model.DeviceSettings.Configurations;
-using MyPod.Model.DeviceSettings.Files;
-using MyPod.Model.Measurement;
 using MyPod.Model.UnitProviders;
-using MyPod.View.Panes.Base;
 using MyPod.ViewModel.Actors.Base;
-using MyPod.ViewModel.Actors.Settings.Base;
 
 using AngleUnitsOfMeasurement = EZMetrology.EZAnything.Data.AngleUnitsOfMeasurement;
+using Measurement = EZMetrology.EZAnything.Data.Models.Measurement;
 
 /// <summary>
 /// View model for the door angle screen: shows the last door angle measurement from the configuring
@@ -249,21 +245,21 @@ public class DoorAngleMeasurementViewModel : GeneralSettingsViewModelBase
     /// </summary>
     /// <returns>The setting that tells us if door angle mode is enabled.</returns>
     private BooleanDynamicSetting GetDoorAngleModeEnabledSetting() =>
-        this.Indexer[DynamicSettingId.RIVETDOORANGLEMODEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this.Indexer[DynamicSettingInfo.Key.DoorAngleModeEnabled] is BooleanDynamicSetting bs ? bs : null;
 
     /// <summary>
     /// Gets us our setting that tells us if door angle module is enabled.
     /// </summary>
     /// <returns>The setting that tells us if door angle module is enabled.</returns>
     private BooleanDynamicSetting GetDoorAngleModuleEnabledSetting() =>
-        this.Indexer[DynamicSettingId.RIVETDOORANGLEMODULEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this.Indexer[DynamicSettingInfo.Key.DoorAngleModuleEnabled] is BooleanDynamicSetting bs ? bs : null;
 
     /// <summary>
     /// Gets us our setting that tells us if trajectory module is enabled.
     /// </summary>
     /// <returns>The setting that tells us if trajectory module is enabled.</returns>
     private BooleanDynamicSetting GetTrajectoryModuleEnabledSetting() =>
-        this._factoryIndexer[DynamicSettingId.RIVETTRAJECTORYMODULEENABLED] is BooleanDynamicSetting bs ? bs : null;
+        this._factoryIndexer[DynamicSettingInfo.Key.TRAJECTORY_MODULE_ENABLED] is BooleanDynamicSetting bs ? bs : null;
 
     /// <inheritdoc />
     protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)

@@ -2,11 +2,8 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using GalaSoft.MvvmLight.Command;
 using MyPod.Model.Actors;
-using MyPod.Model.Devices;
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel.Actors.Base;
-using MyPod.ViewModel.Devices;
-using MyPod.ViewModel.Devices.DeviceSettings;
 using MyPod.ViewModel.Dialogs;
 using System;
 using System.Collections.Generic;
@@ -17,9 +14,9 @@ namespace MyPod.ViewModel.Tabs
 {
 	public class CANPodTabViewModel : GeneralSettingsViewModelBase
 	{
-		private const ushort CanOperatingBitRateKey = 852;
-		private const ushort CanBusTerminationSwitchKey = 853;
-		private const ushort CanHighLowSelectKey = 855;
+		private const DynamicSettingInfo.Key CanOperatingBitRateKey = (DynamicSettingInfo.Key)852;
+		private const DynamicSettingInfo.Key CanBusTerminationSwitchKey = (DynamicSettingInfo.Key)853;
+		private const DynamicSettingInfo.Key CanHighLowSelectKey = (DynamicSettingInfo.Key)855;
 
 		public string[] CANPodSendChannelOptions { get; } =
 		{

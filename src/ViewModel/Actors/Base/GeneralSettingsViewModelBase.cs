@@ -16,6 +16,9 @@ namespace MyPod.ViewModel.Actors.Base
 
         protected DynamicSettingIndexer Indexer { get; }
 
+        /// <summary>Looks a general setting up through <see cref="Indexer"/>.</summary>
+        protected DynamicSetting this[global::EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key uniqueKey, [CallerMemberName] string callerName = null] => Indexer[uniqueKey, callerName];
+
         protected GeneralSettingsViewModelBase(MyPodApp model) : base(model)
         {
             // Settings may be null when no device is configured; each indexed change is forwarded
