@@ -6,11 +6,9 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using MyPod;
-using State;
 using MyPod.Model.Actors;
 using GalaSoft.MvvmLight.Command;
 using EZMetrology.EZAnything;
-using MyPod.Model.Amendments;
 
 namespace MyPod.Controls.Dialogs
 {  
@@ -65,9 +63,11 @@ namespace MyPod.Controls.Dialogs
 
         private void btnConnect_Click(object sender, RoutedEventArgs e)
         {
-            // Only logs and closes; SelectedComPort is never assigned here, so the logged port is
-            // null.
+            // Connects to the port chosen in the list, then closes; the configurer carries on.
+            SelectedComPort = cmbComport.SelectedItem as string;
             Console.WriteLine("Device Connection : Attempting connection to a new device on COM " + SelectedComPort);
+            if (ConfigureCOMPortDeviceCommand.CanExecute(SelectedComPort))
+                ConfigureCOMPortDeviceCommand.Execute(SelectedComPort);
             this.Close();
         }
 
