@@ -17,8 +17,6 @@ using EZMetrology.Extensions;
 using EZMetrology.MVVM;
 using EZMetrology.Tasks;
 using MyPod.Properties;
-using MyPod.View;
-using MyPod.ViewModel.ToolTips;
 
 namespace MyPod.Model
 {

@@ -8,7 +8,6 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Extensions;
 using MyPod.Model.DeviceSettings.SettingInfos;
 
-using static MyPod.Extensions.NotifyPropertyChanged;
 
 namespace MyPod.Model.DeviceSettings
 {
@@ -97,7 +96,7 @@ namespace MyPod.Model.DeviceSettings
         /// </summary>
         /// <param name="settingInfo">The info specific to this PixelWidthLimitedDynamicSetting.</param>
         /// <param name="dynamicSetting">The wrapped DynamicSetting.</param>
-        public PixelWidthLimitedDynamicSetting(PixelWidthLimitedDynamicSettingInfo settingInfo, DynamicSetting dynamicSetting)
+        public PixelWidthLimitedDynamicSetting(PixelWidthLimitedDynamicSettingInfo settingInfo, EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting dynamicSetting)
             : base(settingInfo, dynamicSetting)
         {
         }
