@@ -25,21 +25,22 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 
 		public override string ToString() => Name ?? UniqueKey.ToString();
 
-		public const Key KEY_SPEED_UNIT = Key.SPEED_UNIT;
-		public const Key KEY_DISPLACEMENT_UNIT = Key.DISPLACEMENT_UNIT;
-		public const Key KEY_MANUAL_RECORD_MODE = Key.ManualRecordMode;
-		public const Key KEY_CSV_MODULE_ENABLED = (Key)0x5001;
-		public const Key KEY_PRESSURE_UNIT = (Key)0x5002;
-		public const Key KEY_LOG_TO_SD = (Key)0x5003;
-		public const Key KEY_SD_SAVE_MEASUREMENTS = (Key)0x5004;
-		public const Key KEY_MANUAL_MODE = (Key)0x5005;
-		public const Key KEY_FREQUENCY = (Key)0x5006;
-		public const Key KEY_BUFFER_SIZE = (Key)0x5007;
-		public const Key ForceUnitButton = (Key)0x5008;
+		// The named keys below are the keys the program's own setting tables (DefinedSettings) give these settings.
+		public const Key KEY_SPEED_UNIT = (Key)0x000F;
+		public const Key KEY_DISPLACEMENT_UNIT = (Key)0x0010;
+		public const Key KEY_PRESSURE_UNIT = (Key)403;
+		public const Key KEY_LOG_TO_SD = (Key)60;
+		public const Key KEY_SD_SAVE_MEASUREMENTS = (Key)78;
+		public const Key KEY_MANUAL_RECORD_MODE = (Key)63;
+		public const Key KEY_MANUAL_MODE = (Key)114;
+		public const Key KEY_FREQUENCY = (Key)0x03EC;
+		public const Key KEY_BUFFER_SIZE = (Key)0x0402;
+		public const Key KEY_CSV_MODULE_ENABLED = (Key)1033;
+		public const Key ForceUnitButton = Key.ForceUnit_EnergyPod_0020;
 
 		public static class Defined
 		{
-			public const Key DeepSleep = (Key)0x5009;
+			public const Key DeepSleep = (Key)59;
 		}
 
 		public enum Key
