@@ -33,17 +33,17 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
     public class EnumerationDynamicSettingInfo : KnownDynamicSettingInfo, IEnumerationDynamicSettingInfo
     {
         /// <summary>Initializes a new instance of the <see cref="EnumerationDynamicSettingInfo"/> class.</summary>
-        public EnumerationDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, Type enumeration,
+        public EnumerationDynamicSettingInfo(DynamicSettingInfo.Key key, Type dataType, Type enumType,
                                              string localizedNameKey,
                                              string localizedTooltipKey,
-                                             LinkedIsEnabled? linkedIsEnabled,
-                                             LinkedIsInert? linkedIsInert,
-                                             SettingCategory category,
-                                             Dictionary<Enum, string> valueToLocalizedKeyMap,
+                                             LinkedIsEnabled? linkedIsEnabled = null,
+                                             LinkedIsInert? linkedIsInert = null,
+                                             SettingCategory category = default,
+                                             Dictionary<Enum, string> localizedKeyMap = null,
                                              params string[] tags
             ) : this(new KnownInfo()
             {
-                UniqueKey = uniqueKey,
+                UniqueKey = key,
                 DataType = dataType,
                 LocalizedNameKey = localizedNameKey,
                 LocalizedTooltipKey = localizedTooltipKey,
@@ -52,7 +52,7 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
                 Category = category,
                 Tags = tags,
             },
-            new EnumerationInfo() { Type = enumeration, LocalizedKeyMap = valueToLocalizedKeyMap })
+            new EnumerationInfo() { Type = enumType, LocalizedKeyMap = localizedKeyMap })
         { }
 
         /// <summary>Initializes a new instance of the <see cref="EnumerationDynamicSettingInfo"/> class.</summary>
