@@ -5,36 +5,25 @@ namespace EZMetrology.DRM
 {
 	public class ProductChecker
 	{
+		readonly Product _product;
+		readonly long _appStartTime;
 		readonly List<Enum> _features = new List<Enum>();
+		bool _checkingContinuously;
 
 		public ProductChecker(Product product, long appStartTime)
 		{
-			Product = product;
-			AppStartTime = appStartTime;
+			_product = product;
+			_appStartTime = appStartTime;
 		}
-
-		public Product Product { get; }
-		public long AppStartTime { get; }
-
-		/// <summary>True once a check found a valid key; never on this machine.</summary>
-		public bool HasValidKey { get; private set; }
-
-		/// <summary>True while the continuous check is on.</summary>
-		public bool IsCheckingContinuously { get; private set; }
 
 		/// <summary>Raised when the key, and with it the licensed features, changes. The stand-in finds no key to change.</summary>
 		public event EventHandler<LicenseChangedEventArgs> OnKeyChanged;
 
 		/// <summary>Looks for the product's key: there is none, so no feature is licensed.</summary>
-		public bool CheckKeyAtStart()
-		{
-			HasValidKey = false;
-			_features.Clear();
-			return HasValidKey;
-		}
+		public void CheckKeyAtStart() => _features.Clear();
 
 		/// <summary>Keeps checking the key while the program runs; with no key source nothing can change.</summary>
-		public void StartContinuousCheck() => IsCheckingContinuously = true;
+		public void StartContinuousCheck() => _checkingContinuously = true;
 
 		/// <summary>The licensed features of the product: none.</summary>
 		public IEnumerable<Enum> GetProductFeatures() => _features.ToArray();

@@ -14,9 +14,6 @@ namespace EZMetrology.Data
 
 		public static string EzMetrologyLoggingPath => Ensure(Path.Combine(AppFullPath, "Logging"));
 
-		/// <summary>This user's desktop folder.</summary>
-		public static string DesktopFolderPath => Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-
 		static string Ensure(string path)
 		{
 			Directory.CreateDirectory(path);
