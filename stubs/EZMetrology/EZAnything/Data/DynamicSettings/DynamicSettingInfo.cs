@@ -37,6 +37,9 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 		public const Key KEY_BUFFER_SIZE = (Key)0x0402;
 		public const Key KEY_CSV_MODULE_ENABLED = (Key)1033;
 		public const Key ForceUnitButton = Key.ForceUnit_EnergyPod_0020;
+		public const Key PushMeasurementMetric = Key.PushMeasurementMetric_EnergyPod_0010;
+		public const Key PushMeasurementMode = Key.PushMode_Any_0000;
+		public const Key PushMode = Key.PushModeEnabled_EnergyPod_0030;
 
 		public static class Defined
 		{
