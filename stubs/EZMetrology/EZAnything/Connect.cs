@@ -8,6 +8,7 @@ using EZMetrology.DRM;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Calibration.Messaging.Configuration;
 using EZMetrology.EZAnything.Data.Calibration.Messaging.Interfaces;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.DynamicSettings.Persistence;
 using EZMetrology.EZAnything.Data.MessageBuilders;
 using EZMetrology.EZAnything.Data.SettingProfiles;
@@ -177,6 +178,9 @@ namespace EZMetrology.EZAnything
 			if (address != null) device.SetAddress(connectionType, address);
 			device.SetConnection(ConnectionStatuses.Connected, connectionType);
 			device.PreviouslyConnected = true;
+			// A connected device tells which of its settings a profile holds.
+			foreach (var setting in device.ProfileSettings)
+				DefinedSettings.SpeedPodSettings.ProfileSet[setting.UniqueKey] = setting;
 			SavedDevicesSave();
 			Ready?.Invoke(this, new ReadyEventArgs(device));
 			return Task.CompletedTask;

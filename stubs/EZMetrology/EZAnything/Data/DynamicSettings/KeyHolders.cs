@@ -38,8 +38,7 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 	{
 		public static class SpeedPodSettings
 		{
-			/// <summary>The settings that belong to a SpeedPod profile, by key. It starts empty: whoever defines a
-			/// SpeedPod's profile settings adds them here.</summary>
+			/// <summary>The settings that belong to a profile, by key: the profile settings of the devices connected so far.</summary>
 			public static IDictionary<Key, DynamicSettingInfo> ProfileSet { get; } = new System.Collections.Concurrent.ConcurrentDictionary<Key, DynamicSettingInfo>();
 		}
 	}
