@@ -29,5 +29,16 @@ namespace EZMetrology.Extensions
 
 		/// <summary>The <paramref name="count"/> items of the array from <paramref name="offset"/> on.</summary>
 		public static ArraySegment<T> Segment<T>(this T[] array, int offset, int count) => new ArraySegment<T>(array, offset, count);
+
+		/// <summary>Windows of up to <paramref name="count"/> items, each starting <paramref name="step"/> items after the
+		/// one before; the last windows are shorter where the sequence runs out.</summary>
+		public static IEnumerable<T[]> Chunk<T>(this IEnumerable<T> source, int count, int step)
+		{
+			if (count <= 0) throw new ArgumentOutOfRangeException(nameof(count));
+			if (step <= 0) throw new ArgumentOutOfRangeException(nameof(step));
+			var items = source.ToArray();
+			for (int start = 0; start < items.Length; start += step)
+				yield return items.Skip(start).Take(count).ToArray();
+		}
 	}
 }
