@@ -1,0 +1,78 @@
+using EZMetrology.Enums;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using MyPod.Model.Actors;
+using MyPod.Model.DeviceSettings;
+using Xunit;
+using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
+using EZDynamicSetting = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting;
+using InitState = MyPod.Model.Actors.ConnectionManager.InitState;
+
+namespace MyPod.Tests
+{
+	/// <summary>
+	/// Connecting to a device. ConfiguringDevice loads its managers when the connection is ready, and
+	/// SettingsManager.LoadAll adds the settings through Application.Current.Dispatcher (WPF), so these tests drive the
+	/// ConnectionManager and DeviceCommunicator that ConfiguringDevice.Create joins, and load the settings as LoadAll reads them.
+	/// </summary>
+	public class ConnectionTests
+	{
+		[Fact]
+		public async Task ConnectionManager_ConnectsRegisteredDevice_LoadsItsSettings_AndWritesOneThatReadsBack()
+		{
+			var (_, licensing, device, communication) = TestData.RegisterDevice();
+			device.GeneralSettings.Add(new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.DoorRadius, "Door radius", DataType.Float, 1000f)));
+			var connection = ConnectionManager.Create(licensing, communication);
+
+			Assert.True(await connection.ConnectOverAny());
+			Assert.Equal(InitState.Ready, connection.CurrentState);
+			Assert.Equal(InitializationStatus.Initialized, device.Status);
+
+			var loaded = (await communication.QueryDevice(d => d.GeneralSettings)).Select(DynamicSetting.Create).ToList();
+			var radius = Assert.Single(loaded);
+			Assert.Equal(1000f, radius.Value);
+
+			await communication.SetSettingsInBatch(new[] { ((DeviceSetting)radius, (object)1250f) });
+			Assert.Equal(1250f, await communication.QueryDevice(d => d.GeneralSettings[DynamicSettingInfo.Key.DoorRadius].Value));
+			Assert.Equal(1250f, radius.Value);
+		}
+
+		[Fact]
+		public async Task ConnectionManager_FailedConnect_ReturnsFalseAndEndsDisconnected()
+		{
+			var (_, licensing, _, communication) = TestData.RegisterDevice();
+			var connection = ConnectionManager.Create(licensing, communication);
+
+			Assert.False(await connection.ConnectOver(ConnectionType.Wireless));
+			Assert.Equal(InitState.Disconnected, connection.CurrentState);
+		}
+
+		[Fact]
+		public async Task ConnectionManager_LostConnectionWhileReady_Disconnects()
+		{
+			var (eza, licensing, device, communication) = TestData.RegisterDevice();
+			var connection = ConnectionManager.Create(licensing, communication);
+			Assert.True(await connection.ConnectOverAny());
+			var disconnected = new TaskCompletionSource();
+			connection.Disconnected += () => { disconnected.TrySetResult(); return Task.CompletedTask; };
+
+			eza.Connect.LoseConnection(device);
+
+			await disconnected.Task.WaitAsync(TimeSpan.FromSeconds(5));
+			Assert.Equal(InitState.Disconnected, connection.CurrentState);
+		}
+
+		[Fact]
+		public async Task DeviceConfigurer_NoDeviceAtTheCOMPort_ReturnsFalseAndWaits()
+		{
+			// MyPodApp.Create also makes the DeviceManager, whose search runs through the WPF dispatcher.
+			var (eza, licensing, _, _) = TestData.RegisterDevice();
+			var configurer = DeviceConfigurer.Create(licensing, eza);
+
+			Assert.IsType<ArgumentException>(Record.Exception(() => { _ = configurer.ConfigureCOMPortDevice("3"); }));
+			Assert.False(await configurer.ConfigureCOMPortDevice("COM99"));
+			Assert.Equal(DeviceConfigurer.ConfiguringState.Waiting, configurer.CurrentState);
+			Assert.Null(configurer.ConfiguringDevice);
+		}
+	}
+}

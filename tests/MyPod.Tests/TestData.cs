@@ -1,0 +1,39 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using EZMetrology.DRM;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data;
+using MyPod.Model.Actors;
+using Xunit;
+
+// The program's files (saved devices, profiles, backups, logs) lie in one folder per test run; tests run one at a time so
+// that no two write the saved-devices file at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MyPod.Tests
+{
+	static class TestData
+	{
+		/// <summary>
+		/// Points this user's local application data (under which EZMetrology.Data.Settings keeps the program's files) at a
+		/// fresh folder of this test run, before any test touches it.
+		/// </summary>
+		[ModuleInitializer]
+		internal static void UseFreshDataFolder()
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "MyPod.Tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+		}
+
+		/// <summary>The model's device connection as ConfiguringDevice.Create joins it, for a device registered with the stand-in.</summary>
+		internal static (Model.EZAnything Eza, LicenseManager Licensing, EZSimpleDevice Device, DeviceCommunicator Communication) RegisterDevice(DeviceType type = DeviceType.SpeedPod)
+		{
+			var checker = new ProductChecker(Product.MyPod, 0);
+			var eza = new Model.EZAnything(checker);
+			var licensing = LicenseManager.Create(checker);
+			var device = eza.Connect.Register(new EZSimpleDevice(type, Guid.NewGuid().ToString("N"), "Pod", ConnectionType.USB) { COMPortAddress = "COM3", FirmwareNum = 40 });
+			return (eza, licensing, device, DeviceCommunicator.Create(licensing, eza, device));
+		}
+	}
+}
