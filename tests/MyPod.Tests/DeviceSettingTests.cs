@@ -1,0 +1,91 @@
+using EZMetrology.DataTypes.Enum;
+using EZMetrology.Enums;
+using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
+using EZMetrology.EZAnything.Data.DynamicSettings.Persistence;
+using MyPod.Model.DeviceSettings;
+using MyPod.Model.DeviceSettings.DefinedSettings;
+using MyPod.Model.DeviceSettings.SettingInfos;
+using MyPod.Model.UnitProviders;
+using Xunit;
+using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
+using EZDynamicSetting = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting;
+
+namespace MyPod.Tests
+{
+	public class DeviceSettingTests
+	{
+		/// <summary>
+		/// The profile's own router (ProfileManager.ProfileValueRouter) is reached only through settings loaded by
+		/// SettingsManager.LoadAll (WPF dispatcher) and profile settings made by DynamicSettingProfile (through
+		/// DefinedDynamicSettings, see below); this tests the router swap that ProfileManager.UpdateValueRouter and
+		/// ResetProfileValueRouters rest on.
+		/// </summary>
+		[Fact]
+		public void DeviceSetting_WriteReachesTheDevice_AndWhileAProfileRoutesItTheProfileInstead()
+		{
+			var onDevice = new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.DoorRadius, "Door radius", DataType.Float, 1000f));
+			var inProfile = onDevice.Clone();
+			var setting = DynamicSetting.Create(onDevice);
+
+			setting.Value = 1100f;
+			Assert.Equal(1100f, onDevice.Value);
+			Assert.PropertyChanged(setting, nameof(setting.Value), () => onDevice.Value = 1200f);
+
+			setting.ValueRouter = DynamicSetting.Create(inProfile).ValueRouter;
+			setting.Value = 1300f;
+			Assert.Equal(1300f, inProfile.Value);
+			Assert.Equal(1200f, onDevice.Value);
+
+			setting.ResetValueRouter();
+			Assert.True(setting.IsOriginalRouter);
+			Assert.Equal(1200f, setting.Value);
+		}
+
+		/// <summary>
+		/// DynamicSetting.Create(setting, device, group) picks the definition through DefinedDynamicSettings, whose
+		/// static constructor reads every type of the program (Assembly.GetTypes), WPF ones included; this tests the
+		/// definitions it would pick (WindowSetterSettings, PackSettings) making the device's settings.
+		/// </summary>
+		[Fact]
+		public void SettingDefinitions_MakeTheDevicesSettingsIntoTheirKinds_WithLimitsAndUnits()
+		{
+			var upper = Make(WindowSetterSettings.UpperTolerance_WindowSetter_0000, new Enum16(50));
+			var enabled = Make(WindowSetterSettings.UpperToleranceEnabled_WindowSetter_0000, true);
+			var units = Make(PackSettings.TemperatureUnits_Any_0000, new UEnum8(0));
+			var offset = Make(PackSettings.TemperatureAmbientOffset_Any_0000, 1.5f);
+
+			var upperTolerance = Assert.IsType<UnitizedNumericDynamicSetting>(upper);
+			Assert.IsType<BooleanDynamicSetting>(enabled);
+			var temperatureUnits = Assert.IsType<UnitEnumerationDynamicSetting>(units);
+			Assert.Equal(1.5m, Assert.IsType<NumericDynamicSetting>(offset).UserValue);
+
+			Assert.Equal((-99.99m, 99.99m), (upperTolerance.MinValue, upperTolerance.MaxValue));
+			Assert.Equal(DisplacementUnitsOfMeasurement.Millimeters, upperTolerance.BaseUnit);
+			Assert.Equal("A_MilliMeterDisplacement_20", upperTolerance.ConvertedUnitAbbreviation);
+
+			Assert.Equal(212m, temperatureUnits.ConvertToUnit(100m, TemperatureUnitsOfMeasurement.Celsius, TemperatureUnitsOfMeasurement.Fahrenheit));
+			Assert.Throws<ArgumentException>(() => temperatureUnits.ConvertToUnit(1m, DisplacementUnitsOfMeasurement.Millimeters, TemperatureUnitsOfMeasurement.Kelvin));
+		}
+
+		/// <summary>The tolerances as SettingsManager.LoadAll links them: the lower one's maximum is the upper one while that is enabled.</summary>
+		[Fact]
+		public void LinkedMaximum_FollowsTheEnabledLimitSetting_ElseTheDefinitionsMaximum()
+		{
+			short upperValue = 50, lowerValue = -20;
+			var upper = (NumericDynamicSetting)((IDynamicSettingInfo)WindowSetterSettings.UpperTolerance_WindowSetter_0000).CreateDynamicSetting(() => upperValue, v => { }, true);
+			var lower = (NumericDynamicSetting)((IDynamicSettingInfo)WindowSetterSettings.LowerTolerance_WindowSetter_0000).CreateDynamicSetting(() => lowerValue, v => { }, true);
+			var upperEnabled = (KnownDynamicSetting)Make(WindowSetterSettings.UpperToleranceEnabled_WindowSetter_0000, true);
+			upper.EnabledLinkedSetting = upperEnabled;
+			lower.MaxLimitSettings = new[] { upper };
+
+			Assert.Equal(50m, lower.MaxValue);
+			upperEnabled.Value = false;
+			Assert.Equal(99.99m, lower.MaxValue);
+			Assert.Equal(-99.99m, lower.MinValue);
+		}
+
+		static DynamicSetting Make(IDynamicSettingInfo definition, object deviceValue) =>
+			definition.CreateDynamicSetting(new EZDynamicSetting(new DynamicSettingInfo(definition.UniqueKey, new DataTypeValue(deviceValue))));
+	}
+}
