@@ -1,6 +1,7 @@
 using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
+using MyPod.Enums;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using Xunit;
@@ -35,6 +36,17 @@ namespace MyPod.Tests
 			await communication.SetSettingsInBatch(new[] { ((DeviceSetting)radius, (object)1250f) });
 			Assert.Equal(1250f, await communication.QueryDevice(d => d.GeneralSettings[DynamicSettingInfo.Key.DoorRadius].Value));
 			Assert.Equal(1250f, radius.Value);
+		}
+
+		[Fact]
+		public async Task ConnectionManager_WithConfigureDeviceOff_RefusesToConnect()
+		{
+			var (_, licensing, device, communication) = TestData.RegisterDevice();
+			licensing.Features[ConfigFeatures.ConfigureDevice].IsEnabled = false;
+			var connection = ConnectionManager.Create(licensing, communication);
+
+			await Assert.ThrowsAsync<InvalidOperationException>(() => connection.ConnectOverAny());
+			Assert.Equal(ConnectionStatuses.Offline, device.ConnectionStatus);
 		}
 
 		[Fact]

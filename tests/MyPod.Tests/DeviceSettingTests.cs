@@ -24,7 +24,9 @@ namespace MyPod.Tests
 		[Fact]
 		public void DeviceSetting_WriteReachesTheDevice_AndWhileAProfileRoutesItTheProfileInstead()
 		{
-			var onDevice = new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.DoorRadius, "Door radius", DataType.Float, 1000f));
+			var (_, _, device, _) = TestData.RegisterDevice();
+			device.GeneralSettings.Add(new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.DoorRadius, "Door radius", DataType.Float, 1000f)));
+			var onDevice = device.GeneralSettings[DynamicSettingInfo.Key.DoorRadius];
 			var inProfile = onDevice.Clone();
 			var setting = DynamicSetting.Create(onDevice);
 

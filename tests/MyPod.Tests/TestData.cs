@@ -24,6 +24,7 @@ namespace MyPod.Tests
 			var folder = Path.Combine(Path.GetTempPath(), "MyPod.Tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+			AppDomain.CurrentDomain.ProcessExit += (_, _) => { try { Directory.Delete(folder, true); } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { } };
 		}
 
 		/// <summary>The model's device connection as ConfiguringDevice.Create joins it, for a device registered with the stand-in.</summary>
