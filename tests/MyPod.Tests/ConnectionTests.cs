@@ -75,6 +75,26 @@ namespace MyPod.Tests
 		}
 
 		[Fact]
+		public async Task ConnectionManager_ReconnectAskedByTheDevice_ReconnectsWithoutReportingDisconnected()
+		{
+			var (_, licensing, device, communication) = TestData.RegisterDevice();
+			var connection = ConnectionManager.Create(licensing, communication);
+			Assert.True(await connection.ConnectOverAny());
+			int disconnecting = 0, disconnected = 0;
+			var reconnected = new TaskCompletionSource();
+			connection.Disconnecting += () => { disconnecting++; return Task.CompletedTask; };
+			connection.Disconnected += () => { disconnected++; return Task.CompletedTask; };
+			connection.Connected += () => { reconnected.TrySetResult(); return Task.CompletedTask; };
+
+			device.RequestReconnect();
+
+			await reconnected.Task.WaitAsync(TimeSpan.FromSeconds(5));
+			Assert.Equal((1, 0), (disconnecting, disconnected));
+			Assert.Equal(InitState.Ready, connection.CurrentState);
+			Assert.Equal(ConnectionStatuses.Connected, device.ConnectionStatus);
+		}
+
+		[Fact]
 		public async Task DeviceConfigurer_NoDeviceAtTheCOMPort_ReturnsFalseAndWaits()
 		{
 			// MyPodApp.Create also makes the DeviceManager, whose search runs through the WPF dispatcher.
