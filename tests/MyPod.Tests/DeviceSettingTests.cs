@@ -52,9 +52,9 @@ namespace MyPod.Tests
 		[Fact]
 		public void SettingDefinitions_MakeTheDevicesSettingsIntoTheirKinds_WithLimitsAndUnits()
 		{
-			var upper = Make(WindowSetterSettings.UpperTolerance_WindowSetter_0000, new Enum16(50));
+			var upper = Make(WindowSetterSettings.UpperTolerance_WindowSetter_0000, (Enum16)50);
 			var enabled = Make(WindowSetterSettings.UpperToleranceEnabled_WindowSetter_0000, true);
-			var units = Make(PackSettings.TemperatureUnits_Any_0000, new UEnum8(0));
+			var units = Make(PackSettings.TemperatureUnits_Any_0000, (UEnum8)0);
 			var offset = Make(PackSettings.TemperatureAmbientOffset_Any_0000, 1.5f);
 
 			var upperTolerance = Assert.IsType<UnitizedNumericDynamicSetting>(upper);
