@@ -119,7 +119,7 @@ public class UpdateDialogViewModel
 		
 		OpenFileDialog myDialog = new()
 		{
-			InitialDirectory = EZMetrology.Data.Settings.DesktopFolderPath,
+			InitialDirectory = Settings.DesktopFolderPath,
 			DefaultExt = ".ezi",
 			Filter = "Firmware Update Files (.ezi)|*.ezi",
 			Title = TITLE_SEL_FILE,
