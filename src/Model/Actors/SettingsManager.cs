@@ -36,6 +36,9 @@ namespace MyPod.Model.Actors
 
         public ReadOnlyObservableCollection<DeviceSetting> FactorySettings { get; }
 
+        /// <summary>The user's desktop folder, where file dialogs open.</summary>
+        public string DesktopFolderPath => Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+
 
 
 

@@ -44,6 +44,27 @@ namespace EZMetrology.Extensions
 			}
 		}
 
+		/// <summary>Calls <paramref name="action"/> with the indices of every element, in the order the array enumerates its
+		/// elements; each call gets its own index array, which the action may change.</summary>
+		public static void ForEach(this Array array, Action<int[]> action) => array.ForEachRowMajor(action);
+
+		/// <summary>A new array of the same element type with dimension <paramref name="dimension"/> given
+		/// <paramref name="length"/>; elements within both shapes are copied, added ones keep their default.</summary>
+		public static Array Resize(this Array array, int dimension, int length)
+		{
+			if (array == null) throw new ArgumentNullException(nameof(array));
+			if (dimension < 0 || dimension >= array.Rank) throw new ArgumentOutOfRangeException(nameof(dimension));
+			if (length < 0) throw new ArgumentOutOfRangeException(nameof(length));
+			var lengths = array.GetLengths();
+			lengths[dimension] = length;
+			var result = Array.CreateInstance(array.GetType().GetElementType(), lengths);
+			array.ForEachRowMajor(indices =>
+			{
+				if (indices[dimension] < length) result.SetValue(array.GetValue(indices), indices);
+			});
+			return result;
+		}
+
 		/// <summary>A new array of the same shape with elements of <paramref name="elementType"/>, each the converted element.</summary>
 		public static Array ConvertAll(this Array array, Type elementType, Func<object, object> converter)
 		{

@@ -72,5 +72,15 @@ namespace EZMetrology.MVVM
 			onChanged?.Invoke(this, previous, value);
 			return true;
 		}
+
+		/// <summary>As SetValue, then calls <paramref name="onChanged"/>, a method taking this object, the previous and the
+		/// new value, with them.</summary>
+		protected bool SetValue<T>(ref T field, T value, Delegate onChanged, [CallerMemberName] string notifyPropertyName = null)
+		{
+			var previous = field;
+			if (!SetValue(ref field, value, true, notifyPropertyName)) return false;
+			onChanged?.DynamicInvoke(this, previous, value);
+			return true;
+		}
 	}
 }

@@ -17,6 +17,12 @@ namespace MyPod.Model.DeviceProfiles.ConflictResolution
             get;
         }
         #endregion Properties
+        public ProfileConflictResolution(DynamicSettingProfile profile, ResolutionOptions resolution)
+        {
+            Profile = profile;
+            Resolution = resolution;
+        }
+
         #region Methods
         /// <summary>
         /// Enables direct assignment of <see cref="DynamicSettingProfile"/> and <see cref="ResolutionOptions"/> when deconstructing

@@ -9,7 +9,11 @@ namespace EZMetrology.EZAnything.Data.DynamicSettings
 		protected readonly Dictionary<DynamicSettingInfo.Key, DynamicSetting> Items = new Dictionary<DynamicSettingInfo.Key, DynamicSetting>();
 		protected readonly List<DynamicSettingInfo.Key> Order = new List<DynamicSettingInfo.Key>();
 
-		public DynamicSetting this[DynamicSettingInfo.Key key] => Items[key];
+		/// <summary>The setting with the key; null when there is none.</summary>
+		public DynamicSetting this[DynamicSettingInfo.Key key] => Items.TryGetValue(key, out var setting) ? setting : null;
+
+		/// <summary>The setting with the key; throws KeyNotFoundException when there is none.</summary>
+		internal DynamicSetting Required(DynamicSettingInfo.Key key) => Items[key];
 
 		public int Count => Items.Count;
 

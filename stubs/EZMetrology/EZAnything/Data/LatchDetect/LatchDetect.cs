@@ -109,9 +109,9 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		/// <summary>The settings the device's general settings hold now; throws KeyNotFoundException for a missing one.</summary>
 		internal static LatchDetectSettings Read(DynamicSettingLookup settings, IReadOnlyList<LatchDetectRecord> sourceMeasurements)
 		{
-			Wave wave(WaveKeys keys) => new Wave(settings[keys.Enabled].Value, settings[keys.Inverted].Value,
-				settings[keys.LowerThreshold].Value, settings[keys.UpperThreshold].Value, settings[keys.Weighting].Value);
-			return new LatchDetectSettings(settings[ScoreToleranceKey].Value, wave(GKeys), wave(AKeys), wave(VKeys), sourceMeasurements);
+			Wave wave(WaveKeys keys) => new Wave(settings.Required(keys.Enabled).Value, settings.Required(keys.Inverted).Value,
+				settings.Required(keys.LowerThreshold).Value, settings.Required(keys.UpperThreshold).Value, settings.Required(keys.Weighting).Value);
+			return new LatchDetectSettings(settings.Required(ScoreToleranceKey).Value, wave(GKeys), wave(AKeys), wave(VKeys), sourceMeasurements);
 		}
 
 		/// <summary>The setting values by key.</summary>
@@ -251,6 +251,16 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		}
 	}
 
+	public static class LatchDetectAuditExtensions
+	{
+		/// <summary>The records the report items list.</summary>
+		public static IEnumerable<LatchDetectRecord> SelectRecords(this IEnumerable<LatchDetectAudit.Report.Item> items)
+		{
+			if (items == null) throw new ArgumentNullException(nameof(items));
+			return items.Select(i => i.Record);
+		}
+	}
+
 	/// <summary>What has been applied to the device: the records of the settings last applied.</summary>
 	public class LatchDetectStatus : INotifyPropertyChanged
 	{
@@ -272,7 +282,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		{
 			if (settings == null) throw new ArgumentNullException(nameof(settings));
 			var values = settings.Values().ToList();
-			var targets = values.Select(v => Device.GeneralSettings[v.Key]).ToList();
+			var targets = values.Select(v => Device.GeneralSettings.Required(v.Key)).ToList();
 			for (int i = 0; i < values.Count; i++)
 				targets[i].Value = values[i].Value;
 			RecordReport = (settings.SourceMeasurements ?? new LatchDetectRecord[0]).ToList();
@@ -289,7 +299,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 					if (profile.Settings.TryGetValue(key, out var existing))
 						existing.Value = value;
 					else
-						profile.Settings.Add(new DynamicSetting(Device.GeneralSettings[key], new EZMetrology.EZAnything.Data.DynamicSettings.Persistence.DataTypeValue(Device.GeneralSettings[key].DataType, value)));
+						profile.Settings.Add(new DynamicSetting(Device.GeneralSettings.Required(key), new EZMetrology.EZAnything.Data.DynamicSettings.Persistence.DataTypeValue(Device.GeneralSettings.Required(key).DataType, value)));
 				}
 			RecordReport = (settings.SourceMeasurements ?? new LatchDetectRecord[0]).ToList();
 		}
