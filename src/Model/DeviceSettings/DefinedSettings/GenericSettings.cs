@@ -31,8 +31,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_ManualRecordModeEnabled_255),
             localizedTooltipKey: nameof(Resources.A_ManualRecordModeEnabledToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -50,13 +50,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt32),
             localizedNameKey: nameof(Resources.A_SleepTimerSettingName_255),
             localizedTooltipKey: nameof(Resources.A_SleepTimerTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
-            minimum: 5,
-            maximum: uint.MaxValue,
-            useThousands: false,
-            step: 1,
+            minValue: 5,
+            maxValue: uint.MaxValue,
+            allowDecimal: false,
+            incrementValue: 1,
             tags: new string[]
             {
                 "Sleep",
@@ -71,8 +71,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(UnixTime32),
             localizedNameKey: nameof(Resources.A_TimeSetting_255),
             localizedTooltipKey: nameof(Resources.A_TimeSettingToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -84,8 +84,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_DeepSleepSettingName_255),
             localizedTooltipKey: nameof(Resources.A_DeepSleepTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -97,8 +97,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_LogToSDSettingName_255),
             localizedTooltipKey: nameof(Resources.A_LogToSDTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -111,11 +111,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo ActivaDoor_Any_0000 = new EnumerationDynamicSettingInfo(
             uniqueKey: DynamicSettingRecognition.ActivaDoor_Any_0000_Key,
             dataType: DataTypeEnum.ToType(DataType.DB_Enum),
-            type: typeof(DoorLocation),
+            enumType: typeof(DoorLocation),
             localizedNameKey: nameof(Resources.A_DoorSelectSettingName_255),
             localizedTooltipKey: nameof(Resources.A_DoorSelectSettingTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             localizedKeyMap: new Dictionary<Enum, string>
             {
@@ -143,13 +143,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.Array_Character),
             localizedNameKey: nameof(Resources.A_ProfileDisplayName_255),
             localizedTooltipKey: nameof(Resources.A_ProfileDisplayNameToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            linkedIsEnabled: null,
+            linkedIsInert: null,
             category: SettingCategory.General,
-            maximumPixelWidth: 160,
-            validCharacters: "^[A-Z_0-9]*$",
+            pixelLimit: 160,
+            regexPattern: "^[A-Z_0-9]*$",
             casing: CharacterCasing.Upper,
-            characterWidths: new Dictionary<char, int>
+            pixelMap: new Dictionary<char, int>
             {
                 { '0', 19 },
                 { '1', 8 },
@@ -202,8 +202,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_WifiEnabled_255),
             localizedTooltipKey: nameof(Resources.A_WifiEnabledToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.Factory,
             tags: new string[]
             {
@@ -215,8 +215,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_WifiAPMode_30),
             localizedTooltipKey: nameof(Resources.A_WifiAPModeTooltip_255),
-            isEnabled: new LinkedIsEnabled(() => WifiEnabled_Any_0000),
-            isInert: null,
+            isEnabledInfo: new LinkedIsEnabled(() => WifiEnabled_Any_0000),
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -228,10 +228,10 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.Array_Character),
             localizedNameKey: nameof(Resources.A_SSIDSettingName_255),
             localizedTooltipKey: nameof(Resources.A_SSIDSettingToolTip_255),
-            isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, checkInvert: true),
+            isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, isInverse: true),
             isInert: null,
             category: SettingCategory.General,
-            characterLimit: 24,
+            maxCharacters: 24,
             tags: new string[]
             {
                 "Wifi"
@@ -242,10 +242,10 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.Array_Character),
             localizedNameKey: nameof(Resources.A_PasswordSettingName_255),
             localizedTooltipKey: nameof(Resources.A_PasswordSettingToolTip_255),
-            isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, checkInvert: true),
+            isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, isInverse: true),
             isInert: null,
             category: SettingCategory.General,
-            characterLimit: 24,
+            maxCharacters: 24,
             tags: new string[]
             {
                 "Wifi"
@@ -259,13 +259,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
            dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt16),
            localizedNameKey: nameof(Resources.A_SerialNumber_255),
            localizedTooltipKey: nameof(Resources.A_SerialNumberToolTip_255),
-           isEnabled: null,
-           isInert: null,
+           isEnabledInfo: null,
+           isInertInfo: null,
            category: SettingCategory.Factory,
-           minimum: 0,
-           maximum: 65535,
-           useThousands: false,
-           step: 1,
+           minValue: 0,
+           maxValue: 65535,
+           allowDecimal: false,
+           incrementValue: 1,
            tags: new string[]
            {
                 "Factory",
@@ -279,8 +279,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
            dataType: typeof(bool),
            localizedNameKey: nameof(Resources.A_CSVModuleEnabled_255),
            localizedTooltipKey: nameof(Resources.A_CSVModuleEnabledToolTip_255),
-           isEnabled: null,
-           isInert: null,
+           isEnabledInfo: null,
+           isInertInfo: null,
            category: SettingCategory.Factory,
            tags: new string[]
            {
@@ -293,13 +293,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt32),
             localizedNameKey: nameof(Resources.A_DownloadBufferSize_255),
             localizedTooltipKey: nameof(Resources.A_DownloadBufferSizeToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.Factory,
-            minimum: 0.0M,
-            maximum: decimal.MaxValue,
-            useThousands: false,
-            step: decimal.MaxValue,
+            minValue: 0.0M,
+            maxValue: decimal.MaxValue,
+            allowDecimal: false,
+            incrementValue: decimal.MaxValue,
             tags: new string[]
             {
                 "Factory",
@@ -312,11 +312,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo MessageMode_Any_0000 = new EnumerationDynamicSettingInfo(
             uniqueKey: DynamicSettingRecognition.MessageMode_Any_0000_Key,
             dataType: DataTypeEnum.ToType(DataType.DB_Enum),
-            type: typeof(MeasurementMessageMode),
+            enumType: typeof(MeasurementMessageMode),
             localizedNameKey: nameof(Resources.A_MessageMode_255),
             localizedTooltipKey: nameof(Resources.A_MessageModeToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             localizedKeyMap: new Dictionary<Enum, string>
             {
@@ -339,8 +339,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_SaveMeasurementsCSV_255),
             localizedTooltipKey: nameof(Resources.A_SaveMeasurementsCSVToolTip_255),
-            isEnabled: new LinkedIsEnabled(() => CSVModuleEnabled_Any_0008),
-            isInert: new LinkedIsInert(() => CSVModuleEnabled_Any_0008, false, false),
+            isEnabledInfo: new LinkedIsEnabled(() => CSVModuleEnabled_Any_0008),
+            isInertInfo: new LinkedIsInert(() => CSVModuleEnabled_Any_0008, false, false),
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -357,19 +357,19 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static UnitEnumerationDynamicSettingInfo AccelerationUnit_Any_0000 = new UnitEnumerationDynamicSettingInfo(
             uniqueKey: DynamicSettingRecognition.AccelerationUnit_Any_0000_Key,
             dataType: DataTypeEnum.ToType(DataType.DB_Enum),
-            type: typeof(AccelerationUnitsOfMeasurement),
+            enumType: typeof(AccelerationUnitsOfMeasurement),
             localizedNameKey: nameof(Resources.A_AccelerationUnitsSettingName_255),
             localizedTooltipKey: nameof(Resources.A_AccelerationUnitsTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
-            localizedKeyMap: new Dictionary<Enum, (string key, int decimalPlace)>
+            enumValues: new Dictionary<Enum, (string key, int decimalPlace)>
             {
                 { AccelerationUnitsOfMeasurement.MilliG, (nameof(Resources.A_MilliG_20), 3) },
                 { AccelerationUnitsOfMeasurement.G, (nameof(Resources.A_GUnits_20), 3) },
                 { AccelerationUnitsOfMeasurement.MilliMetersPerSecond, (nameof(Resources.A_MMPerSecond_20), 3) },
             },
-            convert: (value, radius, fromUnit, toUnit) =>
+            conversion: (value, radius, fromUnit, toUnit) =>
             {
                 AccelerationUnitsOfMeasurement from = (AccelerationUnitsOfMeasurement)fromUnit;
 
@@ -378,9 +378,9 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 // Converter works in double, so the decimal value is widened here and narrowed
                 // back on return. Very large or very precise decimals can lose digits on the way
                 // through double.
-                double convert = Converter.ConvertForceUnitsToBase(Convert.ToDouble(value), from);
+                double convert = Converter.ConvertAccelerationUnitsToBase(Convert.ToDouble(value), from);
 
-                return Convert.ToDecimal(Converter.ConvertForceUnits(convert, to));
+                return Convert.ToDecimal(Converter.ConvertAccelerationUnits(convert, to));
             },
             tags: new string[]
             {
@@ -401,13 +401,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt8),
             localizedNameKey: nameof(Resources.A_MaximumNoOfSamples_255),
             localizedTooltipKey: nameof(Resources.A_MaximumNoOfSamplesToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
-            minimum: 1,
-            maximum: 255,
-            useThousands: false,
-            step: 1,
+            minValue: 1,
+            maxValue: 255,
+            allowDecimal: false,
+            incrementValue: 1,
             tags: new string[]
             {
                 "General",
@@ -418,13 +418,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt8),
             localizedNameKey: nameof(Resources.A_MinimumNoOfSamples_255),
             localizedTooltipKey: nameof(Resources.A_MinimumNoOfSamplesToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
-            minimum: 1,  
-            maximum: 255,
-            useThousands: false,
-            step: 1,
+            minValue: 1,  
+            maxValue: 255,
+            allowDecimal: false,
+            incrementValue: 1,
             tags: new string[]
             {
                 "General",
@@ -441,11 +441,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo ManualRecordMode_Any_0021 = new EnumerationDynamicSettingInfo(
             uniqueKey: DynamicSettingRecognition.ManualRecordMode_Any_0021_Key,
             dataType: DataTypeEnum.ToType(DataType.DB_Enum),
-            type: typeof(ManualMode),
+            enumType: typeof(ManualMode),
             localizedNameKey: nameof(Resources.A_ManualRecordMode_255),
             localizedTooltipKey: nameof(Resources.A_ManualRecordModeTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             localizedKeyMap: new Dictionary<Enum, string>
             {
@@ -464,13 +464,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
            dataType: DataTypeEnum.ToType(DataType.DB_Number_UInt32),
            localizedNameKey: nameof(Resources.A_ManualRecordBuffer_255),
            localizedTooltipKey: nameof(Resources.A_ManualRecordBufferToolTip_255),
-           isEnabled: null,
-           isInert: null,
+           isEnabledInfo: null,
+           isInertInfo: null,
            category: SettingCategory.General,
-           minimum: decimal.MinValue,
-           maximum: decimal.MaxValue,
-           useThousands: false,
-           step: 1,
+           minValue: decimal.MinValue,
+           maxValue: decimal.MaxValue,
+           allowDecimal: false,
+           incrementValue: 1,
            tags: new string[]
            {
                 "Manual Record"
@@ -481,8 +481,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_SaveAlgoBufferToSD_255),
             localizedTooltipKey: nameof(Resources.A_SaveAlgoBufferToSDTooltip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -496,8 +496,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(bool),
             localizedNameKey: nameof(Resources.A_ProfileLock_255),
             localizedTooltipKey: nameof(Resources.A_ProfileLockToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.General,
             tags: new string[]
             {
@@ -515,8 +515,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             dataType: typeof(UnixTime32),
             localizedNameKey: nameof(Resources.A_CalibrationDate_255),
             localizedTooltipKey: nameof(Resources.A_CalibrationDateToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.Factory,
             tags: new string[]
             {
@@ -530,11 +530,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo IOExpanderVersion_Any_0023 = new EnumerationDynamicSettingInfo(
             uniqueKey: DynamicSettingRecognition.IOExpanderVersion_Any_0023_Key,
             dataType: typeof(UEnum8),
-            type: typeof(IOExpanderVersion),
+            enumType: typeof(IOExpanderVersion),
             localizedNameKey: nameof(Resources.A_IOExpanderVersion_255),
             localizedTooltipKey: nameof(Resources.A_IOExpanderVersionToolTip_255),
-            isEnabled: null,
-            isInert: null,
+            isEnabledInfo: null,
+            isInertInfo: null,
             category: SettingCategory.Factory,
             localizedKeyMap: new Dictionary<Enum, string>
             {

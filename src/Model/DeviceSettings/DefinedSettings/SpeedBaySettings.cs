@@ -30,7 +30,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// maps to the localisation key used for its label.
         /// </summary>
         public static EnumerationDynamicSettingInfo CalibrationRunType_SpeedBay_0028 = new EnumerationDynamicSettingInfo(
-            key: DynamicSettingInfo.Key.SpeedBay_CalibrationRunType,
+            uniqueKey: DynamicSettingInfo.Key.SpeedBay_CalibrationRunType,
             dataType: DataType.UEnum8.ToType(),
             enumType: typeof(CalibrationRunType),
             localizedNameKey: "A_CalibrationRunType_30",
@@ -51,7 +51,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// at all.
         /// </summary>
         public static EnumerationDynamicSettingInfo GyroRange_SpeedBay_0031 = new EnumerationDynamicSettingInfo(
-            key: DynamicSettingInfo.Key.SpeedBay_GyroRange,
+            uniqueKey: DynamicSettingInfo.Key.SpeedBay_GyroRange,
             dataType: DataType.UEnum8.ToType(),
             enumType: typeof(UserGyroRange),
             localizedNameKey: "A_GyroRange_255",

@@ -23,7 +23,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         static SpeedPodSettings()
         {
             SpeedModeEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 50,
+                uniqueKey: (DynamicSettingInfo.Key)50,
                 dataType: typeof(bool),
                 localizedNameKey: "",
                 localizedTooltipKey: "",
@@ -36,7 +36,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             SpeedUnits_Any_0000 = new UnitEnumerationDynamicSettingInfo(
-                uniqueKey: 15,
+                uniqueKey: (DynamicSettingInfo.Key)15,
                 dataType: DataTypeEnum.ToType(DataType.ENUM8),
                 enumType: typeof(SpeedUnitsOfMeasurement),
                 localizedNameKey: "A_SpeedColumnHeader_30",
@@ -78,7 +78,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DisplacementUnit_Any_0000 = new UnitEnumerationDynamicSettingInfo(
-                uniqueKey: 16,
+                uniqueKey: (DynamicSettingInfo.Key)16,
                 dataType: DataTypeEnum.ToType(DataType.ENUM8),
                 enumType: typeof(DisplacementUnitsOfMeasurement),
                 localizedNameKey: "A_DisplacementUnitsSettingName_255",
@@ -114,7 +114,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The range runs from decimal.MinValue to decimal.MaxValue, so no editor limit
             // applies. The stored float type is the only bound.
             MeasurementAngle_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 13,
+                uniqueKey: (DynamicSettingInfo.Key)13,
                 dataType: typeof(float),
                 localizedNameKey: "A_MeasurementAngle_255",
                 localizedTooltipKey: "A_MeasurementAngleTooltip_255",
@@ -131,7 +131,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             MeasurementAngleEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 14,
+                uniqueKey: (DynamicSettingInfo.Key)14,
                 dataType: typeof(bool),
                 localizedNameKey: "A_MeasurementAngleEnabled_255",
                 localizedTooltipKey: "A_MeasurementAngleTooltip_255",
@@ -144,7 +144,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FramelessWindowEnabled_Any_0007 = new BooleanDynamicSettingInfo(
-                    uniqueKey: 76,
+                    uniqueKey: (DynamicSettingInfo.Key)76,
                     dataType: typeof(bool),
                     localizedNameKey: "A_FramelessWindowEnabled_255",
                     localizedTooltipKey: "A_FramelessWindowEnabledToolTip_255",
@@ -158,7 +158,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             FramelessWindowSensitivity_SpeedPod_0026 = new EnumerationDynamicSettingInfo(
-                uniqueKey: 76,
+                uniqueKey: (DynamicSettingInfo.Key)76,
                 dataType: DataTypeEnum.ToType(DataType.ENUM8),
                 enumType: typeof(FramelessWindowSensitivity),
                 localizedNameKey: "A_FramelessWindowSensitivity_30",
@@ -166,7 +166,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 isEnabledInfo: null,
                 isInertInfo: null,
                 category: SettingCategory.General,
-                enumValues: new Dictionary<Enum, string>()
+                localizedKeyMap: new Dictionary<Enum, string>()
                 {
                     [FramelessWindowSensitivity.Off] = "A_SensitivityOff_20",
                     [FramelessWindowSensitivity.Low] = "A_SensitivityLess_20",
@@ -183,7 +183,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // GenericSettings.CSVModuleEnabled_Any_0008, which is defined in another part of the
             // program.
             SaveMeasurementsCSV_Any_0008 = new BooleanDynamicSettingInfo(
-                            uniqueKey: 78,
+                            uniqueKey: (DynamicSettingInfo.Key)78,
                             dataType: typeof(bool),
                             localizedNameKey: "A_SaveMeasurementsCSV_255",
                             localizedTooltipKey: "A_SaveMeasurementsCSVToolTip_255",
@@ -200,7 +200,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // This setting is inert when WindowModeEnabled_Any_0000 says so.
             WindowShakeToleranceEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 101,
+                uniqueKey: (DynamicSettingInfo.Key)101,
                 dataType: typeof(bool),
                 localizedNameKey: "A_WindowShakeToleranceEnabled_255",
                 localizedTooltipKey: "A_WindowShakeToleranceEnabledToolTip_255",
@@ -217,7 +217,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // mm/s. The value is shown in whatever unit SpeedUnits_Any_0000 selects, so the
             // displayed bounds change with the chosen unit.
             DoorSpeedUncertainity_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 100,
+                uniqueKey: (DynamicSettingInfo.Key)100,
                 dataType: typeof(float),
                 localizedNameKey: "A_DSUncertainity_255",
                 localizedTooltipKey: "A_DSUncertainityToolTip_255",
@@ -246,7 +246,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorSpeedUncertainityEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 91,
+                uniqueKey: (DynamicSettingInfo.Key)91,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorSpeedUncertainityEnabled_255",
                 localizedTooltipKey: "A_DoorSpeedUncertainityEnabledToolTip_255",
@@ -263,7 +263,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // unit selected by SpeedUnits_Any_0000. For example, the 9999 mm/s maximum shows as
             // 9.999 in m/s.
             SelfClosingLimit_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 99,
+                uniqueKey: (DynamicSettingInfo.Key)99,
                 dataType: typeof(float),
                 localizedNameKey: "A_SelfClosingLimit_20",
                 localizedTooltipKey: "A_SelfClosingLimitToolTip_255",
@@ -274,7 +274,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1M,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (overrideValue: SpeedUnitsOfMeasurement.MilliMetersPerSecond, localizedKey: "A_MMPerSecond_20", allowedDecimalInPlaces: 0),
                 tags: new string[]
                 {
@@ -282,7 +282,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             InertialFrequency_Any_0018 = new EnumerationDynamicSettingInfo(
-                  uniqueKey: 112,
+                  uniqueKey: (DynamicSettingInfo.Key)112,
                   dataType: DataTypeEnum.ToType(DataType.ENUM8),
                   enumType: typeof(GyroAndAccelFrequencies),
                   localizedNameKey: "A_InertialFrequency_255",
@@ -290,7 +290,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                   isEnabledInfo: null,
                   isInertInfo: null,
                   category: SettingCategory.General,
-                  enumValues: new Dictionary<Enum, string>()
+                  localizedKeyMap: new Dictionary<Enum, string>()
                   {
                       [GyroAndAccelFrequencies.Hz25] =  "A_25HTZ_20",
                       [GyroAndAccelFrequencies.Hz50] = "A_50HTZ_20",
@@ -311,7 +311,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The value is stored as a byte, which fits the 1..255 range exactly. A minimum of 1
             // rules out a zero gap count.
             GapCount_Any_0021 = new NumericDynamicSettingInfo(
-                uniqueKey: 113,
+                uniqueKey: (DynamicSettingInfo.Key)113,
                 dataType: typeof(byte),
                 localizedNameKey: "A_GapCount_30",
                 localizedTooltipKey: "A_GapCountToolTip_255",
@@ -332,7 +332,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The minimum is 0.1 rather than 0, so a zero speed angle cannot be entered. The value
             // is in degrees and shown with 1 decimal place.
             SpeedAngle_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 19,
+                uniqueKey: (DynamicSettingInfo.Key)19,
                 dataType: typeof(float),
                 localizedNameKey: "A_SpeedAngle_255",
                 localizedTooltipKey: "A_SpeedAngleToolTip_255",
@@ -352,7 +352,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The inert state follows UniversalHingeModuleEnabled_SpeedPod_0024. The second
             // argument here is true, while most other links in this file pass false.
             VerticalHingeGeometry_Any_0000 = new BooleanDynamicSettingInfo(
-              uniqueKey: 71,
+              uniqueKey: (DynamicSettingInfo.Key)71,
               dataType: typeof(bool),
               localizedNameKey: "A_VerticalHingeGeometry_255",
               localizedTooltipKey: "A_VerticalHingeGeometryToolTip_255",
@@ -371,7 +371,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // WindowModuleEnabled_Any_0008. The other window settings then follow
             // WindowModeEnabled_Any_0000, which makes a two-level chain.
             WindowModeEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 51,
+                uniqueKey: (DynamicSettingInfo.Key)51,
                 dataType: typeof(bool),
                 localizedNameKey: "A_WindowModeEnabled_255",
                 localizedTooltipKey: "A_WindowModeEnabledTooltip_255",
@@ -384,7 +384,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             WindowModeEngineering_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 74,
+                uniqueKey: (DynamicSettingInfo.Key)74,
                 dataType: typeof(bool),
                 localizedNameKey: "A_WindowModeEngineerEnabled_255",
                 localizedTooltipKey: "A_WindowModeEngineerToolTip_255",
@@ -400,7 +400,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The desired radius is taken from CSDoorRadius_Any_0000, with 1000 as the second
             // argument.
             WindowTolerances_Any_0000 = new SpeedDependenceToleranceTableSettingInfo(
-                    uniqueKey: 56,
+                    uniqueKey: (DynamicSettingInfo.Key)56,
                     dataType: typeof(float[,]),
                     localizedNameKey: "A_WindowTolerances_255",
                     localizedTooltipKey: "A_WindowTolerancesToolTip_255",
@@ -430,7 +430,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The linked unit is null, so the radius is always shown in millimetres. The minimum
             // is 0.01 rather than 0, which keeps the radius positive.
             WindowRadius_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 1,
+                uniqueKey: (DynamicSettingInfo.Key)1,
                 dataType: typeof(float),
                 localizedNameKey: "A_WindowRadius_20",
                 localizedTooltipKey: "A_WindowRadiusTooltip_255",
@@ -441,7 +441,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 2000,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (LengthUnitsOfMeasurement.MilliMeters, "A_MilliMeterDisplacement_20", 0),
                 tags: new string[]
                 {
@@ -450,7 +450,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The value is stored as a byte and limited to 0..30. A value of 0 is allowed.
             WPMaxNumberOfReadings_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 65,
+                uniqueKey: (DynamicSettingInfo.Key)65,
                 dataType: typeof(byte),
                 localizedNameKey: "A_WindowMaxNumReadings_255",
                 localizedTooltipKey: "A_WindowMaxNumReadingsTooltip_255",
@@ -469,7 +469,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // This setting is enabled only by WindowShakeUncertainityEnabled_Any_0014. It is in
             // displacement units, with mm as the base shown to 1 decimal place.
             SingleMMTSigma_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 66,
+                uniqueKey: (DynamicSettingInfo.Key)66,
                 dataType: typeof(float),
                 localizedNameKey: "A_SingleMMTSigma_255",
                 localizedTooltipKey: "A_SingleMMTSigmaTooltip_255",
@@ -480,7 +480,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => DisplacementUnit_Any_0000),
+                linkedUnit: new LinkedUnit(() => DisplacementUnit_Any_0000),
                 defaultItem: (DisplacementUnitsOfMeasurement.MilliMeters, "A_MilliMeterDisplacement_20", 1),
                 tags: new string[]
                 {
@@ -490,7 +490,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // There are two window-shake-uncertainty flags, _0014 and _0016, with different keys
             // (102 and 109) but the same labels and the same inert link.
             WindowShakeUncertainityEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                    uniqueKey: 102,
+                    uniqueKey: (DynamicSettingInfo.Key)102,
                     dataType: typeof(bool),
                     localizedNameKey: "A_WindowShakeUncertainityEnabled_255",
                     localizedTooltipKey: "A_WindowShakeUncertainityEnabledTooltip_255",
@@ -503,7 +503,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             WindowShakeUncertainityEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 109,
+                uniqueKey: (DynamicSettingInfo.Key)109,
                 dataType: typeof(bool),
                 localizedNameKey: "A_WindowShakeUncertainityEnabled_255",
                 localizedTooltipKey: "A_WindowShakeUncertainityEnabledTooltip_255",
@@ -517,7 +517,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The warning-enabled flags below are enabled only while this mode is on.
             CSClosingSpeedModeEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                            uniqueKey: 50,
+                            uniqueKey: (DynamicSettingInfo.Key)50,
                             dataType: typeof(bool),
                             localizedNameKey: "A_CsClosingSpeedModeEnabled_255",
                             localizedTooltipKey: "A_CsClosingSpeedModeEnabledToolTip_255",
@@ -532,7 +532,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The door radius has a minimum of 1 mm, so it is never 0. The tolerance tables and
             // closing-speed limits read it through LinkedRadius.
             CSDoorRadius_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 2,
+                uniqueKey: (DynamicSettingInfo.Key)2,
                 dataType: typeof(float),
                 localizedNameKey: "A_DoorRadius_20",
                 localizedTooltipKey: "A_DoorRadiusToolTip_255",
@@ -543,7 +543,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 2000,
                 allowDecimal: true,
                 incrementValue: 1,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (LengthUnitsOfMeasurement.MilliMeters, "A_MilliMeterDisplacement_20", 0),
                 tags: new string[]
                 {
@@ -555,24 +555,24 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // upper limits. For example, with lower warning = 200, upper warning = 400 and upper
             // tolerance = 500, it can be raised to at most 200.
             CSLowerTolerance_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 3,
+                uniqueKey: (DynamicSettingInfo.Key)3,
                 dataType: typeof(float),
                 localizedNameKey: "A_LatchLowerTolerance_20",
                 localizedTooltipKey: "A_CsLowerTolToolTip_255",
                 isEnabledInfo: new LinkedIsEnabled(() => CSLowerTolEnabled_Any_0000, false),
-                isInertInfo: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
+                linkedRadius: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
                 category: SettingCategory.ClosingSpeedMode,
                 minValue: 0,
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                         "Closing Speed",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => CSLowerWarning_Any_0000),
                     new LinkedMaxLimit(() => CSUpperWarning_Any_0000),
@@ -582,24 +582,24 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The upper tolerance is the top of the chain, so the other three values act as lower
             // bounds on it.
             CSUpperTolerance_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 4,
+                uniqueKey: (DynamicSettingInfo.Key)4,
                 dataType: typeof(float),
                 localizedNameKey: "A_CsUpperTol_255",
                 localizedTooltipKey: "A_CsUpperTolToolTip_255",
                 isEnabledInfo: new LinkedIsEnabled(() => CSUpperTolEnabled_Any_0000, false),
-                isInertInfo: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
+                linkedRadius: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
                 category: SettingCategory.ClosingSpeedMode,
                 minValue: 0,
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                     "Closing Speed",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => CSUpperWarning_Any_0000),
                     new LinkedMinLimit(() => CSLowerWarning_Any_0000),
@@ -607,7 +607,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             CSLowerTolEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 5,
+                uniqueKey: (DynamicSettingInfo.Key)5,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CsLowerTolEnabled_255",
                 localizedTooltipKey: "A_CsLowerTolEnabledToolTip_255",
@@ -620,7 +620,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             CSUpperTolEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 6,
+                uniqueKey: (DynamicSettingInfo.Key)6,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CsUpperTolEnabled_255",
                 localizedTooltipKey: "A_CsUpperTolEnabledToolTip_255",
@@ -634,28 +634,28 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The upper warning sits between the lower pair and the upper tolerance.
             CSUpperWarning_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 7,
+                uniqueKey: (DynamicSettingInfo.Key)7,
                 dataType: typeof(float),
                 localizedNameKey: "A_CsUpperWarning_255",
                 localizedTooltipKey: "A_CsUpperWarningToolTip_255",
                 isEnabledInfo: new LinkedIsEnabled(() => CSUpperWarningEnabled_Any_0000, false),
-                isInertInfo: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
+                linkedRadius: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
                 category: SettingCategory.ClosingSpeedMode,
                 minValue: 0,
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                         "Closing Speed",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => CSUpperTolerance_Any_0000),
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => CSLowerWarning_Any_0000),
                     new LinkedMinLimit(() => CSLowerTolerance_Any_0000),
@@ -663,29 +663,29 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The lower warning sits above the lower tolerance and below both upper values.
             CSLowerWarning_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 8,
+                uniqueKey: (DynamicSettingInfo.Key)8,
                 dataType: typeof(float),
                 localizedNameKey: "A_CsLowerWarning_255",
                 localizedTooltipKey: "A_CsLowerWarningToolTip_255",
                 isEnabledInfo: new LinkedIsEnabled(() => CSLowerWarningEnabled_Any_0000, false),
-                isInertInfo: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
+                linkedRadius: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
                 category: SettingCategory.ClosingSpeedMode,
                 minValue: 0,
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                         "Closing Speed",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => CSUpperWarning_Any_0000),
                     new LinkedMaxLimit(() => CSUpperTolerance_Any_0000),
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => CSLowerTolerance_Any_0000),
                 });
@@ -693,7 +693,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // Both warning flags are enabled only in closing-speed mode. They share a single inert
             // link object rather than each building its own.
             CSUpperWarningEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 9,
+                uniqueKey: (DynamicSettingInfo.Key)9,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CsUpperWarningEnabled_255",
                 localizedTooltipKey: "A_CsUpperWarningEnabledToolTip_255",
@@ -706,7 +706,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             CSLowerWarningEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 10,
+                uniqueKey: (DynamicSettingInfo.Key)10,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CsLowerWarningEnabled_255",
                 localizedTooltipKey: "A_CsLowerWarningEnabledToolTip_255",
@@ -721,18 +721,18 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The gap tolerance caps at 1000 mm/s, lower than the 9999 used by the other
             // closing-speed limits.
             CSGapTolerance_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 12,
+                uniqueKey: (DynamicSettingInfo.Key)12,
                 dataType: typeof(float),
                 localizedNameKey: "A_GapTolerance_20",
                 localizedTooltipKey: "A_CsGapToleranceToolTip_255",
                 isEnabledInfo: null,
-                isInertInfo: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
+                linkedRadius: new LinkedRadius(() => CSDoorRadius_Any_0000, 1000),
                 category: SettingCategory.ClosingSpeedMode,
                 minValue: 0,
                 maxValue: 1000,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
@@ -740,7 +740,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             CSGapModeEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 17,
+                uniqueKey: (DynamicSettingInfo.Key)17,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CsGapModeEnabled_255",
                 localizedTooltipKey: "A_CsGapModeEnabledToolTip_255",
@@ -755,7 +755,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The value is stored as a byte and limited to 0..30, the same as the window-mode
             // reading count.
             CSMaxNumberOfReadings_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 68,
+                uniqueKey: (DynamicSettingInfo.Key)68,
                 dataType: typeof(byte),
                 localizedNameKey: "A_SpeedMaxNumReadings_255",
                 localizedTooltipKey: "A_SpeedMaxNumReadingsTooltip_255",
@@ -789,7 +789,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The G, A and V wave bounds have no editor limits. Nothing here checks that a lower
             // bound stays below its upper bound, unlike the closing-speed limits.
             GWave_Lower_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 31,
+                uniqueKey: (DynamicSettingInfo.Key)31,
                 dataType: typeof(float),
                 localizedNameKey: "A_GWaveLower_255",
                 localizedTooltipKey: "A_GWaveLowerToolTip_255",
@@ -806,7 +806,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             GWave_Upper_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 32,
+                uniqueKey: (DynamicSettingInfo.Key)32,
                 dataType: typeof(float),
                 localizedNameKey: "A_GWaveUpper_255",
                 localizedTooltipKey: "A_GWaveUpperToolTip_255",
@@ -823,7 +823,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             GWave_Enabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 46,
+                uniqueKey: (DynamicSettingInfo.Key)46,
                 dataType: typeof(bool),
                 localizedNameKey: "A_GWaveEnabled_255",
                 localizedTooltipKey: "A_GWaveEnabledToolTip_255",
@@ -836,7 +836,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             GWave_Inverted_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 40,
+                uniqueKey: (DynamicSettingInfo.Key)40,
                 dataType: typeof(bool),
                 localizedNameKey: "A_GWaveInverted_255",
                 localizedTooltipKey: "A_GWaveInvertedToolTip_255",
@@ -850,7 +850,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The weights cannot be negative but have no upper limit.
             GWave_Weight_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 43,
+                uniqueKey: (DynamicSettingInfo.Key)43,
                 dataType: typeof(float),
                 localizedNameKey: "A_GWaveWeight_255",
                 localizedTooltipKey: "A_GWaveWeightToolTip_255",
@@ -867,7 +867,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                                 });
 
             AWave_Upper_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 33,
+                uniqueKey: (DynamicSettingInfo.Key)33,
                 dataType: typeof(float),
                 localizedNameKey: "A_AWaveUpper_255",
                 localizedTooltipKey: "A_AWaveUpperToolTip_255",
@@ -884,7 +884,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             AWave_Lower_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 34,
+                uniqueKey: (DynamicSettingInfo.Key)34,
                 dataType: typeof(float),
                 localizedNameKey: "A_AWaveLower_255",
                 localizedTooltipKey: "A_AWaveLowerToolTip_255",
@@ -901,7 +901,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             AWave_Enabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 47,
+                uniqueKey: (DynamicSettingInfo.Key)47,
                 dataType: typeof(bool),
                 localizedNameKey: "A_AWaveEnabled_255",
                 localizedTooltipKey: "A_AWaveEnabledToolTip_255",
@@ -914,7 +914,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             AWave_Inverted_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 41,
+                uniqueKey: (DynamicSettingInfo.Key)41,
                 dataType: typeof(bool),
                 localizedNameKey: "A_AWaveInverted_255",
                 localizedTooltipKey: "A_AWaveInvertedToolTip_255",
@@ -927,7 +927,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             AWave_Weight_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 44,
+                uniqueKey: (DynamicSettingInfo.Key)44,
                 dataType: typeof(float),
                 localizedNameKey: "A_AWaveWeight_255",
                 localizedTooltipKey: "A_AWaveWeightToolTIp_255",
@@ -945,7 +945,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The score tolerance cannot be negative.
             Latch_Score_Tolerance_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 35,
+                uniqueKey: (DynamicSettingInfo.Key)35,
                 dataType: typeof(float),
                 localizedNameKey: "A_LatchScoreTol_255",
                 localizedTooltipKey: "A_LatchScoreTolToolTip_255",
@@ -962,7 +962,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VWave_Upper_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 36,
+                uniqueKey: (DynamicSettingInfo.Key)36,
                 dataType: typeof(float),
                 localizedNameKey: "A_VWaveUpper_255",
                 localizedTooltipKey: "A_VWaveUpperToolTip_255",
@@ -979,7 +979,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VWave_Lower_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 37,
+                uniqueKey: (DynamicSettingInfo.Key)37,
                 dataType: typeof(float),
                 localizedNameKey: "A_VWaveLower_255",
                 localizedTooltipKey: "A_VWaveLowerToolTip_255",
@@ -996,7 +996,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VWave_Enabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 48,
+                uniqueKey: (DynamicSettingInfo.Key)48,
                 dataType: typeof(bool),
                 localizedNameKey: "A_VWaveEnabled_255",
                 localizedTooltipKey: "A_VWaveEnabledToolTip_255",
@@ -1009,7 +1009,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VWave_Inverted_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 42,
+                uniqueKey: (DynamicSettingInfo.Key)42,
                 dataType: typeof(bool),
                 localizedNameKey: "A_VWaveInverted_255",
                 localizedTooltipKey: "A_VWaveInvertedToolTip_255",
@@ -1022,7 +1022,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VWave_Weight_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 45,
+                uniqueKey: (DynamicSettingInfo.Key)45,
                 dataType: typeof(float),
                 localizedNameKey: "A_VWaveWeight_255",
                 localizedTooltipKey: "A_VWaveWeightToolTip_255",
@@ -1040,7 +1040,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // Each table cell is a UEnum8.
             LatchTable_Any_0000 = new LatchTableDynamicSettingInfo(
-                uniqueKey: 64,
+                uniqueKey: (DynamicSettingInfo.Key)64,
                 dataType: typeof(UEnum8[,]),
                 localizedNameKey: "A_LatchTable_255",
                 localizedTooltipKey: "A_LatchTableToolTip_255",
@@ -1058,7 +1058,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // OperationChecksEnabled_Any_0041, so both must be on for this value to take effect.
             // The value is in degrees, 0..360.
             MaxReleaseAngle_Any_0041 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 610,
+                uniqueKey: (DynamicSettingInfo.Key)610,
                 dataType: typeof(float),
                 localizedNameKey: "A_MaxReleaseAngle_255",
                 localizedTooltipKey: "A_MaxReleaseAngleToolTip_255",
@@ -1086,7 +1086,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The start angle is capped at 90 degrees and gated by
             // MinimumRequiredAngleEnabled_Any_0000 and then OperationChecksEnabled_Any_0041.
             StartMMTAngle_Any_0041 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 612,
+                uniqueKey: (DynamicSettingInfo.Key)612,
                 dataType: typeof(float),
                 localizedNameKey: "A_StartMMTAngle_255",
                 localizedTooltipKey: "A_StartMMTAngleToolTip_255",
@@ -1133,7 +1133,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // TrajectoryModuleEnabled_SpeedPod_0024 instead. Both groups use the same keys and
             // labels.
             DoorAngleModeEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 102,
+                uniqueKey: (DynamicSettingInfo.Key)102,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleModuleEnabled_255",
                 localizedTooltipKey: "A_DoorAngleModuleEnabledToolTip_255",
@@ -1148,7 +1148,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleUpperToleranceEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 79,
+                uniqueKey: (DynamicSettingInfo.Key)79,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleUpperToleranceEnabled_255",
                 localizedTooltipKey: "A_DoorAngleUpperToleranceEnabledToolTip_255",
@@ -1162,7 +1162,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleLowerToleranceEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 81,
+                uniqueKey: (DynamicSettingInfo.Key)81,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleLowerToleranceEnabled_255",
                 localizedTooltipKey: "A_DoorAngleLowerToleranceEnabledToolTip_255",
@@ -1179,7 +1179,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // upper as a maximum, so the pair cannot cross. The linked unit is null, so both are
             // always shown in degrees.
             DoorAngleUpperTolerance_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 80,
+                uniqueKey: (DynamicSettingInfo.Key)80,
                 dataType: typeof(float),
                 localizedNameKey: "A_DAUpperTol_255",
                 localizedTooltipKey: "A_DAUpperTolToolTip_255",
@@ -1190,19 +1190,19 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 1),
                 tags: new string[]
                 {
                     "Door Angle",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => DoorAngleLowerTolerance_Any_0014),
                 });
 
             DoorAngleLowerTolerance_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 82,
+                uniqueKey: (DynamicSettingInfo.Key)82,
                 dataType: typeof(float),
                 localizedNameKey: "A_DALowerTol_255",
                 localizedTooltipKey: "A_DALowerTolToolTip_255",
@@ -1213,7 +1213,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 1),
                 tags: new string[]
                 {
@@ -1221,14 +1221,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Tolerance",
                     "Lower Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => DoorAngleUpperTolerance_Any_0014),
                 });
 
             // This is a ± value in degrees, 0..360, enabled only by its own uncertainty flag.
             DoorAngleUncertainity_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 83,
+                uniqueKey: (DynamicSettingInfo.Key)83,
                 dataType: typeof(float),
                 localizedNameKey: "A_DAUncertainity_255",
                 localizedTooltipKey: "A_DAUncertainityToolTip_255",
@@ -1256,7 +1256,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleUncertainityEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 93,
+                uniqueKey: (DynamicSettingInfo.Key)93,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleUncertainityEnabled_255",
                 localizedTooltipKey: "A_DoorAngleUncertainityEnabledToolTip_255",
@@ -1272,7 +1272,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The door-angle chain here is trajectory module → DoorAngleModeEnabled_Any_0024 →
             // tolerance flags → tolerance values.
             DoorAngleModeEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 102,
+                uniqueKey: (DynamicSettingInfo.Key)102,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleModuleEnabled_255",
                 localizedTooltipKey: "A_DoorAngleModuleEnabledToolTip_255",
@@ -1287,7 +1287,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleUpperToleranceEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 79,
+                uniqueKey: (DynamicSettingInfo.Key)79,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleUpperToleranceEnabled_255",
                 localizedTooltipKey: "A_DoorAngleUpperToleranceEnabledToolTip_255",
@@ -1301,7 +1301,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleLowerToleranceEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 81,
+                uniqueKey: (DynamicSettingInfo.Key)81,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleLowerToleranceEnabled_255",
                 localizedTooltipKey: "A_DoorAngleLowerToleranceEnabledToolTip_255",
@@ -1315,7 +1315,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleUpperTolerance_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 80,
+                uniqueKey: (DynamicSettingInfo.Key)80,
                 dataType: typeof(float),
                 localizedNameKey: "A_DAUpperTol_255",
                 localizedTooltipKey: "A_DAUpperTolToolTip_255",
@@ -1326,19 +1326,19 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 1),
                 tags: new string[]
                 {
                     "Door Angle",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => DoorAngleLowerTolerance_Any_0024),
                 });
 
             DoorAngleLowerTolerance_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 82,
+                uniqueKey: (DynamicSettingInfo.Key)82,
                 dataType: typeof(float),
                 localizedNameKey: "A_DALowerTol_255",
                 localizedTooltipKey: "A_DALowerTolToolTip_255",
@@ -1349,7 +1349,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 1),
                 tags: new string[]
                 {
@@ -1357,13 +1357,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Tolerance",
                     "Lower Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => DoorAngleUpperTolerance_Any_0024),
                 });
 
             DoorAngleUncertainity_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 83,
+                uniqueKey: (DynamicSettingInfo.Key)83,
                 dataType: typeof(float),
                 localizedNameKey: "A_DAUncertainity_255",
                 localizedTooltipKey: "A_DAUncertainityToolTip_255",
@@ -1391,7 +1391,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleUncertainityEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 93,
+                uniqueKey: (DynamicSettingInfo.Key)93,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleUncertainityEnabled_255",
                 localizedTooltipKey: "A_DoorAngleUncertainityEnabledToolTip_255",
@@ -1407,7 +1407,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The _0016 hinge-tip mode follows the factory hinge-tip module. The _0024 copy below
             // follows the trajectory module.
             HingetipModeEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 103,
+                uniqueKey: (DynamicSettingInfo.Key)103,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingetipModuleEnabled_255",
                 localizedTooltipKey: "A_HingetipModuleEnabledToolTip_255",
@@ -1423,7 +1423,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // This uses a finer step of 0.01 degrees and shows 2 decimal places.
             HingeTipUncertainity_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 88,
+                uniqueKey: (DynamicSettingInfo.Key)88,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUncertainity_255",
                 localizedTooltipKey: "A_HTUncertainityToolTip_255",
@@ -1451,7 +1451,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipLowerToleranceXEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 105,
+                uniqueKey: (DynamicSettingInfo.Key)105,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipLowerToleranceXEnabled_255",
                 localizedTooltipKey: "A_HingeTipLowerToleranceXEnabledToolTip_255",
@@ -1465,7 +1465,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipLowerToleranceYEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 107,
+                uniqueKey: (DynamicSettingInfo.Key)107,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipLowerToleranceYEnabled_255",
                 localizedTooltipKey: "A_HingeTipLowerToleranceYEnabledToolTip_255",
@@ -1481,7 +1481,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // Hinge-tip tolerances are signed, −360..360 degrees. The X and Y axes each keep lower
             // ≤ upper through their own paired min and max limits.
             HingeTipLowerToleranceX_Any_0016 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 106,
+                uniqueKey: (DynamicSettingInfo.Key)106,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTLowerTolX_255",
                 localizedTooltipKey: "A_HTLowerTolXToolTip_255",
@@ -1492,20 +1492,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => HingeTipUpperToleranceX_Any_0014),
                 });
 
             HingeTipLowerToleranceY_Any_0016 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 108,
+                uniqueKey: (DynamicSettingInfo.Key)108,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTLowerTolY_255",
                 localizedTooltipKey: "A_HTLowerTolYToolTip_255",
@@ -1516,20 +1516,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => HingeTipUpperToleranceY_Any_0014),
                 });
 
             HingeTipUpperToleranceXEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 84,
+                uniqueKey: (DynamicSettingInfo.Key)84,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUpperToleranceXEnabled_255",
                 localizedTooltipKey: "A_HingeTipUpperToleranceXEnabledToolTip_255",
@@ -1543,7 +1543,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipUpperToleranceYEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 86,
+                uniqueKey: (DynamicSettingInfo.Key)86,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUpperToleranceYEnabled_255",
                 localizedTooltipKey: "A_HingeTipUpperToleranceYEnabledToolTip_255",
@@ -1557,7 +1557,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipUpperToleranceX_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 85,
+                uniqueKey: (DynamicSettingInfo.Key)85,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUpperTolX_255",
                 localizedTooltipKey: "A_HTUpperTolXToolTip_255",
@@ -1568,20 +1568,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => HingeTipLowerToleranceX_Any_0016),
                 });
 
             HingeTipUpperToleranceY_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 87,
+                uniqueKey: (DynamicSettingInfo.Key)87,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUpperTolY_255",
                 localizedTooltipKey: "A_HTUpperTolYToolTip_255",
@@ -1592,20 +1592,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => HingeTipLowerToleranceY_Any_0016),
                 });
 
             HingeTipUncertainityEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 94,
+                uniqueKey: (DynamicSettingInfo.Key)94,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUncertainityEnabled_255",
                 localizedTooltipKey: "A_HingeTipUncertainityEnabledToolTip_255",
@@ -1619,7 +1619,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingetipModeEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 103,
+                uniqueKey: (DynamicSettingInfo.Key)103,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingetipModuleEnabled_255",
                 localizedTooltipKey: "A_HingetipModuleEnabledToolTip_255",
@@ -1634,7 +1634,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipUncertainity_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 88,
+                uniqueKey: (DynamicSettingInfo.Key)88,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUncertainity_255",
                 localizedTooltipKey: "A_HTUncertainityToolTip_255",
@@ -1664,7 +1664,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The _0024 hinge-tip tolerance flags follow HingetipModeEnabled_Any_0024 rather than
             // the factory module.
             HingeTipLowerToleranceXEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 105,
+                uniqueKey: (DynamicSettingInfo.Key)105,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipLowerToleranceXEnabled_255",
                 localizedTooltipKey: "A_HingeTipLowerToleranceXEnabledToolTip_255",
@@ -1678,7 +1678,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipLowerToleranceYEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 107,
+                uniqueKey: (DynamicSettingInfo.Key)107,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipLowerToleranceYEnabled_255",
                 localizedTooltipKey: "A_HingeTipLowerToleranceYEnabledToolTip_255",
@@ -1692,7 +1692,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipLowerToleranceX_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 106,
+                uniqueKey: (DynamicSettingInfo.Key)106,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTLowerTolX_255",
                 localizedTooltipKey: "A_HTLowerTolXToolTip_255",
@@ -1703,20 +1703,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => HingeTipUpperToleranceX_Any_0024),
                 });
 
             HingeTipLowerToleranceY_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 108,
+                uniqueKey: (DynamicSettingInfo.Key)108,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTLowerTolY_255",
                 localizedTooltipKey: "A_HTLowerTolYToolTip_255",
@@ -1727,20 +1727,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => HingeTipUpperToleranceY_Any_0024),
                 });
 
             HingeTipUpperToleranceXEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 84,
+                uniqueKey: (DynamicSettingInfo.Key)84,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUpperToleranceXEnabled_255",
                 localizedTooltipKey: "A_HingeTipUpperToleranceXEnabledToolTip_255",
@@ -1754,7 +1754,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipUpperToleranceYEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 86,
+                uniqueKey: (DynamicSettingInfo.Key)86,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUpperToleranceYEnabled_255",
                 localizedTooltipKey: "A_HingeTipUpperToleranceYEnabledToolTip_255",
@@ -1768,7 +1768,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingeTipUpperToleranceX_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 85,
+                uniqueKey: (DynamicSettingInfo.Key)85,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUpperTolX_255",
                 localizedTooltipKey: "A_HTUpperTolXToolTip_255",
@@ -1779,20 +1779,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => HingeTipLowerToleranceX_Any_0024),
                 });
 
             HingeTipUpperToleranceY_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 87,
+                uniqueKey: (DynamicSettingInfo.Key)87,
                 dataType: typeof(float),
                 localizedNameKey: "A_HTUpperTolY_255",
                 localizedTooltipKey: "A_HTUpperTolYToolTip_255",
@@ -1803,20 +1803,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 360,
                 allowDecimal: true,
                 incrementValue: 0.01m,
-                linkedUtit: null,
+                linkedUnit: null,
                 defaultItem: (AngleUnitsOfMeasurement.Degrees, "A_DegreesUnitSymbol_20", 2),
                 tags: new string[]
                 {
                     "HingeTip",
                     "Tolerance",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => HingeTipLowerToleranceY_Any_0024),
                 });
 
             HingeTipUncertainityEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 94,
+                uniqueKey: (DynamicSettingInfo.Key)94,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingeTipUncertainityEnabled_255",
                 localizedTooltipKey: "A_HingeTipUncertainityEnabledToolTip_255",
@@ -1833,7 +1833,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The _0024 group follows FrictionModeEnabled_Any_0024, which in turn follows the
             // trajectory module.
             FrictionModeEnabled_Any_0016 = new BooleanDynamicSettingInfo(
-                uniqueKey: 104,
+                uniqueKey: (DynamicSettingInfo.Key)104,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionModuleEnabled_255",
                 localizedTooltipKey: "A_FrictionModuleEnabledToolTip_255",
@@ -1848,7 +1848,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionNormalizationEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 89,
+                uniqueKey: (DynamicSettingInfo.Key)89,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionToleranceEnabled_255",
                 localizedTooltipKey: "A_FrictionToleranceEnabledToolTip_255",
@@ -1865,7 +1865,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The friction uncertainty is a ± speed stored in mm/s and shown in the unit selected
             // by SpeedUnits_Any_0000.
             FrictionUncertainity_Any_0014 = new UnitizedNumericDynamicSettingInfo(
-                    uniqueKey: 92,
+                    uniqueKey: (DynamicSettingInfo.Key)92,
                     dataType: typeof(float),
                     localizedNameKey: "A_FRUncertainity_255",
                     localizedTooltipKey: "A_FRUncertainityToolTip_255",
@@ -1894,7 +1894,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             FrictionUncertainityEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 95,
+                uniqueKey: (DynamicSettingInfo.Key)95,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionUncertainityEnabled_255",
                 localizedTooltipKey: "A_FrictionUncertainityEnabledToolTip_255",
@@ -1909,7 +1909,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The cell steps are 0.1 here, compared with 1 in the window tolerance table.
             FrictionTolerances_Any_0016 = new SpeedDependenceToleranceTableSettingInfo(
-                    uniqueKey: 110,
+                    uniqueKey: (DynamicSettingInfo.Key)110,
                     dataType: typeof(float[,]),
                     localizedNameKey: "A_FrictionTolerances_255",
                     localizedTooltipKey: "A_FrictionTolerancesToolTip_255",
@@ -1934,7 +1934,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             FrictionModeEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 104,
+                uniqueKey: (DynamicSettingInfo.Key)104,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionModuleEnabled_255",
                 localizedTooltipKey: "A_FrictionModuleEnabledToolTip_255",
@@ -1949,7 +1949,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionNormalizationEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 89,
+                uniqueKey: (DynamicSettingInfo.Key)89,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionToleranceEnabled_255",
                 localizedTooltipKey: "A_FrictionToleranceEnabledToolTip_255",
@@ -1964,7 +1964,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionUncertainity_Any_0024 = new UnitizedNumericDynamicSettingInfo(
-                    uniqueKey: 92,
+                    uniqueKey: (DynamicSettingInfo.Key)92,
                     dataType: typeof(float),
                     localizedNameKey: "A_FRUncertainity_255",
                     localizedTooltipKey: "A_FRUncertainityToolTip_255",
@@ -1993,7 +1993,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             FrictionUncertainityEnabled_Any_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 95,
+                uniqueKey: (DynamicSettingInfo.Key)95,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionUncertainityEnabled_255",
                 localizedTooltipKey: "A_FrictionUncertainityEnabledToolTip_255",
@@ -2007,7 +2007,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionTolerances_Any_0024 = new SpeedDependenceToleranceTableSettingInfo(
-                    uniqueKey: 110,
+                    uniqueKey: (DynamicSettingInfo.Key)110,
                     dataType: typeof(float[,]),
                     localizedNameKey: "A_FrictionTolerances_255",
                     localizedTooltipKey: "A_FrictionTolerancesToolTip_255",
@@ -2034,7 +2034,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // Spring mode is both enabled and active only through the latch analysis module. Every
             // spring setting below is gated in turn by spring mode.
             SpringModeEnabled_SpeedPod_0027 = new BooleanDynamicSettingInfo(
-                uniqueKey: 116,
+                uniqueKey: (DynamicSettingInfo.Key)116,
                 dataType: typeof(bool),
                 localizedNameKey: "A_SpringModeEnabled_30",
                 localizedTooltipKey: "A_SpringModeEnabledToolTip_255",
@@ -2048,7 +2048,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             SpringUpperToleranceEnabled_SpeedPod_0027 = new BooleanDynamicSettingInfo(
-                uniqueKey: 117,
+                uniqueKey: (DynamicSettingInfo.Key)117,
                 dataType: typeof(bool),
                 localizedNameKey: "A_SpringUpperToleranceEnabled_30",
                 localizedTooltipKey: "A_SpringUpperToleranceEnabledToolTip_255",
@@ -2063,7 +2063,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The spring upper and lower tolerances bound each other, so lower ≤ upper.
             SpringUpperTolerance_SpeedPod_0027 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 118,
+                uniqueKey: (DynamicSettingInfo.Key)118,
                 dataType: typeof(float),
                 localizedNameKey: "A_SpringUpperTolerance_255",
                 localizedTooltipKey: "A_SpringUpperToleranceToolTip_255",
@@ -2074,20 +2074,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                     "Spring Upper Tolerance",
                     "Latch Analysis Module",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => SpringLowerTolerance_SpeedPod_0027),
                 });
 
             SpringLowerToleranceEnabled_SpeedPod_0027 = new BooleanDynamicSettingInfo(
-                uniqueKey: 119,
+                uniqueKey: (DynamicSettingInfo.Key)119,
                 dataType: typeof(bool),
                 localizedNameKey: "A_SpringLowerToleranceEnabled_30",
                 localizedTooltipKey: "A_SpringLowerToleranceEnabledToolTip_255",
@@ -2101,7 +2101,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             SpringLowerTolerance_SpeedPod_0027 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 120,
+                uniqueKey: (DynamicSettingInfo.Key)120,
                 dataType: typeof(float),
                 localizedNameKey: "A_SpringLowerTolerance_255",
                 localizedTooltipKey: "A_SpringLowerToleranceToolTip_255",
@@ -2112,20 +2112,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 9999,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
            tags: new string[]
                 {
                     "Spring Lower Tolerance",
                     "Latch Analysis Module",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => SpringUpperTolerance_SpeedPod_0027),
                 });
 
             SpringUncertainity_SpeedPod_0027 = new UnitizedNumericDynamicSettingInfo(
-                    uniqueKey: 121,
+                    uniqueKey: (DynamicSettingInfo.Key)121,
                     dataType: typeof(float),
                     localizedNameKey: "A_SpringUncertainity_255",
                     localizedTooltipKey: "A_SpringUncertainityToolTip_255",
@@ -2154,7 +2154,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             SpringUncertainityEnabled_SpeedPod_0027 = new BooleanDynamicSettingInfo(
-                uniqueKey: 122,
+                uniqueKey: (DynamicSettingInfo.Key)122,
                 dataType: typeof(bool),
                 localizedNameKey: "A_SpringUncertainityEnabled_30",
                 localizedTooltipKey: "A_SpringUncertainityEnabledToolTip_255",
@@ -2168,7 +2168,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             SpringUnidirectionalEnabled_SpeedPod_0027 = new BooleanDynamicSettingInfo(
-                uniqueKey: 124,
+                uniqueKey: (DynamicSettingInfo.Key)124,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DSSpringUnidirectionalEnabled_20",
                 localizedTooltipKey: "A_DSSpringUnidirectionalEnabledTooltip_255",
@@ -2184,7 +2184,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The friction tolerances allow negative values, −10000..10000 mm/s, and bound each
             // other so lower ≤ upper.
             FrictionUpperTolerance_SpeedPod_0028 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 125,
+                uniqueKey: (DynamicSettingInfo.Key)125,
                 dataType: typeof(float),
                 localizedNameKey: "A_FRUpperTolerance_255",
                 localizedTooltipKey: "A_FRUpperToleranceToolTip_255",
@@ -2195,20 +2195,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 10000,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                     "Friction",
                     "Upper Tolerance",
                 },
-                minLimits: new LinkedMinLimit[]
+                linkedMinLimit: new LinkedMinLimit[]
                 {
                     new LinkedMinLimit(() => FrictionLowerTolerance_SpeedPod_0028),
                 });
 
             FrictionLowerTolerance_SpeedPod_0028 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 126,
+                uniqueKey: (DynamicSettingInfo.Key)126,
                 dataType: typeof(float),
                 localizedNameKey: "A_FRLowerTolerance_255",
                 localizedTooltipKey: "A_FRLowerToleranceToolTip_255",
@@ -2219,20 +2219,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 maxValue: 10000,
                 allowDecimal: true,
                 incrementValue: 0.1m,
-                linkedUtit: new LinkedUnit(() => SpeedUnits_Any_0000),
+                linkedUnit: new LinkedUnit(() => SpeedUnits_Any_0000),
                 defaultItem: (SpeedUnitsOfMeasurement.MilliMetersPerSecond, "A_MMPerSecond_20", 0),
                 tags: new string[]
                 {
                     "Friction",
                     "Lower Tolerance",
                 },
-                maxLimits: new LinkedMaxLimit[]
+                linkedMaxLimit: new LinkedMaxLimit[]
                 {
                     new LinkedMaxLimit(() => FrictionUpperTolerance_SpeedPod_0028),
                 });
 
             FrictionLowerToleranceEnabled_SpeedPod_0028 = new BooleanDynamicSettingInfo(
-                uniqueKey: 127,
+                uniqueKey: (DynamicSettingInfo.Key)127,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionLowerToleranceEnabled_255",
                 localizedTooltipKey: "A_FrictionLowerToleranceEnabledTooltip_255",
@@ -2246,7 +2246,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionUpperToleranceEnabled_SpeedPod_0028 = new BooleanDynamicSettingInfo(
-                uniqueKey: 128,
+                uniqueKey: (DynamicSettingInfo.Key)128,
                 dataType: typeof(bool),
                 localizedNameKey: "A_FrictionUpperToleranceEnabled_255",
                 localizedTooltipKey: "A_FrictionUpperToleranceEnabledTooltip_255",
@@ -2264,14 +2264,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // only when that mode is Friction. Any other value, including one with no named
             // member, leaves it disabled.
             FrictionSlope_SpeedPod_0028 = new NumericDynamicSettingInfo(
-                uniqueKey: 129,
+                uniqueKey: (DynamicSettingInfo.Key)129,
                 dataType: typeof(float),
                 localizedNameKey: "A_FrictionSpeedScale_255",
                 localizedTooltipKey: "A_FrictionSpeedScaleToolTip_255",
-                isEnabledInfo: new LinkedIsEnabled { GetLinkedSettingInfo = () => GenericSettings.OperationMode_Any_0014, GetIsEnabled = setting => System.Enum.ToObject(typeof(OperationMode), setting.Value) is OperationMode operationMode && operationMode == OperationMode.Friction },
-                isInertInfo: null,
+                linkedIsEnabled: new LinkedIsEnabled { GetLinkedSettingInfo = () => GenericSettings.OperationMode_Any_0014, GetIsEnabled = setting => System.Enum.ToObject(typeof(OperationMode), setting.Value) is OperationMode operationMode && operationMode == OperationMode.Friction },
+                linkedIsInert: null,
                 category: SettingCategory.General,
-                numericInfo: new NumericInfo()
+                numeric: new NumericInfo()
                 {
                     MinValue = -10000,
                     MaxValue = 10000,
@@ -2285,7 +2285,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VerificationDate_SpeedPod_0034 = new DateTimeDynamicSettingInfo(
-                uniqueKey: 130,
+                uniqueKey: (DynamicSettingInfo.Key)130,
                 dataType: typeof(UnixTime32),
                 localizedNameKey: "A_VerificationDate_255",
                 localizedTooltipKey: "A_VerificationDateToolTip_255",
@@ -2302,7 +2302,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The verification results are limited to 0..100 with 2 decimal places. The speed tag
             // on each result distinguishes the dynamic tests from one another.
             VerificationStaticTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 131,
+                uniqueKey: (DynamicSettingInfo.Key)131,
                 dataType: typeof(float),
                 localizedNameKey: "A_VerificationStaticTestResult_255",
                 localizedTooltipKey: "A_VerificationStaticTestResultToolTip_255",
@@ -2322,7 +2322,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification6DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 132,
+                uniqueKey: (DynamicSettingInfo.Key)132,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification6DPSTestResult_255",
                 localizedTooltipKey: "A_Verification6DPSTestResultToolTip_255",
@@ -2343,7 +2343,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification25DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 133,
+                uniqueKey: (DynamicSettingInfo.Key)133,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification25DPSTestResult_255",
                 localizedTooltipKey: "A_Verification25DPSTestResultToolTip_255",
@@ -2364,7 +2364,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification50DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 134,
+                uniqueKey: (DynamicSettingInfo.Key)134,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification50DPSTestResult_255",
                 localizedTooltipKey: "A_Verification50DPSTestResultToolTip_255",
@@ -2385,7 +2385,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification100DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 135,
+                uniqueKey: (DynamicSettingInfo.Key)135,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification100DPSTestResult_255",
                 localizedTooltipKey: "A_Verification100DPSTestResultToolTIp_255",
@@ -2406,7 +2406,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification190DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 136,
+                uniqueKey: (DynamicSettingInfo.Key)136,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification190DPSTestResult_255",
                 localizedTooltipKey: "A_Verification190DPSTestResultToolTip_255",
@@ -2427,7 +2427,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Verification390DPSTestResult_SpeedPod_0034 = new NumericDynamicSettingInfo(
-                uniqueKey: 137,
+                uniqueKey: (DynamicSettingInfo.Key)137,
                 dataType: typeof(float),
                 localizedNameKey: "A_Verification390DPSTestResult_255",
                 localizedTooltipKey: "A_Verification390DPSTestResultToolTip_255",
@@ -2449,7 +2449,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // Only the 3, 6 and 12 month intervals have labels.
             VerificationInterval_SpeedPod_0034 = new EnumerationDynamicSettingInfo(
-                    uniqueKey: 138,
+                    uniqueKey: (DynamicSettingInfo.Key)138,
                     dataType: typeof(UEnum8),
                     enumType: typeof(VerificationInterval),
                     localizedNameKey: "A_VerificationInterval_255",
@@ -2457,7 +2457,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     isEnabledInfo: null,
                     isInertInfo: null,
                     category: SettingCategory.General,
-                    enumValues: new Dictionary<Enum, string>()
+                    localizedKeyMap: new Dictionary<Enum, string>()
                     {
                         [VerificationInterval._3_Months] = "A_VerificationInterval3Months_255",
                         [VerificationInterval._6_Months] = "A_VerificationInterval6Months_255",
@@ -2473,7 +2473,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The minimum jerk is in m/s³, limited to 0..32, and gated by
             // MinimumJerkEnabled_Any_0000 and then OperationChecksEnabled_Any_0041.
             MinimumJerk_Any_0000 = new UnitizedNumericDynamicSettingInfo(
-                uniqueKey: 617,
+                uniqueKey: (DynamicSettingInfo.Key)617,
                 dataType: typeof(float),
                 localizedNameKey: "A_MinimumJerk_255",
                 localizedTooltipKey: "A_MinimumJerkToolTip_255",
@@ -2666,7 +2666,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             };
 
             BlueToothEnabled_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1007,
+                uniqueKey: (DynamicSettingInfo.Key)1007,
                 dataType: typeof(bool),
                 localizedNameKey: "A_BluetoothEnabled_255",
                 localizedTooltipKey: "A_BluetoothEnabledToolTip_255",
@@ -2680,7 +2680,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
             // The limit of decimal.MaxValue leaves the UINT32 storage type as the real bound.
             UsageCounter_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 1009,
+                uniqueKey: (DynamicSettingInfo.Key)1009,
                 dataType: DataTypeEnum.ToType(DataType.UINT32),
                 localizedNameKey: "A_UsageCounter_255",
                 localizedTooltipKey: "A_UsageCounterToolTip_255",
@@ -2697,7 +2697,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             CodeEntered_Any_0000 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1011,
+                uniqueKey: (DynamicSettingInfo.Key)1011,
                 dataType: typeof(bool),
                 localizedNameKey: "A_CodeEntered_255",
                 localizedTooltipKey: "A_CodeEnteredToolTip_255",
@@ -2709,7 +2709,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Factory",
                 });
             CalibrationDate_Any_0000 = new DateTimeDynamicSettingInfo(
-                uniqueKey: 1012,
+                uniqueKey: (DynamicSettingInfo.Key)1012,
                 dataType: typeof(UnixTime32),
                 localizedNameKey: "A_CalibrationDate_255",
                 localizedTooltipKey: "A_CalibrationDateToolTip_255",
@@ -2724,7 +2724,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // This is a bit-flag setting, so several modes can be allowed at once as a combination
             // of the listed flags.
             AllowedModes_Any_0000 = new BitFlagDynamicSettingInfo(
-                uniqueKey: 1013,
+                uniqueKey: (DynamicSettingInfo.Key)1013,
                 dataType: DataTypeEnum.ToType(DataType.ENUM32),
                 enumType: typeof(NextGenAllowableModes),
                 localizedNameKey: "A_AllowedModes_255",
@@ -2744,7 +2744,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             Accel100GXOffset_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 1015,
+                uniqueKey: (DynamicSettingInfo.Key)1015,
                 dataType: typeof(float),
                 localizedNameKey: "A_100GXAccelOffset_30",
                 localizedTooltipKey: "A_100GXAccelOffsetTooltip_255",
@@ -2762,7 +2762,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Accelerometer"
                 });
             Accel100GYOffset_Any_0000 = new NumericDynamicSettingInfo(
-                 uniqueKey: 1016,
+                 uniqueKey: (DynamicSettingInfo.Key)1016,
                  dataType: typeof(float),
                  localizedNameKey: "A_100GYAccelOffset_30",
                  localizedTooltipKey: "A_100GYAccelOffsetTooltip_255",
@@ -2780,7 +2780,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Accelerometer"
                  });
             Accel100GZOffset_Any_0000 = new NumericDynamicSettingInfo(
-                 uniqueKey: 1017,
+                 uniqueKey: (DynamicSettingInfo.Key)1017,
                  dataType: typeof(float),
                  localizedNameKey: "A_100GZAccelOffset_30",
                  localizedTooltipKey: "A_100GZAccelOffsetTooltip_255",
@@ -2800,7 +2800,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The scale minimum is 0.000001 rather than 0, so a zero or negative scale is
             // rejected.
             Accel100GXScale_Any_0006 = new NumericDynamicSettingInfo(
-                uniqueKey: 1018,
+                uniqueKey: (DynamicSettingInfo.Key)1018,
                 dataType: typeof(float),
                 localizedNameKey: "A_100GXAccelScale_30",
                 localizedTooltipKey: "A_100GXAccelScaleTooltip_255",
@@ -2818,7 +2818,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Accelerometer"
                 });
             Accel100GYScale_Any_0006 = new NumericDynamicSettingInfo(
-                uniqueKey: 1031,
+                uniqueKey: (DynamicSettingInfo.Key)1031,
                 dataType: typeof(float),
                 localizedNameKey: "A_100GYAccelScale_30",
                 localizedTooltipKey: "A_100GYAccelScaleTooltip_255",
@@ -2836,7 +2836,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     "Accelerometer"
                 });
             Accel100GZScale_Any_0006 = new NumericDynamicSettingInfo(
-                uniqueKey: 1032,
+                uniqueKey: (DynamicSettingInfo.Key)1032,
                 dataType: typeof(float),
                 localizedNameKey: "A_100GZAccelScale_30",
                 localizedTooltipKey: "A_100GZAccelScaleTooltip_255",
@@ -2857,7 +2857,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // The limits run from decimal.MinValue, so the UINT32 storage type is the only bound
             // on this value.
             ManualRecordBuffer_Any_0000 = new NumericDynamicSettingInfo(
-                uniqueKey: 1026,
+                uniqueKey: (DynamicSettingInfo.Key)1026,
                 dataType: DataTypeEnum.ToType(DataType.UINT32),
                 localizedNameKey: "A_ManualRecordBuffer_255",
                 localizedTooltipKey: "A_ManualRecordBufferToolTip_255",
@@ -2878,7 +2878,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             // hinge tip, friction, trajectory, universal hinge and latch analysis. None of them is
             // gated by another setting.
             WindowModuleEnabled_Any_0008 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1034,
+                uniqueKey: (DynamicSettingInfo.Key)1034,
                 dataType: typeof(bool),
                 localizedNameKey: "A_WindowModuleEnabled_255",
                 localizedTooltipKey: "A_WindowModuleEnabledToolTip_255",
@@ -2893,7 +2893,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             DoorAngleModuleEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1035,
+                uniqueKey: (DynamicSettingInfo.Key)1035,
                 dataType: typeof(bool),
                 localizedNameKey: "A_DoorAngleModuleEnabled_255",
                 localizedTooltipKey: "A_DoorAngleModuleEnabledToolTip_255",
@@ -2908,7 +2908,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             HingetipModuleEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1036,
+                uniqueKey: (DynamicSettingInfo.Key)1036,
                 dataType: typeof(bool),
                 localizedNameKey: "A_HingetipModuleEnabled_255",
                 localizedTooltipKey: "A_HingetipModuleEnabledToolTip_255",
@@ -2923,7 +2923,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             FrictionModuleEnabled_Any_0014 = new BooleanDynamicSettingInfo(
-                    uniqueKey: 1037,
+                    uniqueKey: (DynamicSettingInfo.Key)1037,
                     dataType: typeof(bool),
                     localizedNameKey: "A_FrictionModuleEnabled_255",
                     localizedTooltipKey: "A_FrictionModuleEnabledToolTip_255",
@@ -2938,7 +2938,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     });
 
             TrajectoryModuleEnabled_SpeedPod_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1038,
+                uniqueKey: (DynamicSettingInfo.Key)1038,
                 dataType: typeof(bool),
                 localizedNameKey: "A_TrajectoryModuleEnabled_30",
                 localizedTooltipKey: "A_TrajectoryModuleEnabledTooltip_255",
@@ -2952,7 +2952,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             UniversalHingeModuleEnabled_SpeedPod_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1039,
+                uniqueKey: (DynamicSettingInfo.Key)1039,
                 dataType: typeof(bool),
                 localizedNameKey: "A_UniversalHingeModuleEnabled_30",
                 localizedTooltipKey: "A_UniversalHingeModuleEnabledTooltip_255",
@@ -2966,7 +2966,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             SlidingDoorModuleEnabled_SpeedPod_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1040,
+                uniqueKey: (DynamicSettingInfo.Key)1040,
                 dataType: typeof(bool),
                 localizedNameKey: "A_SlidingDoorModuleEnabled_30",
                 localizedTooltipKey: "A_SlidingDoorModuleEnabledTooltip_255",
@@ -2980,7 +2980,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             LatchAnalysisModuleEnabled_SpeedPod_0024 = new BooleanDynamicSettingInfo(
-                uniqueKey: 1041,
+                uniqueKey: (DynamicSettingInfo.Key)1041,
                 dataType: typeof(bool),
                 localizedNameKey: "A_LatchAnalysisModuleEnabled_30",
                 localizedTooltipKey: "A_LatchAnalysisModuleEnabledTooltip_255",
@@ -2994,7 +2994,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 });
 
             VerificationDate_Any_0000 = new DateTimeDynamicSettingInfo(
-                uniqueKey: 1042,
+                uniqueKey: (DynamicSettingInfo.Key)1042,
                 dataType: typeof(UnixTime32),
                 localizedNameKey: "A_VerificationDate_255",
                 localizedTooltipKey: "A_VerificationDateToolTip_255",

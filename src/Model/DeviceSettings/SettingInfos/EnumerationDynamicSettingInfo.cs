@@ -33,22 +33,22 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
     public class EnumerationDynamicSettingInfo : KnownDynamicSettingInfo, IEnumerationDynamicSettingInfo
     {
         /// <summary>Initializes a new instance of the <see cref="EnumerationDynamicSettingInfo"/> class.</summary>
-        public EnumerationDynamicSettingInfo(DynamicSettingInfo.Key key, Type dataType, Type enumType,
+        public EnumerationDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, Type enumType,
                                              string localizedNameKey,
                                              string localizedTooltipKey,
-                                             LinkedIsEnabled? linkedIsEnabled = null,
-                                             LinkedIsInert? linkedIsInert = null,
+                                             LinkedIsEnabled? isEnabledInfo = null,
+                                             LinkedIsInert? isInertInfo = null,
                                              SettingCategory category = default,
                                              Dictionary<Enum, string> localizedKeyMap = null,
                                              params string[] tags
             ) : this(new KnownInfo()
             {
-                UniqueKey = key,
+                UniqueKey = uniqueKey,
                 DataType = dataType,
                 LocalizedNameKey = localizedNameKey,
                 LocalizedTooltipKey = localizedTooltipKey,
-                LinkedIsEnabled = linkedIsEnabled,
-                LinkedIsInert = linkedIsInert,
+                LinkedIsEnabled = isEnabledInfo,
+                LinkedIsInert = isInertInfo,
                 Category = category,
                 Tags = tags,
             },

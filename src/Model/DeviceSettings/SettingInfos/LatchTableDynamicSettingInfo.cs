@@ -10,8 +10,8 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
 	/// </summary>
 	public class LatchTableDynamicSettingInfo : ArrayDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 	{
-		public LatchTableDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, string localizedNameKey, string localizedToolTipKey, LinkedIsEnabled? linkedIsEnabled, LinkedIsInert? linkedIsInert, SettingCategory category, params string[] tags)
-			: base(uniqueKey, dataType, localizedNameKey, localizedToolTipKey, linkedIsEnabled, linkedIsInert, category, tags)
+		public LatchTableDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, string localizedNameKey, string localizedTooltipKey, LinkedIsEnabled? isEnabledInfo, LinkedIsInert? isInertInfo, SettingCategory category, params string[] tags)
+			: base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, tags)
 		{
 
 		}

@@ -68,38 +68,38 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
         /// <param name="dataType">The data type of this dynamic setting.</param>
         /// <param name="localizedNameKey">The localized key of this name.</param>
         /// <param name="localizedTooltipKey">The localized key of this tooltip.</param>
-        /// <param name="linkedIsEnabled">The information to inform this object how it should act on the associated setting when it is enabled or disabled.</param>
-        /// <param name="linkedIsInert">The information to inform this object how it should act on the associated setting when it is active.</param>
+        /// <param name="isEnabledInfo">The information to inform this object how it should act on the associated setting when it is enabled or disabled.</param>
+        /// <param name="isInertInfo">The information to inform this object how it should act on the associated setting when it is active.</param>
         /// <param name="linkedMaxLimit">The nullable maximum value to use.</param>
         /// <param name="linkedMinLimit">The nullable minimum value to use.</param>
         /// <param name="category">Determines how a setting should be grouped with other settings.</param>
         /// <param name="tags">A collection of tags, e.g. categories and attributes.</param>
-        /// <param name="min">The minimum value of the setting.</param>
-        /// <param name="max">The maximum value of the setting.</param>
+        /// <param name="minValue">The minimum value of the setting.</param>
+        /// <param name="maxValue">The maximum value of the setting.</param>
         /// <param name="allowDecimal">Determines whether decimal values are allowed or not.</param>
         /// <param name="incrementValue">The value by which step up and step down will increment or decrement.</param>
         public NumericDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType,
                                          string localizedNameKey,
                                          string localizedTooltipKey,
-                                         LinkedIsEnabled? linkedIsEnabled,
-                                         LinkedIsInert? linkedIsInert,
-                                         LinkedMaxLimit[]? linkedMaxLimit,
-                                         LinkedMinLimit[]? linkedMinLimit,
-                                         SettingCategory category,
-                                         decimal min, decimal max,
-                                         bool allowDecimal,
-                                         decimal incrementValue,
+                                         LinkedIsEnabled? isEnabledInfo,
+                                         LinkedIsInert? isInertInfo,
+                                         LinkedMaxLimit[]? linkedMaxLimit = null,
+                                         LinkedMinLimit[]? linkedMinLimit = null,
+                                         SettingCategory category = default,
+                                         decimal minValue = default, decimal maxValue = default,
+                                         bool allowDecimal = default,
+                                         decimal incrementValue = default,
                                          params string[] tags
             ) : this(uniqueKey, dataType,
                      localizedNameKey,
                      localizedTooltipKey,
-                     linkedIsEnabled,
-                     linkedIsInert,
+                     isEnabledInfo,
+                     isInertInfo,
                      category,
                      new NumericInfo()
                      {
-                         MaxValue = max,
-                         MinValue = min,
+                         MaxValue = maxValue,
+                         MinValue = minValue,
                          AllowDecimal = allowDecimal,
                          IncrementValue = incrementValue,
                          LinkedMaxLimit = linkedMaxLimit,

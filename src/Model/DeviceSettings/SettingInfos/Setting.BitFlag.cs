@@ -15,15 +15,15 @@ public class BitFlagDynamicSettingInfo : EnumerationDynamicSettingInfo, IBitFlag
     public BitFlagDynamicSettingInfo(
         DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
-        Type enumeration,
+        Type enumType,
         string localizedNameKey,
         string localizedTooltipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
+        LinkedIsEnabled? isEnabledInfo,
+        LinkedIsInert? isInertInfo,
         SettingCategory category,
-        Dictionary<Enum, string> valueToLocalizedKeyMap,
+        Dictionary<Enum, string> enumValues,
         params string[] tags)
-        : base(uniqueKey, dataType, enumeration, localizedNameKey, localizedTooltipKey, linkedIsEnabled, linkedIsInert, category, valueToLocalizedKeyMap, tags)
+        : base(uniqueKey, dataType, enumType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, enumValues, tags)
     {
     }
 

@@ -32,8 +32,8 @@ public class BooleanDynamicSettingInfo : KnownDynamicSettingInfo, IBooleanDynami
         System.Type dataType,
         string localizedNameKey,
         string localizedTooltipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
+        LinkedIsEnabled? isEnabledInfo,
+        LinkedIsInert? isInertInfo,
         Enums.SettingCategory category,
         params string[] tags)
         : this(new KnownInfo()
@@ -42,8 +42,8 @@ public class BooleanDynamicSettingInfo : KnownDynamicSettingInfo, IBooleanDynami
             DataType = dataType,
             LocalizedNameKey = localizedNameKey,
             LocalizedTooltipKey = localizedTooltipKey,
-            LinkedIsEnabled = linkedIsEnabled,
-            LinkedIsInert = linkedIsInert,
+            LinkedIsEnabled = isEnabledInfo,
+            LinkedIsInert = isInertInfo,
             Category = category,
             Tags = tags
         })

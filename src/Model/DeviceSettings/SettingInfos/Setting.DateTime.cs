@@ -12,12 +12,12 @@ public class DateTimeDynamicSettingInfo : KnownDynamicSettingInfo, IDynamicSetti
         DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
-        string localizedToolTipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabledInfo,
+        LinkedIsInert? isInertInfo,
         Enums.SettingCategory category,
         params string[] tags)
-        : base(uniqueKey, dataType, localizedNameKey, localizedToolTipKey, linkedIsEnabled, linkedIsInert, category, tags)
+        : base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, tags)
     {
     }
 

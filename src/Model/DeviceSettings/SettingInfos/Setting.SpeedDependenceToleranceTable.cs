@@ -50,32 +50,32 @@ public class SpeedDependenceToleranceTableSettingInfo : ArrayDynamicSettingInfo,
         DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
-        string localizedToolTipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
-        LinkedRadius? linkedRadius,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabledInfo,
+        LinkedIsInert? isInertInfo,
+        LinkedRadius? desiredRadiusInfo,
         Enums.SettingCategory category,
-        decimal speedMax,
-        decimal speedMin,
-        decimal speedPrecision,
-        decimal nominalMax,
-        decimal nominalMin,
-        decimal nominalPrecision,
-        Dictionary<Type, (Enum baseUnit, LinkedUnit linkedUnit, string localizedNameKey, int decimalCount)> defaultUnitsDictionary,
+        decimal dimensionAMaxValue,
+        decimal dimensionAMinValue,
+        decimal dimensionAIncrementValue,
+        decimal dimensionBMaxValue,
+        decimal dimensionBMinValue,
+        decimal dimensionBIncrementValue,
+        Dictionary<Type, (Enum baseUnit, LinkedUnit linkedUnit, string localizedNameKey, int decimalCount)> linkedDisplayMeasurement,
         params string[] tags)
-        : base(uniqueKey, dataType, localizedNameKey, localizedToolTipKey, linkedIsEnabled, linkedIsInert, category, tags)
+        : base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, tags)
     {
-        LinkedRadius = linkedRadius;
-        SpeedMax = speedMax;
-        SpeedMin = speedMin;
-        SpeedPrecision = speedPrecision;
-        NominalMax = nominalMax;
-        NominalMin = nominalMin;
-        NominalPrecision = nominalPrecision;
+        LinkedRadius = desiredRadiusInfo;
+        SpeedMax = dimensionAMaxValue;
+        SpeedMin = dimensionAMinValue;
+        SpeedPrecision = dimensionAIncrementValue;
+        NominalMax = dimensionBMaxValue;
+        NominalMin = dimensionBMinValue;
+        NominalPrecision = dimensionBIncrementValue;
 
         // Wraps the caller's dictionary without copying it, so later changes to that dictionary
         // still show through.
-        DefaultUnitDictionary = new ReadOnlyDictionary<Type, (Enum baseUnit, LinkedUnit linkedUnit, string localizedNameKey, int decimalCount)>(defaultUnitsDictionary);
+        DefaultUnitDictionary = new ReadOnlyDictionary<Type, (Enum baseUnit, LinkedUnit linkedUnit, string localizedNameKey, int decimalCount)>(linkedDisplayMeasurement);
     }
     /// <summary>
     /// Empty string when the unit type has no entry.

@@ -24,6 +24,38 @@ public class UnitEnumerationDynamicSettingInfo : EnumerationDynamicSettingInfo, 
         get;
     }
 
+    /// <summary>
+    /// Flat-parameter form: each enum value maps to its localization key and its allowed decimal
+    /// places; packed into KnownInfo, EnumerationInfo and UnitInfo.
+    /// </summary>
+    public UnitEnumerationDynamicSettingInfo(
+        DynamicSettingInfo.Key uniqueKey,
+        System.Type dataType,
+        System.Type enumType,
+        string localizedNameKey,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabledInfo = null,
+        LinkedIsInert? isInertInfo = null,
+        Enums.SettingCategory category = default,
+        Dictionary<Enum, (string localizedValueKey, int localizedValueAllowedDecimalPlaces)> enumValues = null,
+        ConversionDelegate conversion = null,
+        params string[] tags)
+        : this(new KnownInfo()
+        {
+            UniqueKey = uniqueKey,
+            DataType = dataType,
+            LocalizedNameKey = localizedNameKey,
+            LocalizedTooltipKey = localizedTooltipKey,
+            LinkedIsEnabled = isEnabledInfo,
+            LinkedIsInert = isInertInfo,
+            Category = category,
+            Tags = tags
+        },
+        new EnumerationInfo() { Type = enumType, LocalizedKeyMap = enumValues?.ToDictionary(value => value.Key, value => value.Value.localizedValueKey) },
+        new UnitInfo() { AllowedDecimalPlacesMap = enumValues?.ToDictionary(value => value.Key, value => value.Value.localizedValueAllowedDecimalPlaces), ConversionFunction = conversion })
+    {
+    }
+
     public UnitEnumerationDynamicSettingInfo(KnownInfo known, EnumerationInfo enumeration, UnitInfo unit)
         : base(known, enumeration)
     {

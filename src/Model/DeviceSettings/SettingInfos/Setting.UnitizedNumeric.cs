@@ -54,11 +54,11 @@ public class UnitizedNumericDynamicSettingInfo : NumericDynamicSettingInfo, IDyn
         System.Type dataType,
         string localizedNameKey,
         string localizedTooltipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
+        LinkedIsEnabled? isEnabledInfo,
+        LinkedIsInert? isInertInfo,
         Enums.SettingCategory category,
-        NumericInfo numeric,
-        UnitizedInfo unit,
+        NumericInfo numericInfo,
+        UnitizedInfo unitizedInfo,
         params string[] tags)
         : this(new KnownInfo()
         {
@@ -66,13 +66,57 @@ public class UnitizedNumericDynamicSettingInfo : NumericDynamicSettingInfo, IDyn
             DataType = dataType,
             LocalizedNameKey = localizedNameKey,
             LocalizedTooltipKey = localizedTooltipKey,
-            LinkedIsEnabled = linkedIsEnabled,
-            LinkedIsInert = linkedIsInert,
+            LinkedIsEnabled = isEnabledInfo,
+            LinkedIsInert = isInertInfo,
             Category = category,
             Tags = tags
         },
-        numeric,
-        unit)
+        numericInfo,
+        unitizedInfo)
+    {
+    }
+
+    /// <summary>
+    /// Flat-parameter form with the numeric limits and the base unit given one by one; packed into
+    /// KnownInfo, NumericInfo and UnitizedInfo.
+    /// </summary>
+    public UnitizedNumericDynamicSettingInfo(
+        DynamicSettingInfo.Key uniqueKey,
+        System.Type dataType,
+        string localizedNameKey,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabledInfo = null,
+        LinkedRadius? linkedRadius = null,
+        LinkedMaxLimit[] linkedMaxLimit = null,
+        LinkedMinLimit[] linkedMinLimit = null,
+        Enums.SettingCategory category = default,
+        decimal minValue = default,
+        decimal maxValue = default,
+        bool allowDecimal = default,
+        decimal incrementValue = default,
+        LinkedUnit? linkedUnit = null,
+        LinkedIsInert? isInertInfo = null,
+        (Enum baseUnit, string localizationKey, int allowedDecimalPlaces) defaultItem = default,
+        params string[] tags)
+        : this(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category,
+        new NumericInfo()
+        {
+            MinValue = minValue,
+            MaxValue = maxValue,
+            AllowDecimal = allowDecimal,
+            IncrementValue = incrementValue,
+            LinkedMaxLimit = linkedMaxLimit,
+            LinkedMinLimit = linkedMinLimit,
+        },
+        new UnitizedInfo()
+        {
+            BaseUnit = defaultItem.baseUnit,
+            BaseUnitLocalizationKey = defaultItem.localizationKey,
+            BaseUnitAllowedDecimalPlaces = defaultItem.allowedDecimalPlaces,
+            LinkedUnit = linkedUnit,
+            LinkedRadius = linkedRadius,
+        },
+        tags)
     {
     }
 
