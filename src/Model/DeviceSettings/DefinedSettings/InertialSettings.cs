@@ -5,15 +5,8 @@ using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using MyPod.Enums;
-using MyPod.LocalSaving;
 using MyPod.Model.DeviceSettings.SettingInfos;
-using MyPod.Model.DeviceSettings.SettingInfos.Extensions;
-using MyPod.Model.SessionData;
-using MyPod.Model.SessionData.Measurements.Inertial;
-using MyPod.Model.SessionData.Measurements.Utilities;
-using MyPod.Models.EZPod;
-using MyPod.Utilities;
-using MyPod.ViewModel.Calibrations;
+using Local = MyPod.Properties.strings;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {
@@ -32,7 +25,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static readonly BooleanDynamicSettingInfo InertialAccelerometerXEnabled_Any_0028 = new(new()
         {
-            UniqueKey = 153,
+            UniqueKey = (DynamicSettingInfo.Key)153,
             DataType = typeof(bool),
             LocalizedNameKey = "A_InertialAXEnabled_255",
             LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -43,7 +36,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static readonly BooleanDynamicSettingInfo InertialAccelerometerYEnabled_Any_0028 = new(
             new()
             {
-                UniqueKey = 154,
+                UniqueKey = (DynamicSettingInfo.Key)154,
                 DataType = typeof(bool),
                 LocalizedNameKey = "A_InertialAYEnabled_255",
                 LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -54,7 +47,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static readonly BooleanDynamicSettingInfo InertialAccelerometerZEnabled_Any_0028 = new(
             new()
             {
-                UniqueKey = 155,
+                UniqueKey = (DynamicSettingInfo.Key)155,
                 DataType = typeof(bool),
                 LocalizedNameKey = "A_InertialAZEnabled_255",
                 LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -65,7 +58,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static readonly BooleanDynamicSettingInfo InertialGyroscopeXEnabled_Any_0028 = new(
             new()
             {
-                UniqueKey = 156,
+                UniqueKey = (DynamicSettingInfo.Key)156,
                 DataType = typeof(bool),
                 LocalizedNameKey = "A_InertialGXEnabled_255",
                 LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -75,7 +68,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
         public static readonly BooleanDynamicSettingInfo InertialGyroscopeYEnabled_Any_0028 = new(new()
         {
-            UniqueKey = 157,
+            UniqueKey = (DynamicSettingInfo.Key)157,
             DataType = typeof(bool),
             LocalizedNameKey = "A_InertialGYEnabled_255",
             LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -85,7 +78,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
         public static readonly BooleanDynamicSettingInfo InertialGyroscopeZEnabled_Any_0028 = new(new()
         {
-            UniqueKey = 158,
+            UniqueKey = (DynamicSettingInfo.Key)158,
             DataType = typeof(bool),
             LocalizedNameKey = "A_InertialGZEnabled_255",
             LocalizedTooltipKey = "A_ChannelEnabledToolTip_255",
@@ -101,7 +94,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo InertialFrequency_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1004,
+                UniqueKey = (DynamicSettingInfo.Key)1004,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_InertialFrequency_255",
                 LocalizedTooltipKey = "A_InertialFrequencyToolTip_255",
@@ -130,7 +123,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo GyroRange_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1006,
+                UniqueKey = (DynamicSettingInfo.Key)1006,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_GyroRange_255",
                 LocalizedTooltipKey = "A_GyroRangeToolTip_255",
@@ -157,7 +150,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo GyroRange_SpeedPod_0027 = new(
             new() // KnownInfo
             {
-                UniqueKey = 115,
+                UniqueKey = (DynamicSettingInfo.Key)115,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_GyroRange_255",
                 LocalizedTooltipKey = "A_GyroRangeToolTip_255",
@@ -183,7 +176,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo GyroRange_Any_0027 = new(
             new() // KnownInfo
             {
-                UniqueKey = 115,
+                UniqueKey = (DynamicSettingInfo.Key)115,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_GyroRange_255",
                 LocalizedTooltipKey = "A_GyroRangeToolTip_255",
@@ -210,7 +203,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo AccelerationRange_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1005,
+                UniqueKey = (DynamicSettingInfo.Key)1005,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_AccelerationRange_255",
                 LocalizedTooltipKey = "A_AccelerationRangeToolTip_255",
@@ -232,7 +225,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static EnumerationDynamicSettingInfo AccelerationRange_Any_0028 = new(
             new() // KnownInfo
             {
-                UniqueKey = 151,
+                UniqueKey = (DynamicSettingInfo.Key)151,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_AccelerationRange_255",
                 LocalizedTooltipKey = "A_AccelerationRangeToolTip_255",
@@ -258,7 +251,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroXOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1001,
+                UniqueKey = (DynamicSettingInfo.Key)1001,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGXOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialGXOffsetToolTip_255),
@@ -276,7 +269,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroYOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1002,
+                UniqueKey = (DynamicSettingInfo.Key)1002,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGYOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialGYOffsetToolTip_255),
@@ -294,7 +287,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroZOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1003,
+                UniqueKey = (DynamicSettingInfo.Key)1003,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGZOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialGZOffsetTooltip_255),
@@ -316,7 +309,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroXScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1024,
+                UniqueKey = (DynamicSettingInfo.Key)1024,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGXScale_30",
                 LocalizedTooltipKey = "A_InertialGXScaleToolTip_255",
@@ -334,7 +327,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroYScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1027,
+                UniqueKey = (DynamicSettingInfo.Key)1027,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGYScale_30",
                 LocalizedTooltipKey = "A_InertialGYScaleToolTip_255",
@@ -352,7 +345,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialGyroZScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1028,
+                UniqueKey = (DynamicSettingInfo.Key)1028,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGZScale_30",
                 LocalizedTooltipKey = "A_InertialGZScaleTooltip_255",
@@ -375,7 +368,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelXOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1021,
+                UniqueKey = (DynamicSettingInfo.Key)1021,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAXOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialAXOffsetToolTip_255),
@@ -393,7 +386,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelYOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1022,
+                UniqueKey = (DynamicSettingInfo.Key)1022,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAYOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialAYOffsetToolTip_255),
@@ -411,7 +404,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelZOffset_Any_0000 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1023,
+                UniqueKey = (DynamicSettingInfo.Key)1023,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAZOffset_30",
                 LocalizedTooltipKey = nameof(Local.A_InertialAZOffsetToolTip_255),
@@ -429,7 +422,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelXScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1025,
+                UniqueKey = (DynamicSettingInfo.Key)1025,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAXScale_30",
                 LocalizedTooltipKey = "A_InertialAXScaleToolTip_255",
@@ -447,7 +440,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelYScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1029,
+                UniqueKey = (DynamicSettingInfo.Key)1029,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAYScale_30",
                 LocalizedTooltipKey = "A_InertialAYScaleToolTip_255",
@@ -465,7 +458,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         public static NumericDynamicSettingInfo InertialAccelZScale_Any_0006 = new(
             new() // KnownInfo
             {
-                UniqueKey = 1030,
+                UniqueKey = (DynamicSettingInfo.Key)1030,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAZScale_30",
                 LocalizedTooltipKey = "A_InertialAZScaleToolTip_255",
@@ -489,7 +482,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         {
             Known =
             {
-                UniqueKey = 952,
+                UniqueKey = (DynamicSettingInfo.Key)952,
                 DataType = DataTypeEnum.ToType(DataType.UINT_32),
                 LocalizedNameKey = "A_HighTransmitFrequency_255",
                 LocalizedTooltipKey = "A_HighTransmitFrequencyToolTip_255",

@@ -8,6 +8,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
     using EZMetrology.EZAnything.Data.DynamicSettings;
     using MyPod.Enums;
     using MyPod.Model.DeviceSettings.SettingInfos;
+    using AnyCategory = MyPod.Properties.strings;
 
     /// <summary>
     /// Dynamic setting definitions for the SealScan device.
@@ -133,7 +134,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(MaxAllowableSpeed),
             AnyCategory.A_MaxAllowableSpeed_30.ToString(),
-            AnyCategory.A_MaxAllowableSpeedTooltip_255.ToString(),
+            "A_MaxAllowableSpeedTooltip_255",
             null,
             null,
             SettingCategory.General,
@@ -164,7 +165,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -183,7 +184,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -202,7 +203,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -221,7 +222,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -240,7 +241,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -252,14 +253,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), AnyCategory.A_DT1Label_10.ToString(), AnyCategory.A_DT1Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), AnyCategory.A_DT1Label_10.ToString(), "A_DT1Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -271,14 +272,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), AnyCategory.A_DT2Label_10.ToString(), AnyCategory.A_DT2Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), AnyCategory.A_DT2Label_10.ToString(), "A_DT2Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
@@ -297,7 +298,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
@@ -315,7 +316,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
@@ -333,7 +334,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
@@ -344,14 +345,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O3T
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO3T_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), AnyCategory.A_O3TLabel_10.ToString(), AnyCategory.A_O3TTooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), AnyCategory.A_O3TLabel_10.ToString(), "A_O3TTooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.1,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
                 BaseUnitLocalizationKey = AnyCategory.A_DegreesUnitSymbol_20.ToString(),
@@ -362,14 +363,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration B0
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingB0_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), AnyCategory.A_B0Label_10.ToString(), AnyCategory.A_B0Tooltip_255.ToString(), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), AnyCategory.A_B0Label_10.ToString(), "A_B0Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
                 AllowDecimal = true,
                 IncrementValue = (decimal)0.01,
             },
-            UnitizedInfo: new UnitizedInfo()
+            unitizedInfo: new UnitizedInfo()
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
