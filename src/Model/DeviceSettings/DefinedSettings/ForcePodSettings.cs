@@ -12,6 +12,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 	using EZMetrology.EZAnything.Utils;
 	using EZMetrology.DataTypes.Enum;
 	using MyPod.Model.DeviceSettings.SettingInfos;
+	using DefinedSettings = MyPod.Model.DeviceSettings.DefinedSettings;
 
 	/// <summary>
 	/// Provides a collection of setting info objects that are associated with the Force EZDevice.
@@ -161,7 +162,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			typeof(float),
 			localizedNameKey: "A_ForceUpperTol_255",
 			localizedTooltipKey: "A_ForceUpperTolToolTip_255",
-			linkedIsEnabled: new LinkedIsEnabled(() => ForceUpperTolEnabled_ForcePod_0008, false),
+			isEnabledInfo: new LinkedIsEnabled(() => ForceUpperTolEnabled_ForcePod_0008, false),
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: new[]
@@ -174,7 +175,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008),  //	214	0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
 			tags: new[] { "Force Tolerance" });
 
@@ -187,7 +188,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			typeof(float),
 			localizedNameKey: "A_ForceLowerTol_255",
 			localizedTooltipKey: "A_ForceLowerTolToolTip_255",
-			linkedIsEnabled: new LinkedIsEnabled(() => ForceLowerTolEnabled_ForcePod_0008, false),
+			isEnabledInfo: new LinkedIsEnabled(() => ForceLowerTolEnabled_ForcePod_0008, false),
 			linkedRadius: default,
 			linkedMaxLimit: new[]
 			{
@@ -200,7 +201,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008),
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
 			tags: new[] { "Force Tolerance" });
 
@@ -269,7 +270,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			 typeof(float),
 			 localizedNameKey: "A_ForceUpperWarning_255",
 			 localizedTooltipKey: "A_ForceUpperWarningToolTip_255",
-			 linkedIsEnabled: new LinkedIsEnabled(() => ForceUpperWarningEnabled_ForcePod_0008, false),
+			 isEnabledInfo: new LinkedIsEnabled(() => ForceUpperWarningEnabled_ForcePod_0008, false),
 			 linkedRadius: default,
 			 linkedMaxLimit: new[]
 			 {
@@ -285,7 +286,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			 allowDecimal: true,
 			 incrementValue: 0.1M,
 			 linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008),     // 214 0000	
-			 linkedIsInert: default,
+			 isInertInfo: default,
 			 new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
 			 tags: new[] { "Force" });
 			
@@ -297,7 +298,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			typeof(float),
 			localizedNameKey: "A_ForceLowerWarning_255",
 			localizedTooltipKey: "A_ForceLowerWarningToolTip_255",
-			linkedIsEnabled: new LinkedIsEnabled(() => ForceLowerWarningEnabled_ForcePod_0008, false),
+			isEnabledInfo: new LinkedIsEnabled(() => ForceLowerWarningEnabled_ForcePod_0008, false),
 			linkedRadius: default,
 			linkedMaxLimit: new[]
 		   {
@@ -313,7 +314,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008),//	214 0000	
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
 			tags: new[] { "Force" });
 
@@ -406,13 +407,13 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			localizedNameKey: "A_ForceUnitsSettingName_255",
 			localizedTooltipKey: "A_ForceUnitsTooltip_255",
 			category: SettingCategory.General,
-			localizedKeyMap: new Dictionary<Enum, (string, int)>
+			enumValues: new Dictionary<Enum, (string, int)>
 			{
 				{ ForceUnitsOfMeasurement.Newtons, ("A_NewtonsForce_20", (int)Precision.OneTenth) },		//	 201
 				{ ForceUnitsOfMeasurement.LbsForce, ("A_PoundsForce_20", (int)Precision.OneHundredth) },    //	 202
 				{ ForceUnitsOfMeasurement.KgsForce, ("A_KilogramForce_20", (int)Precision.OneHundredth) }   //	 203
 			},
-			conversionDelegate: (v, r, fu, tu) =>
+			conversion: (v, r, fu, tu) =>
 			{
 				// The unit identifiers arrive untyped and are cast back to
 				// ForceUnitsOfMeasurement. An id outside the enum still casts without error.
@@ -490,7 +491,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_ForceOffsetX_255",
 			localizedTooltipKey: "A_ForceOffsetXToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -500,7 +501,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214		0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Precise), //	201
 			tags: new[] { "Offset X", "Force" });
 
@@ -509,7 +510,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_ForceOffsetY_255",
 			localizedTooltipKey: "A_ForceOffsetYToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -519,7 +520,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008),//	214		0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Precise),
 			tags: new[] { "Offset Y", "Force" });
 
@@ -528,7 +529,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_ForceOffsetZ_255",
 			localizedTooltipKey: "A_ForceOffsetZToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -538,7 +539,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000		
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Precise),
 			tags: new[] { "Offset Z", "Force" });
 
@@ -651,7 +652,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMinForceWeightX_255",
 			localizedTooltipKey: "A_TEDSMinForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -661,7 +662,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.001M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214 0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit), //	201
 			tags: new[] { "TEDS", "Minimum Force Weight X", "Force" });
 
@@ -670,7 +671,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMaxForceWeightX_255",
 			localizedTooltipKey: "A_TEDSMaxForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -680,7 +681,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit), //	201
 			tags: new[] { "TEDS", "Maximum Force Weight X", "Force" });
 
@@ -725,7 +726,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMinForceWeightY_255",
 			localizedTooltipKey: "A_TEDSMinForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -735,7 +736,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.001M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000		
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit), //	201
 			tags: new[] { "TEDS", "Minimum Force Weight Y", "Force" });
 
@@ -744,7 +745,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMaxForceWeightY_255",
 			localizedTooltipKey: "A_TEDSMaxForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -754,7 +755,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000	
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit),
 			tags: new[] { "TEDS", "Maximum Force Weight Y", "Force" });
 
@@ -799,7 +800,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMinForceWeightZ_255",
 			localizedTooltipKey: "A_TEDSMinForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -809,7 +810,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.001M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000	
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit),
 			tags: new[] { "TEDS", "Minimum Force Weight Z", "Force" });
 
@@ -818,7 +819,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			dataType: typeof(float),
 			localizedNameKey: "A_TEDSMaxForceWeightZ_255",
 			localizedTooltipKey: "A_TEDSMaxForceWeightToolTip_255",
-			linkedIsEnabled: default,
+			isEnabledInfo: default,
 			linkedRadius: default,
 			linkedMaxLimit: null,
 			linkedMinLimit: null,
@@ -828,7 +829,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			allowDecimal: true,
 			incrementValue: 0.1M,
 			linkedUnit: new LinkedUnit(() => ForceUnit_ForcePod_0008), //	214	0000
-			linkedIsInert: default,
+			isInertInfo: default,
 			new(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", (int)Precision.Unit),
 			tags: new[] { "TEDS", "Maximum Force Weight Z", "Force" });
 

@@ -10,7 +10,7 @@ namespace MyPod.Model.DeviceSettings.SettingInfos
 	/// </summary>
 	public class ArrayDynamicSettingInfo : KnownDynamicSettingInfo, IDynamicSettingInfo, IDeviceSettingInfo
 	{
-		public ArrayDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, string localizedNameKey, string localizedTooltipKey, LinkedIsEnabled? linkedIsEnabled, LinkedIsInert? linkedIsInert, SettingCategory category, params string[] tags)
+		public ArrayDynamicSettingInfo(DynamicSettingInfo.Key uniqueKey, Type dataType, string localizedNameKey, string localizedTooltipKey, LinkedIsEnabled? linkedIsEnabled = null, LinkedIsInert? linkedIsInert = null, SettingCategory category = default, params string[] tags)
 			: base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, linkedIsEnabled, linkedIsInert, category, tags)
 		{
 

@@ -32,9 +32,9 @@ public class BooleanDynamicSettingInfo : KnownDynamicSettingInfo, IBooleanDynami
         System.Type dataType,
         string localizedNameKey,
         string localizedTooltipKey,
-        LinkedIsEnabled? isEnabledInfo,
-        LinkedIsInert? isInertInfo,
-        Enums.SettingCategory category,
+        LinkedIsEnabled? isEnabledInfo = null,
+        LinkedIsInert? isInertInfo = null,
+        Enums.SettingCategory category = default,
         params string[] tags)
         : this(new KnownInfo()
         {

@@ -13,9 +13,9 @@ public class DateTimeDynamicSettingInfo : KnownDynamicSettingInfo, IDynamicSetti
         System.Type dataType,
         string localizedNameKey,
         string localizedTooltipKey,
-        LinkedIsEnabled? isEnabledInfo,
-        LinkedIsInert? isInertInfo,
-        Enums.SettingCategory category,
+        LinkedIsEnabled? isEnabledInfo = null,
+        LinkedIsInert? isInertInfo = null,
+        Enums.SettingCategory category = default,
         params string[] tags)
         : base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, tags)
     {
