@@ -22,8 +22,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
 		//************************************************************************ Enumerable ************************************************************************//
 		public static EnumerationDynamicSettingInfo ActivaDoor_Any_0000 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)62, DataTypeEnum.ToType(DataType.AssetTracking_DoorEnum), typeof(DoorLocation), 
-			"A_DoorSelectSettingName_255", "A_DoorSelectSettingTooltip_255", settingCategory: SettingCategory.General, 
-			enumeratedObjects: new Dictionary<Enum, string> { {DoorLocation.HoodDoor, "A_HoodLabel_255" }, { DoorLocation.LeftFrontDoor, "A_LeftFrontLabel_20" }, { DoorLocation.LeftRearDoor, "A_LeftRearLabel_20" },
+			"A_DoorSelectSettingName_255", "A_DoorSelectSettingTooltip_255", category: SettingCategory.General, 
+			localizedKeyMap: new Dictionary<Enum, string> { {DoorLocation.HoodDoor, "A_HoodLabel_255" }, { DoorLocation.LeftFrontDoor, "A_LeftFrontLabel_20" }, { DoorLocation.LeftRearDoor, "A_LeftRearLabel_20" },
 			{ DoorLocation.NoDoor, "A_NoneLabel_20" }, { DoorLocation.RightFrontDoor, "A_RightFrontLabel_20" }, { DoorLocation.RightRearDoor, "A_RightRearLabel_20" }, {DoorLocation.TrunkDoor, "A_TrunkLabel_20" } }, 
 			tags: new string[] { "Door" });
 
@@ -33,14 +33,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		/// version 0 and this one at version 21.
 		/// </summary>
 		public static EnumerationDynamicSettingInfo ManualRecordMode_Any_0021 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)114, DataTypeEnum.ToType(DataType.ManualRecordMode),
-			typeof(ManualMode), "A_ManualRecordMode_255", "A_ManualRecordModeTooltip_255", settingCategory: SettingCategory.General, 
-			enumeratedObjects: new Dictionary<Enum, string> { { ManualMode.Disabled, "A_ManualModeOff_20" }, { ManualMode.Send_to_PC, "A_SaveToPC_20" }, { ManualMode.Save_to_SD, "A_SaveToSD_20" } }, 
+			typeof(ManualMode), "A_ManualRecordMode_255", "A_ManualRecordModeTooltip_255", category: SettingCategory.General, 
+			localizedKeyMap: new Dictionary<Enum, string> { { ManualMode.Disabled, "A_ManualModeOff_20" }, { ManualMode.Send_to_PC, "A_SaveToPC_20" }, { ManualMode.Save_to_SD, "A_SaveToSD_20" } }, 
 			tags: new string[] { "Manual Recording Mode", "General" });
 
 		// General
 		public static EnumerationDynamicSettingInfo MessageMode_Any_0000 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)69, DataTypeEnum.ToType(DataType.SoftwareManager_MeasurementMessageMode),
-			typeof(MeasurementMessageMode), "A_MessageMode_255", "A_MessageModeToolTip_255", settingCategory: SettingCategory.General,
-			enumeratedObjects: new Dictionary<Enum, string> { { MeasurementMessageMode.FinalMessageOnly, "A_MessageModeFinalMessageLabel_255" },
+			typeof(MeasurementMessageMode), "A_MessageMode_255", "A_MessageModeToolTip_255", category: SettingCategory.General,
+			localizedKeyMap: new Dictionary<Enum, string> { { MeasurementMessageMode.FinalMessageOnly, "A_MessageModeFinalMessageLabel_255" },
 			{ MeasurementMessageMode.AllMessages, "A_MessageModeAllMessagesLabel_255" }, { MeasurementMessageMode.GapRemovedMessages, "A_MessageModeGapMessagesLabel_255" } },
 			tags: new string[] { "Software" });
 		//************************************************************************ !Enumerable ************************************************************************//
@@ -49,7 +49,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
 
 		public static UnitEnumerationDynamicSettingInfo AccelerationUnit_Any_0000 = new UnitEnumerationDynamicSettingInfo((DynamicSettingInfo.Key)0, DataTypeEnum.ToType(DataType.SystemAcceleratorUnits), typeof(AccelerationUnitsOfMeasurement), "A_AccelerationUnitsSettingName_255", "A_AccelerationUnitsTooltip_255",
-			settingCategory: SettingCategory.General, enumeratedObjects: new Dictionary<Enum, (string Name, int DecimalPlaces)>
+			category: SettingCategory.General, enumValues: new Dictionary<Enum, (string Name, int DecimalPlaces)>
 			{
 				{ AccelerationUnitsOfMeasurement.milliG, ("A_MilliG_20" , 3) },
 				{ AccelerationUnitsOfMeasurement.gUnit, ("A_GUnits_20", 3) },
@@ -59,7 +59,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 				// then from base into the target unit. It passes through double for the Converter
 				// calls and comes back as decimal, so precision is limited to double. The radius
 				// argument is not used.
-				return Convert.ToDecimal(Converter.ConvertForceUnits(Converter.ConvertForceUnitsToBase(Convert.ToDouble(value),(AccelerationUnitsOfMeasurement)fromUnit), (AccelerationUnitsOfMeasurement)toUnit)); }, tags: new string[] { "Units", "Acceleration" });
+				return Convert.ToDecimal(Converter.ConvertAccelerationUnits(Converter.ConvertAccelerationUnitsToBase(Convert.ToDouble(value),(AccelerationUnitsOfMeasurement)fromUnit), (AccelerationUnitsOfMeasurement)toUnit)); }, tags: new string[] { "Units", "Acceleration" });
 
 
 
@@ -69,14 +69,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		/// that the minimum stays at or below MaximumNoOfSamples_Any_0014.
 		/// </summary>
 		public static NumericDynamicSettingInfo MaximumNoOfSamples_Any_0014 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)97, DataTypeEnum.ToType(DataType.Value_8bit), "A_MaximumNoOfSamples_255", "A_MaximumNoOfSamplesToolTip_255",
-			settingCategory: SettingCategory.General, minValue: 1, maxValue: 255, tags: new string[] { "General" });
+			category: SettingCategory.General, minValue: 1, maxValue: 255, tags: new string[] { "General" });
 
 		/// <summary>
 		/// This has the same 1..255 bounds as the maximum sample count. The two settings are
 		/// validated independently.
 		/// </summary>
 		public static NumericDynamicSettingInfo MinimumNoOfSamples_Any_0014 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)98, DataTypeEnum.ToType(DataType.Value_8bit), "A_MinimumNoOfSamples_255", "A_MinimumNoOfSamplesToolTip_255",
-			settingCategory: SettingCategory.General, minValue: 1, maxValue: 255, tags: new string[] { "General" });
+			category: SettingCategory.General, minValue: 1, maxValue: 255, tags: new string[] { "General" });
 
 		/// <summary>
 		/// Unlike the other settings, this one is constructed with no arguments, so its key, type
@@ -89,42 +89,42 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		/// passes validation fits the field.
 		/// </summary>
 		public static NumericDynamicSettingInfo SerialNumber_Any_0008 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)1111, DataTypeEnum.ToType(DataType.Value_16bit_FactoryUE), "A_SerialNumber_255", "A_SerialNumberToolTip_255",
-			settingCategory: SettingCategory.Factory, minValue: 0, maxValue: 65535, tags: new string[] { "Factory" });
+			category: SettingCategory.Factory, minValue: 0, maxValue: 65535, tags: new string[] { "Factory" });
 
 
 		// Manual Record
 		public static BooleanDynamicSettingInfo ManualRecordMode_Any_0000 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)63, typeof(bool), "A_ManualRecordModeEnabled_255", "A_ManualRecordModeEnabledToolTip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Manual Record", "Speed", "Mode" });
+			category: SettingCategory.General, tags: new string[] { "Manual Record", "Speed", "Mode" });
 
 		/// <summary>
 		/// This setting has no effective range check because the bounds are the full decimal range,
 		/// unlike DeviceSleepTimer_Any_0000, which uses the same data type.
 		/// </summary>
 		public static NumericDynamicSettingInfo ManualRecordBuffer_Any_0018 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)111, DataTypeEnum.ToType(DataType.Lite_Timer), "A_ManualRecordBuffer_255", "A_ManualRecordBufferToolTip_255",
-			settingCategory: SettingCategory.General, minValue: decimal.MinValue, maxValue: decimal.MaxValue, tags: new string[] { "Manual Record" });
+			category: SettingCategory.General, minValue: decimal.MinValue, maxValue: decimal.MaxValue, tags: new string[] { "Manual Record" });
 
 		// Logging
 		public static BooleanDynamicSettingInfo LogToSD_Any_0000 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)60, typeof(bool), "A_LogToSDSettingName_255", "A_LogToSDTooltip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Logging" });
+			category: SettingCategory.General, tags: new string[] { "Logging" });
 
 		// Sleep
 		public static BooleanDynamicSettingInfo DeepSleepMode_Any_0000 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)59, typeof(bool), "A_DeepSleepSettingName_255", "A_DeepSleepTooltip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Sleep" });
+			category: SettingCategory.General, tags: new string[] { "Sleep" });
 
 		/// <summary>
 		/// The lower bound of 5 stops the sleep timer being set to zero or near-zero values. The
 		/// upper bound is uint.MaxValue, the largest value a 32-bit unsigned field can hold.
 		/// </summary>
 		public static NumericDynamicSettingInfo DeviceSleepTimer_Any_0000 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)67, DataTypeEnum.ToType(DataType.Lite_Timer), "A_SleepTimerSettingName_255", "A_SleepTimerTooltip_255",
-			settingCategory: SettingCategory.General, minValue: 5, maxValue: uint.MaxValue, tags: new string[] { "Sleep", "Timer" });
+			category: SettingCategory.General, minValue: 5, maxValue: uint.MaxValue, tags: new string[] { "Sleep", "Timer" });
 
 		// Time Synchronization
 		public static DateTimeDynamicSettingInfo SynchronizeCurrentTime_Any_0000 = new DateTimeDynamicSettingInfo((DynamicSettingInfo.Key)58, typeof(UnixTime32), "A_TimeSetting_255", "A_TimeSettingToolTip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Time" });
+			category: SettingCategory.General, tags: new string[] { "Time" });
 
 		// CSV
 		public static BooleanDynamicSettingInfo CSVModuleEnabled_Any_0008 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)1033, typeof(bool), "A_CSVModuleEnabled_255", 
-			"A_CSVModuleEnabledToolTip_255", settingCategory: SettingCategory.Factory, tags: new string[] { "CSV", "Factory"});
+			"A_CSVModuleEnabledToolTip_255", category: SettingCategory.Factory, tags: new string[] { "CSV", "Factory"});
 
 		/// <summary>
 		/// Both linked wrappers resolve CSVModuleEnabled_Any_0008 through a lambda rather than a
@@ -133,33 +133,33 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		/// if the declarations are later reordered.
 		/// </summary>
 		public static BooleanDynamicSettingInfo SaveMeasurementsCSV_Any_0022 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)78, typeof(bool), "A_SaveMeasurementsCSV_255", "A_SaveMeasurementsCSVToolTip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Measurement", "CSV", "Save", "SD" }, isEnabled: new LinkedIsEnabled(() => CSVModuleEnabled_Any_0008, false),
-			isInert: new LinkedIsInert(() => CSVModuleEnabled_Any_0008, false, false));
+			category: SettingCategory.General, tags: new string[] { "Measurement", "CSV", "Save", "SD" }, isEnabledInfo: new LinkedIsEnabled(() => CSVModuleEnabled_Any_0008, false),
+			isInertInfo: new LinkedIsInert(() => CSVModuleEnabled_Any_0008, false, false));
 
 		/// <summary>
 		/// This setting has no link to CSVModuleEnabled_Any_0008, unlike
 		/// SaveMeasurementsCSV_Any_0022, so it stays editable when the CSV module is off.
 		/// </summary>
 		public static BooleanDynamicSettingInfo CSVSaveAlgoBuffer_Any_0019 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)77, typeof(bool), "A_SaveAlgoBufferToSD_255", "A_SaveAlgoBufferToSDTooltip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Save Algo Buffer" });
+			category: SettingCategory.General, tags: new string[] { "Save Algo Buffer" });
 
 		// Wifi
 		public static BooleanDynamicSettingInfo WifiEnabled_Any_0000 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)1008, typeof(bool), "A_WifiEnabled_255", "A_WifiEnabledToolTip_255",
-			settingCategory: SettingCategory.Factory, tags: new string[] { "Factory" });
+			category: SettingCategory.Factory, tags: new string[] { "Factory" });
 
 		// General
 		public static BooleanDynamicSettingInfo WifiAPMode_Any_0000 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)70, typeof(bool), "A_WifiAPMode_30", "A_WifiAPModeTooltip_255",
-			settingCategory: SettingCategory.General, tags: new string[] { "Wifi" }, isEnabled: new LinkedIsEnabled(() => WifiEnabled_Any_0000, false));
+			category: SettingCategory.General, tags: new string[] { "Wifi" }, isEnabledInfo: new LinkedIsEnabled(() => WifiEnabled_Any_0000, false));
 
 		// Wifi
 		public static CharacterLimitedDynamicSettingInfo SSid_Any_0000 = new CharacterLimitedDynamicSettingInfo((DynamicSettingInfo.Key)52, DataTypeEnum.ToType(DataType.EzString),
-			"A_SSIDSettingName_255", "A_SSIDSettingToolTip_255", settingCategory: SettingCategory.General, characterLimit: 24, tags: new string[] { "Wifi" },
+			"A_SSIDSettingName_255", "A_SSIDSettingToolTip_255", category: SettingCategory.General, maxCharacters: 24, tags: new string[] { "Wifi" },
 			isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, true));
 
 		// Wifi
 		public static CharacterLimitedDynamicSettingInfo Password_Any_0000 = new CharacterLimitedDynamicSettingInfo((DynamicSettingInfo.Key)53, DataTypeEnum.ToType(DataType.EzString),
 			"A_PasswordSettingName_255", "A_PasswordSettingToolTip_255",
-			settingCategory: SettingCategory.General, characterLimit: 24, tags: new string[] { "Wifi" }, isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, true));
+			category: SettingCategory.General, maxCharacters: 24, tags: new string[] { "Wifi" }, isEnabled: new LinkedIsEnabled(() => WifiAPMode_Any_0000, true));
 
 		// Measurement Buffer
 		public static NumericDynamicSettingInfo ManualRecordBufferSize_Any_0008 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)1026, DataTypeEnum.ToType(DataType.Lite_Timer), "A_DownloadBufferSize_255", "A_DownloadBufferSizeToolTip_255",
@@ -167,7 +167,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 
 		// Calibration
 		public static DateTimeDynamicSettingInfo CalibrationDate_Any_0036 = new DateTimeDynamicSettingInfo((DynamicSettingInfo.Key)1012, typeof(UnixTime32), "A_CalibrationDate_255", "A_CalibrationDateToolTip_255",
-			settingCategory: SettingCategory.Factory, tags: new string[] { "Factory" });
+			category: SettingCategory.Factory, tags: new string[] { "Factory" });
 
 		/// <summary>
 		/// The width limit is checked against a fixed table of per-character pixel widths rather
@@ -176,10 +176,10 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		/// of the 160 allowed.
 		/// </summary>
 		public static PixelWidthLimitedDynamicSettingInfo ProfileDisplayName_Any_0005 = new PixelWidthLimitedDynamicSettingInfo((DynamicSettingInfo.Key)75, DataTypeEnum.ToType(DataType.EzString),
-			"A_ProfileDisplayName_255", "A_ProfileDisplayNameToolTip_255", settingCategory: SettingCategory.General, inputMask: "^[A-Z_0-9]*$", pixelWidthLimit: 160,
-			cachedCharacterWidths: new Dictionary<char, int>{ {'0',19 }, {'1',8 }, {'2',17}, {'3',17 }, {'4',21 }, {'5',17 }, {'6',18 }, {'7',20 }, {'8',17 }, {'9',19 }, {'A',24 }, {'B',15},
+			"A_ProfileDisplayName_255", "A_ProfileDisplayNameToolTip_255", null, null, category: SettingCategory.General, regexPattern: "^[A-Z_0-9]*$", pixelLimit: 160,
+			pixelMap: new Dictionary<char, int>{ {'0',19 }, {'1',8 }, {'2',17}, {'3',17 }, {'4',21 }, {'5',17 }, {'6',18 }, {'7',20 }, {'8',17 }, {'9',19 }, {'A',24 }, {'B',15},
 			{'C',20 }, {'D',19 }, {'E',13 }, {'F', 13}, {'G', 25 },{'H',19 },{'I',4},{'J',12},{'K',19},{'L',12},{'M',30},{'N',22},{'O',26 },{'P',15 },{'Q',26 },{'R',16 },{'S', 16},{'T', 16}, 
-			{'U',19},{'V',24},{'W',35},{'X',20 },{'Y',22 },{'Z',19}}, characterCasing: CharacterCasing.Upper,
+			{'U',19},{'V',24},{'W',35},{'X',20 },{'Y',22 },{'Z',19}}, casing: CharacterCasing.Upper,
 			tags: new string[] { "Profile", "Name", "Display" });
 
 		#endregion
