@@ -1,6 +1,7 @@
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 
@@ -60,7 +61,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static BooleanDynamicSettingInfo Channel1Enabled_SensorPod_0019 =
             new BooleanDynamicSettingInfo(
-                301,
+                (DynamicSettingInfo.Key)301,
                 typeof(bool),
                 "A_Channel1Enabled_255", "A_Channel1EnabledTooltip_255",
                 null, null,
@@ -73,7 +74,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static BooleanDynamicSettingInfo Channel2Enabled_SensorPod_0019 =
             new BooleanDynamicSettingInfo(
-                302,
+                (DynamicSettingInfo.Key)302,
                 typeof(bool),
                 "A_Channel2Enabled_255", "A_Channel2EnabledTooltip_255",
                 null, null,
@@ -86,7 +87,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static BooleanDynamicSettingInfo Channel3Enabled_SensorPod_0019 =
             new BooleanDynamicSettingInfo(
-                303,
+                (DynamicSettingInfo.Key)303,
                 typeof(bool),
                 "A_Channel3Enabled_255", "A_Channel3EnabledTooltip_255",
                 null, null,
@@ -99,7 +100,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static BooleanDynamicSettingInfo Channel4Enabled_SensorPod_0019 =
             new BooleanDynamicSettingInfo(
-                304,
+                (DynamicSettingInfo.Key)304,
                 typeof(bool),
                 "A_Channel4Enabled_255", "A_Channel4EnabledTooltip_255",
                 null, null,
@@ -114,7 +115,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static EnumerationDynamicSettingInfo Channel1ReferenceVoltage_SensorPod_0019 =
             new EnumerationDynamicSettingInfo(
-                305,
+                (DynamicSettingInfo.Key)305,
                 DataTypeEnum.ToType(DataType.Enumeration),
                 typeof(ChannelReferenceVoltage),
                 "A_Channel1ReferenceVoltage_255", "A_Channel1ReferenceVoltageToolTip_255",
@@ -133,7 +134,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static EnumerationDynamicSettingInfo Channel2ReferenceVoltage_SensorPod_0019 =
             new EnumerationDynamicSettingInfo(
-                306,
+                (DynamicSettingInfo.Key)306,
                 DataTypeEnum.ToType(DataType.Enumeration),
                 typeof(ChannelReferenceVoltage),
                 "A_Channel2ReferenceVoltage_255", "A_Channel2ReferenceVoltageToolTip_255",
@@ -152,7 +153,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static EnumerationDynamicSettingInfo Channel3ReferenceVoltage_SensorPod_0019 =
             new EnumerationDynamicSettingInfo(
-                307,
+                (DynamicSettingInfo.Key)307,
                 DataTypeEnum.ToType(DataType.Enumeration),
                 typeof(ChannelReferenceVoltage),
                 "A_Channel3ReferenceVoltage_255", "A_Channel3ReferenceVoltageToolTip_255",
@@ -171,7 +172,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static EnumerationDynamicSettingInfo Channel4ReferenceVoltage_SensorPod_0019 =
             new EnumerationDynamicSettingInfo(
-                308,
+                (DynamicSettingInfo.Key)308,
                 DataTypeEnum.ToType(DataType.Enumeration),
                 typeof(ChannelReferenceVoltage),
                 "A_Channel4ReferenceVoltage_255", "A_Channel4ReferenceVoltageToolTip_255",
@@ -192,7 +193,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static EnumerationDynamicSettingInfo DataAcquisitionFrequency_SensorPod_0019 =
             new EnumerationDynamicSettingInfo(
-                309,
+                (DynamicSettingInfo.Key)309,
                 DataTypeEnum.ToType(DataType.Enumeration),
                 typeof(SensorPodFrequency),
                 "A_DataAcquisitionFrequency_255", "A_DataAcquisitionFrequencyToolTip_255",
@@ -219,7 +220,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static PixelWidthLimitedDynamicSettingInfo Channel1DisplayName_SensorPod_0019 =
             new PixelWidthLimitedDynamicSettingInfo(
-                310,
+                (DynamicSettingInfo.Key)310,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel1DisplayName_255", "A_Channel1DisplayNameToolTip_255",
                 null, null,
@@ -244,7 +245,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static PixelWidthLimitedDynamicSettingInfo Channel2DisplayName_SensorPod_0019 =
             new PixelWidthLimitedDynamicSettingInfo(
-                311,
+                (DynamicSettingInfo.Key)311,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel2DisplayName_255", "A_Channel2DisplayNameToolTip_255",
                 null, null,
@@ -269,7 +270,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static PixelWidthLimitedDynamicSettingInfo Channel3DisplayName_SensorPod_0019 =
             new PixelWidthLimitedDynamicSettingInfo(
-                312,
+                (DynamicSettingInfo.Key)312,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel3DisplayName_255", "A_Channel3DisplayNameToolTip_255",
                 null, null,
@@ -294,7 +295,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static PixelWidthLimitedDynamicSettingInfo Channel4DisplayName_SensorPod_0019 =
             new PixelWidthLimitedDynamicSettingInfo(
-                313,
+                (DynamicSettingInfo.Key)313,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel4DisplayName_255", "A_Channel4DisplayNameToolTip_255",
                 null, null,
@@ -321,7 +322,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel1Offset_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                314,
+                (DynamicSettingInfo.Key)314,
                 typeof(float),
                 "A_Channel1Offset_255", "A_Channel1OffsetToolTip_255",
                 null, null,
@@ -336,7 +337,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel2Offset_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                315,
+                (DynamicSettingInfo.Key)315,
                 typeof(float),
                 "A_Channel2Offset_255", "A_Channel2OffsetToolTip_255",
                 null, null,
@@ -351,7 +352,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel3Offset_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                316,
+                (DynamicSettingInfo.Key)316,
                 typeof(float),
                 "A_Channel3Offset_255", "A_Channel3OffsetToolTip_255",
                 null, null,
@@ -366,7 +367,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel4Offset_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                317,
+                (DynamicSettingInfo.Key)317,
                 typeof(float),
                 "A_Channel4Offset_255", "A_Channel4OffsetToolTip_255",
                 null, null,
@@ -382,7 +383,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel1Gain_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                318,
+                (DynamicSettingInfo.Key)318,
                 typeof(float),
                 "A_Channel1Gain_255", "A_Channel1GainToolTip_255",
                 null, null,
@@ -397,7 +398,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel2Gain_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                319,
+                (DynamicSettingInfo.Key)319,
                 typeof(float),
                 "A_Channel2Gain_255", "A_Channel2GainToolTip_255",
                 null, null,
@@ -412,7 +413,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel3Gain_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                320,
+                (DynamicSettingInfo.Key)320,
                 typeof(float),
                 "A_Channel3Gain_255", "A_Channel3GainToolTip_255",
                 null, null,
@@ -427,7 +428,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static NumericDynamicSettingInfo Channel4Gain_SensorPod_0019 =
             new NumericDynamicSettingInfo(
-                321,
+                (DynamicSettingInfo.Key)321,
                 typeof(float),
                 "A_Channel4Gain_255", "A_Channel4GainToolTip_255",
                 null, null,
@@ -446,7 +447,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static CharacterLimitedDynamicSettingInfo Channel1Units_SensorPod_0025 =
             new CharacterLimitedDynamicSettingInfo(
-                322,
+                (DynamicSettingInfo.Key)322,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel1Units_30", "A_Channel1UnitsToolTip_255",
                 new LinkedIsEnabled(() => Channel1Enabled_SensorPod_0019, false), null,
@@ -461,7 +462,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static CharacterLimitedDynamicSettingInfo Channel2Units_SensorPod_0025 =
             new CharacterLimitedDynamicSettingInfo(
-                323,
+                (DynamicSettingInfo.Key)323,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel2Units_30", "A_Channel2UnitsToolTip_255",
                 new LinkedIsEnabled(() => Channel2Enabled_SensorPod_0019, false), null,
@@ -476,7 +477,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static CharacterLimitedDynamicSettingInfo Channel3Units_SensorPod_0025 =
             new CharacterLimitedDynamicSettingInfo(
-                324,
+                (DynamicSettingInfo.Key)324,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel3Units_30", "A_Channel3UnitsToolTip_255",
                 new LinkedIsEnabled(() => Channel3Enabled_SensorPod_0019, false), null,
@@ -491,7 +492,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// </summary>
         public static CharacterLimitedDynamicSettingInfo Channel4Units_SensorPod_0025 =
             new CharacterLimitedDynamicSettingInfo(
-                325,
+                (DynamicSettingInfo.Key)325,
                 DataTypeEnum.ToType(DataType.String),
                 "A_Channel4Units_30", "A_Channel4UnitsToolTip_255",
                 new LinkedIsEnabled(() => Channel4Enabled_SensorPod_0019, false), null,
