@@ -1,4 +1,5 @@
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.EZAnything.Utils;
 using MyPod.Enums;
@@ -55,7 +56,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// The sample count is stored as a byte and kept within 1..30 in steps of 1. The linked
         /// minimum can only tighten this range, never widen it.
         /// </summary>
-        public static NumericDynamicSettingInfo PressureSampleCount_PressurePod_0017 = new NumericDynamicSettingInfo((ushort)401, typeof(byte), "A_PressureSampleCount_255", "A_PressureSampleCountTooltip_255", minLimit: new LinkedMinLimit[] {
+        public static NumericDynamicSettingInfo PressureSampleCount_PressurePod_0017 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)401, typeof(byte), "A_PressureSampleCount_255", "A_PressureSampleCountTooltip_255", linkedMinLimit: new LinkedMinLimit[] {
                 new LinkedMinLimit{ 
                     GetLinkedSettingInfo = ()=> GenericSettings.OperationMode_Any_0014, 
                     GetMinLimit = (setting)=>{
@@ -73,14 +74,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                     }
                 }
             },
-        category: SettingCategory.General, minimum: 1, maximum: 30, stepIncrement: 1, keywords: new string[] { "Pressure", "Sample Count" });
+        category: SettingCategory.General, minValue: 1, maxValue: 30, incrementValue: 1, tags: new string[] { "Pressure", "Sample Count" });
 
         /// <summary>
         /// Each unit entry carries its display text key and its number of significant digits, which
         /// is 2 for every unit here. A unit missing from this dictionary has no display entry.
         /// </summary>
-        public static UnitEnumerationDynamicSettingInfo PressureUnits_PressurePod_0017 = new UnitEnumerationDynamicSettingInfo(403, DataType.Enum.ToType(), typeof(PressureUnitsOfMeasurement), "A_PressureUnit_255", "A_PressureUnitTooltip_255", category: SettingCategory.General, enumDisplayTextKeyAndString: new Dictionary<Enum, (string TextKey, int Significant)> { { PressureUnitsOfMeasurement.millibar, new ("A_mbar_20", 2) }, { PressureUnitsOfMeasurement.Pascal, new ("A_Pascal_20", 2) }, { PressureUnitsOfMeasurement.mmHg, new ("A_mmHg_20", 2) }, { PressureUnitsOfMeasurement.mmH2O, new ("A_mmH2O_20", 2) }, { PressureUnitsOfMeasurement.metric_PSI, new ("A_psi_20", 2) } },
-            unitConversion: (value, _, fromUnit, toUnit) =>
+        public static UnitEnumerationDynamicSettingInfo PressureUnits_PressurePod_0017 = new UnitEnumerationDynamicSettingInfo((DynamicSettingInfo.Key)403, DataType.Enum.ToType(), typeof(PressureUnitsOfMeasurement), "A_PressureUnit_255", "A_PressureUnitTooltip_255", category: SettingCategory.General, enumValues: new Dictionary<Enum, (string TextKey, int Significant)> { { PressureUnitsOfMeasurement.millibar, new ("A_mbar_20", 2) }, { PressureUnitsOfMeasurement.Pascal, new ("A_Pascal_20", 2) }, { PressureUnitsOfMeasurement.mmHg, new ("A_mmHg_20", 2) }, { PressureUnitsOfMeasurement.mmH2O, new ("A_mmH2O_20", 2) }, { PressureUnitsOfMeasurement.metric_PSI, new ("A_psi_20", 2) } },
+            conversion: (value, _, fromUnit, toUnit) =>
             {
                 // fromUnit and toUnit arrive untyped and are cast directly. A value that is not a
                 // PressureUnitsOfMeasurement fails here.
@@ -92,20 +93,20 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 // precision beyond double's is lost.
                 return Convert.ToDecimal(Converter.ConvertPressureUnits(Converter.ConvertPressureUnitsToBase(Convert.ToDouble(value), fromUnitEnum), toUnitEnum));
             },
-            keywords: new string[] { "Pressure Mode", "PressurePod" }
+            tags: new string[] { "Pressure Mode", "PressurePod" }
         );
 
         /// <summary>
         /// Each tolerance has its own boolean switch, and the numeric setting links to it through
         /// isEnabled. Upper switches use ids 404 to 406 and lower switches use ids 417 to 419.
         /// </summary>
-        public static BooleanDynamicSettingInfo MaxUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)404, typeof(bool), "A_PressurePodMaxUpperToleranceEnabled_255", "A_PressurePodMaxUpperToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Max Upper Tolerance", "PressurePod" });
-        public static BooleanDynamicSettingInfo MinUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)405, typeof(bool), "A_PressurePodMinUpperToleranceEnabled_255", "A_PressurePodMinUpperToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" });
-        public static BooleanDynamicSettingInfo AreaUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)406, typeof(bool), "A_PressurePodAreaUpperToleranceEnabled_255", "A_PressurePodAreaUpperToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo MaxUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)404, typeof(bool), "A_PressurePodMaxUpperToleranceEnabled_255", "A_PressurePodMaxUpperToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Max Upper Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo MinUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)405, typeof(bool), "A_PressurePodMinUpperToleranceEnabled_255", "A_PressurePodMinUpperToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo AreaUpperToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)406, typeof(bool), "A_PressurePodAreaUpperToleranceEnabled_255", "A_PressurePodAreaUpperToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" });
 
-        public static BooleanDynamicSettingInfo MaxLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)417, typeof(bool), "A_PressurePodMaxLowerToleranceEnabled_255", "A_PressurePodMaxLowerToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Max Lower Tolerance", "PressurePod" });
-        public static BooleanDynamicSettingInfo MinLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)418, typeof(bool), "A_PressurePodMinLowerToleranceEnabled_255", "A_PressurePodMinLowerToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" });
-        public static BooleanDynamicSettingInfo AreaLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((ushort)419, typeof(bool), "A_PressurePodAreaLowerToleranceEnabled_255", "A_PressurePodAreaLowerToleranceEnabledTooltip_255", category: SettingCategory.General, keywords: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo MaxLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)417, typeof(bool), "A_PressurePodMaxLowerToleranceEnabled_255", "A_PressurePodMaxLowerToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Max Lower Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo MinLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)418, typeof(bool), "A_PressurePodMinLowerToleranceEnabled_255", "A_PressurePodMinLowerToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" });
+        public static BooleanDynamicSettingInfo AreaLowerToleranceEnabled_PressurePod_0017 = new BooleanDynamicSettingInfo((DynamicSettingInfo.Key)419, typeof(bool), "A_PressurePodAreaLowerToleranceEnabled_255", "A_PressurePodAreaLowerToleranceEnabledTooltip_255", category: SettingCategory.General, tags: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" });
 
         /// <summary>
         /// Every cross-reference between settings is wrapped in a lambda because static fields
@@ -113,55 +114,55 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// below it, and a direct reference would capture null. The lambda reads the field only
         /// when the limit is evaluated.
         /// </summary>
-        public static UnitizedNumericDynamicSettingInfo MaxUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)408, typeof(float), "A_MaxUpperTolerance_255", "A_MaxUpperToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => MaxUpperToleranceEnabled_PressurePod_0017),
-            minLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => MaxLowerTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: -7.5M, maximum: 7.5M, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Max Upper Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo MaxUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)408, typeof(float), "A_MaxUpperTolerance_255", "A_MaxUpperToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => MaxUpperToleranceEnabled_PressurePod_0017),
+            linkedMinLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => MaxLowerTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: -7.5M, maxValue: 7.5M, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Max Upper Tolerance", "PressurePod" }
         );
 
-        public static UnitizedNumericDynamicSettingInfo MaxLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)409, typeof(float), "A_MaxLowerTolerance_255", "A_MaxLowerToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => MaxLowerToleranceEnabled_PressurePod_0017),
-            maxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => MaxUpperTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: -7.5M, maximum: 7.5M, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Max Lower Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo MaxLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)409, typeof(float), "A_MaxLowerTolerance_255", "A_MaxLowerToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => MaxLowerToleranceEnabled_PressurePod_0017),
+            linkedMaxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => MaxUpperTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: -7.5M, maxValue: 7.5M, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Max Lower Tolerance", "PressurePod" }
         );
 
 
-        public static UnitizedNumericDynamicSettingInfo MinUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)410, typeof(float), "A_MinUpperTolerance_255", "A_MinUpperToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => MinUpperToleranceEnabled_PressurePod_0017),
-            minLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => MinLowerTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: -7.5M, maximum: 7.5M, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo MinUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)410, typeof(float), "A_MinUpperTolerance_255", "A_MinUpperToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => MinUpperToleranceEnabled_PressurePod_0017),
+            linkedMinLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => MinLowerTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: -7.5M, maxValue: 7.5M, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Min Upper Tolerance", "PressurePod" }
         );
 
-        public static UnitizedNumericDynamicSettingInfo MinLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)411, typeof(float), "A_MinLowerTolerance_255", "A_MinLowerToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => MinLowerToleranceEnabled_PressurePod_0017),
-            maxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => MinUpperTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: -7.5M, maximum: 7.5M, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo MinLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)411, typeof(float), "A_MinLowerTolerance_255", "A_MinLowerToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => MinLowerToleranceEnabled_PressurePod_0017),
+            linkedMaxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => MinUpperTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: -7.5M, maxValue: 7.5M, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Min Lower Tolerance", "PressurePod" }
         );
 
-        public static UnitizedNumericDynamicSettingInfo AreaUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)412, typeof(float), "A_AreaUpperTolerance_255", "A_AreaUpperToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => AreaUpperToleranceEnabled_PressurePod_0017),
-            minLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => AreaLowerTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: 0, maximum: 9999, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Area Upper Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo AreaUpperTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)412, typeof(float), "A_AreaUpperTolerance_255", "A_AreaUpperToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => AreaUpperToleranceEnabled_PressurePod_0017),
+            linkedMinLimit: new LinkedMinLimit[] { new LinkedMinLimit(() => AreaLowerTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: 0, maxValue: 9999, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Area Upper Tolerance", "PressurePod" }
         );
 
-        public static UnitizedNumericDynamicSettingInfo AreaLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)413, typeof(float), "A_AreaLowerTolerance_255", "A_AreaLowerToleranceTooltip_255",
-            isEnabled: new LinkedIsEnabled(() => AreaLowerToleranceEnabled_PressurePod_0017),
-            maxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => AreaUpperTolerance_PressurePod_0017) },
-            category: SettingCategory.General, minimum: 0M, maximum: 9999, isSignificantDigits: true, stepIncrement: 0.1M,
-            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Area Lower Tolerance", "PressurePod" }
+        public static UnitizedNumericDynamicSettingInfo AreaLowerTolerance_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)413, typeof(float), "A_AreaLowerTolerance_255", "A_AreaLowerToleranceTooltip_255",
+            isEnabledInfo: new LinkedIsEnabled(() => AreaLowerToleranceEnabled_PressurePod_0017),
+            linkedMaxLimit: new LinkedMaxLimit[] { new LinkedMaxLimit(() => AreaUpperTolerance_PressurePod_0017) },
+            category: SettingCategory.General, minValue: 0M, maxValue: 9999, allowDecimal: true, incrementValue: 0.1M,
+            linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Area Lower Tolerance", "PressurePod" }
         );
 
         /// <summary>
         /// The choices run from 250 to 2000 samples per second in steps of 250. Only enum members
         /// with a display key here appear as choices.
         /// </summary>
-        public static EnumerationDynamicSettingInfo SamplesPerSecondPressurePod_0017 = new EnumerationDynamicSettingInfo((ushort)422, DataType.Enum.ToType(), typeof(PressureSamplesPerSecond), "A_PressureSamplesPerSecond_255", "A_PressureSamplesPerSecondTooltip_255",
-            category: SettingCategory.General, enumDisplayTextKeys: new Dictionary<Enum, string> {
+        public static EnumerationDynamicSettingInfo SamplesPerSecondPressurePod_0017 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)422, DataType.Enum.ToType(), typeof(PressureSamplesPerSecond), "A_PressureSamplesPerSecond_255", "A_PressureSamplesPerSecondTooltip_255",
+            category: SettingCategory.General, localizedKeyMap: new Dictionary<Enum, string> {
                 { PressureSamplesPerSecond.C250, "A_Pressure250SamplesPerSecondLabel_20" },
                 { PressureSamplesPerSecond.C500, "A_Pressure500SamplesPerSecondLabel_20" },
                 { PressureSamplesPerSecond.C750, "A_Pressure750SamplesPerSecondLabel_20" },
@@ -171,53 +172,53 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 { PressureSamplesPerSecond.C1750, "A_Pressure1750SamplesPerSecondLabel_20" },
                 { PressureSamplesPerSecond.C2000, "A_Pressure2000SamplesPerSecondLabel_20" }
             },
-            keywords: new string[] { "Pressure Samples Per Second", "PressurePod" }
+            tags: new string[] { "Pressure Samples Per Second", "PressurePod" }
         );
 
         /// <summary>
         /// Both means the trigger fires at peak pressure and at vacuum alike.
         /// </summary>
-        public static EnumerationDynamicSettingInfo TriggerMoment_PressurePod_0027 = new EnumerationDynamicSettingInfo((ushort)423, DataType.Enum.ToType(), typeof(PressurePodTriggerMoment), "A_PressureTriggerMoment_255", "A_PressureTriggerMomentTooltip_255", 
-            category: SettingCategory.General, enumDisplayTextKeys: new Dictionary<Enum, string> { 
+        public static EnumerationDynamicSettingInfo TriggerMoment_PressurePod_0027 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)423, DataType.Enum.ToType(), typeof(PressurePodTriggerMoment), "A_PressureTriggerMoment_255", "A_PressureTriggerMomentTooltip_255", 
+            category: SettingCategory.General, localizedKeyMap: new Dictionary<Enum, string> { 
                 { PressurePodTriggerMoment.AtPeakPressure, "A_PeakTriggerMoment_20" },
                 { PressurePodTriggerMoment.AtVacuum, "A_VaccumTriggerMoment_20" }, 
                 { PressurePodTriggerMoment.Both, "A_BothTriggerMoment_20" } 
             },
-            keywords: new string[] { "Trigger Moment", "PressurePod" }
+            tags: new string[] { "Trigger Moment", "PressurePod" }
         );
         
         /// <summary>
         /// Auto is offered alongside fixed Open and Close states.
         /// </summary>
-        public static EnumerationDynamicSettingInfo ValveState_PressurePod_0027 = new EnumerationDynamicSettingInfo((ushort)424, DataType.Enum.ToType(), typeof(PressurePodValveState), "A_PressurePodValveStateLabel_255", "A_PressurePodValveStateTooltip_255", 
-        category: SettingCategory.General, enumDisplayTextKeys: new Dictionary<Enum, string> { 
+        public static EnumerationDynamicSettingInfo ValveState_PressurePod_0027 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)424, DataType.Enum.ToType(), typeof(PressurePodValveState), "A_PressurePodValveStateLabel_255", "A_PressurePodValveStateTooltip_255", 
+        category: SettingCategory.General, localizedKeyMap: new Dictionary<Enum, string> { 
             { PressurePodValveState.Open, "A_PressureValveStateOpen_20" }, 
             { PressurePodValveState.Close, "A_CloseToolTip_255" }, 
             { PressurePodValveState.Auto, "A_AutoLabel_20" } 
         },
-        keywords: new string[] { "Valve State", "PressurePod" }
+        tags: new string[] { "Valve State", "PressurePod" }
         ); 
 
         /// <summary>
         /// The range is ±10000 in the linked unit, with a fine 0.001 step. This setting has no
         /// enable switch and no linked limits.
         /// </summary>
-        public static UnitizedNumericDynamicSettingInfo NormalizedPressure_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)425, typeof(float), "A_NormalizedPressure_255", "A_NormalizedPressureTooltip_255", category: SettingCategory.General, minimum: -10000, maximum: 10000, isSignificantDigits: true, stepIncrement: 0.001M,linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "Normalized Pressure", "PressurePod" });
+        public static UnitizedNumericDynamicSettingInfo NormalizedPressure_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)425, typeof(float), "A_NormalizedPressure_255", "A_NormalizedPressureTooltip_255", category: SettingCategory.General, minValue: -10000, maxValue: 10000, allowDecimal: true, incrementValue: 0.001M,linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "Normalized Pressure", "PressurePod" });
 
         /// <summary>
         /// The trigger threshold is a factory value, limited to 0..1 in the linked unit with a 0.1
         /// step.
         /// </summary>
-        public static UnitizedNumericDynamicSettingInfo TriggerThreshold_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((ushort)1401, typeof(float), "A_TriggerThreshold_255", "A_TriggerThresholdTooltip_255", category: SettingCategory.Factory, minimum: 0M, maximum: 1M, isSignificantDigits: true, stepIncrement: 0.1M, linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultUnit: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), keywords: new string[] { "PressurePod Trigger Threshold", "PressurePod" });
+        public static UnitizedNumericDynamicSettingInfo TriggerThreshold_PressurePod_0017 = new UnitizedNumericDynamicSettingInfo((DynamicSettingInfo.Key)1401, typeof(float), "A_TriggerThreshold_255", "A_TriggerThresholdTooltip_255", category: SettingCategory.Factory, minValue: 0M, maxValue: 1M, allowDecimal: true, incrementValue: 0.1M, linkedUnit: new LinkedUnit(() => PressureUnits_PressurePod_0017), defaultItem: (PressureUnitsOfMeasurement.millibar, "A_mbar_20", 3), tags: new string[] { "PressurePod Trigger Threshold", "PressurePod" });
         /// <summary>
         /// The scale is unitless, so it has no linked unit. It is limited to -100..100 with a 0.001
         /// step.
         /// </summary>
-        public static NumericDynamicSettingInfo PressureScale_PressurePod_0020 = new NumericDynamicSettingInfo((ushort)1402, typeof(float), "A_PressurePodScale_255", "A_PressurePodScaleToolTip_255", category: SettingCategory.Factory, minimum: -100, maximum: 100, isSignificantDigits: true, stepIncrement: 0.001M, keywords: new string[] { "Pressure Scale", "Sample Count" });
+        public static NumericDynamicSettingInfo PressureScale_PressurePod_0020 = new NumericDynamicSettingInfo((DynamicSettingInfo.Key)1402, typeof(float), "A_PressurePodScale_255", "A_PressurePodScaleToolTip_255", category: SettingCategory.Factory, minValue: -100, maxValue: 100, allowDecimal: true, incrementValue: 0.001M, tags: new string[] { "Pressure Scale", "Sample Count" });
         /// <summary>
         /// Latching and Spring are the only valve types offered.
         /// </summary>
-        public static EnumerationDynamicSettingInfo ValveType_PressurePod_0031 = new EnumerationDynamicSettingInfo((ushort)1403, DataType.Enum.ToType(), typeof(PressurePodValveType), "A_ValveType_255", "A_ValveType_ToolTip_255", category: SettingCategory.Factory, enumDisplayTextKeys: new Dictionary<Enum, string> { { PressurePodValveType.Latching, "A_ValveTypeLatching_255" }, { PressurePodValveType.Spring, "A_ValveTypeSpring_255" } }, keywords: new string[] { "Pressure", "Valve" });
+        public static EnumerationDynamicSettingInfo ValveType_PressurePod_0031 = new EnumerationDynamicSettingInfo((DynamicSettingInfo.Key)1403, DataType.Enum.ToType(), typeof(PressurePodValveType), "A_ValveType_255", "A_ValveType_ToolTip_255", category: SettingCategory.Factory, localizedKeyMap: new Dictionary<Enum, string> { { PressurePodValveType.Latching, "A_ValveTypeLatching_255" }, { PressurePodValveType.Spring, "A_ValveTypeSpring_255" } }, tags: new string[] { "Pressure", "Valve" });
 
 
     }
