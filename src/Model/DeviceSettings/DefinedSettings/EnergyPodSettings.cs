@@ -56,8 +56,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                typeof(float),
                "A_DSUncertainityEnabled_20",
                "A_EnergyUncertainityToolTip_255",
-               isEnabled: new LinkedIsEnabled(() => EnergyUncertainityEnabled_EnergyPod_0030),
-               isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
+               isEnabledInfo: new LinkedIsEnabled(() => EnergyUncertainityEnabled_EnergyPod_0030),
+               isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
                category: SettingCategory.General,
                numericInfo: new NumericInfo
                {
@@ -84,7 +84,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(bool),
             "A_CsUpperTol_255",
             "A_EnergyUpperToeranceEnabledTooltip_255",
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
             category: SettingCategory.General,
             tags: new[] { "Energy Upper tolerance", "Tolerance" });
 
@@ -97,15 +97,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(float),
             "A_CsUpperTol_255",
             "A_ENUpperTolToolTip_255",
-            isEnabled: new LinkedIsEnabled(() => EnergyUpperToleranceEnabled_EnergyPod_0030),
-            minLimits: new[] { new LinkedMinLimit(() => EnergyLowerTolerance_EnergyPod_0030) },
+            isEnabledInfo: new LinkedIsEnabled(() => EnergyUpperToleranceEnabled_EnergyPod_0030),
+            linkedMinLimit: new[] { new LinkedMinLimit(() => EnergyLowerTolerance_EnergyPod_0030) },
             category: SettingCategory.General,
             minValue: decimal.Zero,
             maxValue: new decimal(10000),
             allowDecimal: true,
             incrementValue: (decimal)0.01,
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Energy Upper tolerance", "Tolerance" });
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(bool),
             "A_CsLowerTolEnabled_255",
             "A_EnergyLowerToeranceEnabledTooltip_255",
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
             category: SettingCategory.General,
             tags: new[] { "Energy Lower tolerance", "Tolerance Enabled" });
 
@@ -130,15 +130,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(float),
             "A_DoorAngleLowerTolerance_20",
             "A_ENLowerTolToolTip_255",
-            isEnabled: new LinkedIsEnabled(() => EnergyLowerToleranceEnabled_EnergyPod_0030),
-            maxLimits: new[] { new LinkedMaxLimit(() => EnergyUpperTolerance_EnergyPod_0030) },
+            isEnabledInfo: new LinkedIsEnabled(() => EnergyLowerToleranceEnabled_EnergyPod_0030),
+            linkedMaxLimit: new[] { new LinkedMaxLimit(() => EnergyUpperTolerance_EnergyPod_0030) },
             category: SettingCategory.General,
             minValue: decimal.Zero,
             maxValue: new decimal(10000),
             allowDecimal: true,
             incrementValue: (decimal)0.01,
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Door Angle", "Tolerance", "Lower Tolerance" });
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Door Energy" });
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             maxValue: new decimal(1000),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Closing Speed" });
 
         /// <summary>
@@ -210,8 +210,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                typeof(float),
                "A_DSUncertainityEnabled_20",
                "A_EnergyUncertainityToolTip_255",
-               isEnabled: new LinkedIsEnabled(() => EnergyUncertainityEnabled_EnergyPod_0035),
-               isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
+               isEnabledInfo: new LinkedIsEnabled(() => EnergyUncertainityEnabled_EnergyPod_0035),
+               isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
                category: SettingCategory.General,
                numericInfo: new NumericInfo
                {
@@ -238,7 +238,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(bool),
             "A_CsUpperTolEnabled_255",
             "A_EnergyUpperToeranceEnabledTooltip_255",
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
             category: SettingCategory.General,
             tags: new[] { "Energy Upper tolerance", "Tolerance" });
 
@@ -251,15 +251,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(float),
             "A_CsUpperTol_255",
             "A_ENUpperTolToolTip_255",
-            isEnabled: new LinkedIsEnabled(() => EnergyUpperToleranceEnabled_EnergyPod_0035),
-            minLimits: new[] { new LinkedMinLimit(() => EnergyLowerTolerance_EnergyPod_0035) },
+            isEnabledInfo: new LinkedIsEnabled(() => EnergyUpperToleranceEnabled_EnergyPod_0035),
+            linkedMinLimit: new[] { new LinkedMinLimit(() => EnergyLowerTolerance_EnergyPod_0035) },
             category: SettingCategory.General,
             minValue: decimal.Zero,
             maxValue: new decimal(10000),
             allowDecimal: true,
             incrementValue: (decimal)0.01,
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Energy Upper tolerance", "Tolerance" });
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(bool),
             "A_CsLowerTolEnabled_255",
             "A_EnergyLowerToeranceEnabledTooltip_255",
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
             category: SettingCategory.General,
             tags: new[] { "Energy Lower tolerance", "Tolerance Enabled" });
 
@@ -284,15 +284,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             typeof(float),
             "A_DoorAngleLowerTolerance_20",
             "A_ENLowerTolToolTip_255",
-            isEnabled: new LinkedIsEnabled(() => EnergyLowerToleranceEnabled_EnergyPod_0035),
-            maxLimits: new[] { new LinkedMaxLimit(() => EnergyUpperTolerance_EnergyPod_0035) },
+            isEnabledInfo: new LinkedIsEnabled(() => EnergyLowerToleranceEnabled_EnergyPod_0035),
+            linkedMaxLimit: new[] { new LinkedMaxLimit(() => EnergyUpperTolerance_EnergyPod_0035) },
             category: SettingCategory.General,
             minValue: decimal.Zero,
             maxValue: new decimal(10000),
             allowDecimal: true,
             incrementValue: (decimal)0.01,
-            isInert: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            isInertInfo: new LinkedIsInert(() => EnergyModeEnabled_EnergyPod_0035),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Door Angle", "Tolerance", "Lower Tolerance" });
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Door Energy" });
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             maxValue: new decimal(1000),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+            defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
             tags: new[] { "Closing Speed" });
 
         /// <summary>
@@ -348,12 +348,12 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         ///  Gets or sets the PushMode_EnergyPod_0030.
         /// </summary>
         public static EnumerationDynamicSettingInfo PushMode_EnergyPod_0030 = new(
-            key: Key.PushMode_Any_0000,
+            uniqueKey: Key.PushMode_Any_0000,
             dataType: DataTypeEnum.ToType(DataType.Enumeration),
-            type: typeof(ForceMode),
+            enumType: typeof(ForceMode),
             localizedNameKey: "A_PushMode_255",
             localizedTooltipKey: "A_PushModeToolTip_255",
-            isEnabled: new LinkedIsEnabled(() => SpeedPodSettings.LatchAnalysisModuleEnabled_SpeedPod_0024),
+            isEnabledInfo: new LinkedIsEnabled(() => SpeedPodSettings.LatchAnalysisModuleEnabled_SpeedPod_0024),
             category: SettingCategory.Push,
             localizedKeyMap: new Dictionary<Enum, string>
             {
@@ -437,14 +437,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             "A_PushUpperTol_255",
             "A_PushUpperTolToolTip_255",
             new LinkedIsEnabled(() => PushUpperTolEnabled_EnergyPod_0030),
-            minLimits: new[] { new LinkedMinLimit(() => PushUpperWarning_EnergyPod_0030) },
+            linkedMinLimit: new[] { new LinkedMinLimit(() => PushUpperWarning_EnergyPod_0030) },
             category: SettingCategory.Push,
             minValue: decimal.Zero,
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            unit: new(() => ForceUnit_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
+            linkedUnit: new(() => ForceUnit_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
             tags: new[] { "Push", "Force", "Upper", "Tolerance" });
 
         /// <summary>
@@ -456,14 +456,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             "A_PushLowerTol_255",
             "A_PushLowerTolToolTip_255",
             new LinkedIsEnabled(() => PushLowerTolEnabled_EnergyPod_0030),
-            maxLimits: new[] { new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030) },
+            linkedMaxLimit: new[] { new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030) },
             category: SettingCategory.Push,
             minValue: decimal.Zero,
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            unit: new(() => ForceUnit_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
+            linkedUnit: new(() => ForceUnit_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
             tags: new[] { "Push", "Force", "Lower", "Tolerance" });
 
         /// <summary>
@@ -475,15 +475,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             "A_PushUpperWarning_255",
             "A_PushUpperWarningToolTip_255",
             new LinkedIsEnabled(() => PushUpperWarningEnabled_EnergyPod_0030),
-            maxLimits: new[] { new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030) },
-            minLimits: new[] { new LinkedMinLimit(() => PushLowerWarning_EnergyPod_0030) },
+            linkedMaxLimit: new[] { new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030) },
+            linkedMinLimit: new[] { new LinkedMinLimit(() => PushLowerWarning_EnergyPod_0030) },
             category: SettingCategory.Push,
             minValue: decimal.Zero,
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            unit: new(() => ForceUnit_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
+            linkedUnit: new(() => ForceUnit_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
             tags: new[] { "Push", "Force", "Upper", "Warning" });
 
         /// <summary>
@@ -495,15 +495,15 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             "A_PushLowerWarning_255",
             "A_PushLowerWarningToolTip_255",
             new LinkedIsEnabled(() => PushLowerWarningEnabled_EnergyPod_0030),
-            maxLimits: new[] { new LinkedMaxLimit(() => PushUpperWarning_EnergyPod_0030) },
-            minLimits: new[] { new LinkedMinLimit(() => PushLowerTolerance_EnergyPod_0030) },
+            linkedMaxLimit: new[] { new LinkedMaxLimit(() => PushUpperWarning_EnergyPod_0030) },
+            linkedMinLimit: new[] { new LinkedMinLimit(() => PushLowerTolerance_EnergyPod_0030) },
             category: SettingCategory.Push,
             minValue: decimal.Zero,
             maxValue: new decimal(9999),
             allowDecimal: true,
             incrementValue: (decimal)0.1,
-            unit: new(() => ForceUnit_EnergyPod_0030),
-            baseUnit: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
+            linkedUnit: new(() => ForceUnit_EnergyPod_0030),
+            defaultItem: new ValueTuple<Enum, string, int>(ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0),
             tags: new[] { "Push", "Force", "Lower", "Warning" });
 
         // Setting that is used by PushUpperTolEnabled_EnergyPod_0030, PushLowerTolEnabled_EnergyPod_0030, PushUpperWarningEnabled_EnergyPod_0030,
@@ -646,7 +646,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             "A_PushSampleCount_255",
             "A_PushSampleCountTooltip_255",
             new LinkedIsEnabled(() => SpeedPodSettings.LatchAnalysisModuleEnabled_SpeedPod_0024),
-            minLimits: new[]
+            linkedMinLimit: new[]
             {
                 new LinkedMinLimit
                 {
@@ -683,12 +683,12 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         ///  Gets or sets the ForceUnit_EnergyPod_0030.
         /// </summary>
         public static UnitEnumerationDynamicSettingInfo ForceUnit_EnergyPod_0030 = new(
-            key: Key.ForceUnit_EnergyPod_0020,
+            uniqueKey: Key.ForceUnit_EnergyPod_0020,
             dataType: DataTypeEnum.ToType(DataType.Enumeration),
-            type: typeof(ForceUnitsOfMeasurement),
+            enumType: typeof(ForceUnitsOfMeasurement),
             localizedNameKey: "A_ForceUnitsSettingName_255",
             localizedTooltipKey: "A_ForceUnitsTooltip_255",
-            localizedKeyMap: new Dictionary<Enum, (string name, int allowableDecimals)>
+            enumValues: new Dictionary<Enum, (string name, int allowableDecimals)>
             {
                 { ForceUnitsOfMeasurement.Newtons, ("A_NewtonsForce_20", 1) },
                 { ForceUnitsOfMeasurement.PoundForce, ("A_PoundsForce_20", 2) },
@@ -846,7 +846,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                maxValue: (decimal)100000,
                allowDecimal: true,
                incrementValue: (decimal)0.1,
-               baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+               defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
                tags: new[] { "Offset X", "Energy" });
 
         /// <summary>
@@ -863,7 +863,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                maxValue: (decimal)100000,
                allowDecimal: true,
                incrementValue: (decimal)0.1,
-               baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+               defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
                tags: new[] { "Offset Y", "Energy" });
 
         /// <summary>
@@ -880,7 +880,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                maxValue: (decimal)100000,
                allowDecimal: true,
                incrementValue: (decimal)0.1,
-               baseUnit: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
+               defaultItem: new ValueTuple<Enum, string, int>(EnergyUnitsOfMeasurement.Joules, "A_Joules_20", 2),
                tags: new[] { "Offset Z", "Energy" });
 
         /// <summary>

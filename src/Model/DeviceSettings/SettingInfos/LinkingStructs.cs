@@ -4,7 +4,7 @@ using EZMetrology.Enums;
 
 namespace MyPod.Model.DeviceSettings.SettingInfos;
 
-public struct LinkedIsInert(Func<IBooleanDynamicSettingInfo> getLinkedBooleanSettingInfo, object inertValue, bool isInverse = false)
+public struct LinkedIsInert(Func<IBooleanDynamicSettingInfo> getLinkedBooleanSettingInfo, object inertValue = null, bool isInverse = false)
 {
     /// <summary>
     /// Wraps the single linked boolean info in a one-element array, so GetIsInert reads its value
