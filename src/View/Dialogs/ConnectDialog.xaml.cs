@@ -40,12 +40,12 @@ namespace MyPod.View.Dialogs
             if (sender is ContentControl control
                 && control.Content is EZSimpleDevice clickedDevice)
             {
-                if (ViewModel.CanConnect(clickedDevice: clickedDevice))
+                if (ViewModel.CanConnect(deviceToConnectTo: clickedDevice))
                 {
                     // Disconnecting before Connect means at most one device is connected when the
                     // new attempt starts.
                     await ViewModel.Disconnect();
-                    if (await ViewModel.Connect(deviceToConnect: clickedDevice))
+                    if (await ViewModel.Connect(deviceToConnectTo: clickedDevice))
                     {
                         // Scrolls only after a successful connect, so a failed attempt leaves the
                         // list position unchanged.
