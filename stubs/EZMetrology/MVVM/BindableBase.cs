@@ -1,6 +1,8 @@
 // Stand-in for the maker's library (EZMetrology): base class with property-change notification, in the overloads the
 // program calls. SetValue stores a new value, raises PropertyChanged and returns true only when the value changes.
 using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
 
 namespace EZMetrology.MVVM
@@ -79,7 +81,14 @@ namespace EZMetrology.MVVM
 		{
 			var previous = field;
 			if (!SetValue(ref field, value, true, notifyPropertyName)) return false;
-			onChanged?.DynamicInvoke(this, previous, value);
+			try
+			{
+				onChanged?.DynamicInvoke(this, previous, value);
+			}
+			catch (TargetInvocationException e) when (e.InnerException != null)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
 			return true;
 		}
 	}
