@@ -12,12 +12,12 @@ public class DateTimeDynamicSettingInfo : KnownDynamicSettingInfo, IDynamicSetti
         DynamicSettingInfo.Key uniqueKey,
         System.Type dataType,
         string localizedNameKey,
-        string localizedToolTipKey,
-        LinkedIsEnabled? linkedIsEnabled,
-        LinkedIsInert? linkedIsInert,
-        Enums.SettingCategory category,
+        string localizedTooltipKey,
+        LinkedIsEnabled? isEnabledInfo = null,
+        LinkedIsInert? isInertInfo = null,
+        Enums.SettingCategory category = default,
         params string[] tags)
-        : base(uniqueKey, dataType, localizedNameKey, localizedToolTipKey, linkedIsEnabled, linkedIsInert, category, tags)
+        : base(uniqueKey, dataType, localizedNameKey, localizedTooltipKey, isEnabledInfo, isInertInfo, category, tags)
     {
     }
 
