@@ -71,8 +71,9 @@ namespace MyPod.Model.UnitProviders
             _localizedStringDictionary = new Dictionary<TUnitEnum, string>();
             _decimalPlaceDictionary = new Dictionary<TUnitEnum, int>();
             // The dictionaries are filled before LocalizedEnumValues and CurrentUnit are set,
-            // because SelectedEnum and the key lookups read them.
-            foreach (var baseUnit in Enum.GetValues(UnitType).Cast<TUnitEnum>())
+            // because SelectedEnum and the key lookups read them. Distinct: the library names some
+            // units several ways, and GetValues gives such a value once per name.
+            foreach (var baseUnit in Enum.GetValues(UnitType).Cast<TUnitEnum>().Distinct())
             {
                 var tuple = GetUnitDefinition(baseUnit);
                 if (tuple != null)

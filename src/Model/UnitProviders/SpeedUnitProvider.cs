@@ -27,7 +27,9 @@ namespace MyPod.Model.UnitProviders
                 case SpeedUnitsOfMeasurement.FT_PER_SEC:
                     return (2, "A_FTPerSecond_20");
                 default:
-                    throw new NotImplementedException($"{forUnit} case not implemented yet.");
+                    // A unit the library has but the speed settings do not offer (inches per
+                    // minute, which only the CSV export converts from).
+                    return null;
             }
         }
 

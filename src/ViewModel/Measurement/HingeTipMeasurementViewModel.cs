@@ -116,8 +116,7 @@ namespace MyPod.ViewModel.Measurement
         public BooleanDynamicSetting HingeTipModeEnabledSetting
         {
             get { return _hingeTipModeEnabledSetting; }
-            // This listener watches "IsTrue", but MeasurementEnabled reads IsEffectivelyTrue.
-            private set { ReactiveBindableBase.SetObservableValue(ref _hingeTipModeEnabledSetting, value, this, "IsTrue", vmdl => vmdl.OnPropertyChanged(nameof(MeasurementEnabled))); }
+            private set { ReactiveBindableBase.SetObservableValue(ref _hingeTipModeEnabledSetting, value, this, "IsEffectivelyTrue", vmdl => vmdl.OnPropertyChanged(nameof(MeasurementEnabled))); }
         }
 
         /// <summary>

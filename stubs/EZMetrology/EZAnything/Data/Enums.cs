@@ -73,13 +73,11 @@ namespace EZMetrology.EZAnything.Data
 		M_PER_SEC = MetersPerSecond,
 		FeetPerSecond = 2,
 		FT_PER_SEC = FeetPerSecond,
-		InchesPerSecond = 3,
 		InchesPerMinute = 4,
 		DegreesPerSecond = 5,
 		DegreePerSecond = DegreesPerSecond,
 		DEGREES_PER_SEC = DegreesPerSecond,
-		radius_mm = 6,
-		MilimetersPerSecondSquared = 7,
+		radius_mm = MillimetersPerSecond,
 	}
 
 	public enum DisplacementUnitsOfMeasurement
@@ -138,11 +136,11 @@ namespace EZMetrology.EZAnything.Data
 		Pa = Pascal,
 		millibar = 1,
 		mbar = millibar,
-		mbar_20 = 2,
+		mbar_20 = millibar,
 		mmHg = 3,
 		mmH2O = 4,
 		psi = 5,
-		metric_PSI = 6,
+		metric_PSI = psi,
 	}
 
 	public enum EnergyUnitsOfMeasurement

@@ -42,7 +42,6 @@ namespace EZMetrology.EZAnything.Utils
 			SpeedUnitsOfMeasurement.MillimetersPerSecond => 0.001,
 			SpeedUnitsOfMeasurement.MetersPerSecond => 1.0,
 			SpeedUnitsOfMeasurement.FeetPerSecond => Foot,
-			SpeedUnitsOfMeasurement.InchesPerSecond => Inch,
 			SpeedUnitsOfMeasurement.InchesPerMinute => Inch / 60.0,
 			_ => throw new ArgumentOutOfRangeException(nameof(unit), unit, "Not a linear speed; an angular speed needs a radius."),
 		};
@@ -85,11 +84,9 @@ namespace EZMetrology.EZAnything.Utils
 		{
 			PressureUnitsOfMeasurement.Pascal => 1.0,
 			PressureUnitsOfMeasurement.millibar => 100.0,
-			PressureUnitsOfMeasurement.mbar_20 => 100.0,
 			PressureUnitsOfMeasurement.mmHg => 133.322387415,
 			PressureUnitsOfMeasurement.mmH2O => 9.80665,
 			PressureUnitsOfMeasurement.psi => 6894.757293168,
-			PressureUnitsOfMeasurement.metric_PSI => 98066.5,
 			_ => throw new ArgumentOutOfRangeException(nameof(unit), unit, null),
 		};
 
