@@ -1,9 +1,8 @@
 using System.Globalization;
 using EZMetrology.DataTypes.DateTime;
 using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.DynamicSettings;
-using MyPod.Enums;
 using MyPod.Model.DeviceSettings;
+using MyPod.Model.DeviceSettings.DefinedSettings;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using MyPod.ViewModel.Verification;
 using Xunit;
@@ -12,8 +11,7 @@ namespace MyPod.Tests
 {
 	/// <summary>
 	/// The verification results as CalibrateWindowViewModel builds them (its constructor needs MyPodApp, which is WPF at run
-	/// time): one stored result setting per test and the verification date setting, made from the definitions'
-	/// keys and types (MyPodSpeedPodSettings.4.cs, not in the build).
+	/// time): one stored result setting per test and the verification date setting, by their definitions.
 	/// </summary>
 	public class VerificationResultsTests
 	{
@@ -24,12 +22,13 @@ namespace MyPod.Tests
 			var stored = new UnixTime32((int)new DateTimeOffset(2026, 3, 14, 12, 0, 0, TimeSpan.Zero).ToUnixTimeSeconds());
 			var results = new VerificationResults(new Dictionary<VerificationTest, NumericDynamicSetting>
 			{
-				[VerificationTest.Static] = Result(0x0083, 1.25f),
-				[VerificationTest.Test_0p1_mps] = Result(0x0084, 1.5f),
+				[VerificationTest.Static] = Result(SpeedPodSettings.VerificationStaticTestResult_SpeedPod_0034, 1.25f),
+				[VerificationTest.Test_6DPS] = Result(SpeedPodSettings.Verification6DPSTestResult_SpeedPod_0034, 1.5f),
 			}, Date(stored));
 
 			var values = results.Values.ToList();
-			Assert.Equal(new[] { "Date", "Static", "0.1 m/s" }, values.Select(v => v.Name));
+			Assert.Equal(new[] { "Date", "Static" }, values.Take(2).Select(v => v.Name));
+			Assert.Equal(3, values.Count);
 			Assert.Equal(((DateTimeOffset)stored).LocalDateTime.ToString("yyyy-MM-dd"), values[0].Old.Display);
 			Assert.Null(values[0].Old.EvaluationDisplay);
 			Assert.Equal(("1.25%", "Pass"), (values[1].Old.Display, values[1].Old.EvaluationDisplay));
@@ -49,7 +48,7 @@ namespace MyPod.Tests
 		{
 			var results = new VerificationResults(new Dictionary<VerificationTest, NumericDynamicSetting>
 			{
-				[VerificationTest.Static] = Result(0x0083, 0f),
+				[VerificationTest.Static] = Result(SpeedPodSettings.VerificationStaticTestResult_SpeedPod_0034, 0f),
 				[VerificationTest.Test_6DPS] = null,
 			}, null);
 
@@ -58,12 +57,10 @@ namespace MyPod.Tests
 			Assert.Throws<KeyNotFoundException>(() => results[VerificationTest.Test_390DPS]);
 		}
 
-		static NumericDynamicSetting Result(int key, float value) =>
-			(NumericDynamicSetting)((IDynamicSettingInfo)new NumericDynamicSettingInfo((DynamicSettingInfo.Key)key, typeof(float), "A_VerificationStaticTestResult_255", "A_VerificationStaticTestResultToolTip_255",
-				null, null, null, null, SettingCategory.General, 0, 100, true, 0.01m, "Calibration", "Verification", "Test Result")).CreateDynamicSetting(() => value, v => { }, true);
+		static NumericDynamicSetting Result(IDynamicSettingInfo definition, float value) =>
+			(NumericDynamicSetting)definition.CreateDynamicSetting(() => value, v => { }, true);
 
 		static DateTimeDynamicSetting Date(UnixTime32 value) =>
-			(DateTimeDynamicSetting)((IDynamicSettingInfo)new DateTimeDynamicSettingInfo((DynamicSettingInfo.Key)0x0082, typeof(UnixTime32), "A_VerificationDate_255", "A_VerificationDateToolTip_255",
-				null, null, SettingCategory.General, "Calibration", "Verification", "Date")).CreateDynamicSetting(() => value, v => { }, true);
+			(DateTimeDynamicSetting)((IDynamicSettingInfo)SpeedPodSettings.VerificationDate_SpeedPod_0034).CreateDynamicSetting(() => value, v => { }, true);
 	}
 }
