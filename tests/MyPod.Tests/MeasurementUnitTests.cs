@@ -1,0 +1,49 @@
+using EZMetrology.DataTypes.Enum;
+using EZMetrology.EZAnything.Data;
+using MyPod.Model.DeviceSettings;
+using MyPod.Model.DeviceSettings.DefinedSettings;
+using MyPod.Model.DeviceSettings.SettingInfos;
+using MyPod.Model.UnitProviders;
+using Xunit;
+
+namespace MyPod.Tests
+{
+	/// <summary>
+	/// The measurement view models (built on MyPodApp, WPF at run time) show each value as
+	/// Math.Round(converter(value, radius), CurrentPreferredDecimalPlaces) with the unit of CurrentLocalizedAbbreviationKey,
+	/// the converter coming from their unit provider: the device's unit setting through UnitProviderShim when it has one.
+	/// This tests that provider for ClosingSpeedMeasurementViewModel, whose measurement is in degrees per second.
+	/// </summary>
+	public class MeasurementUnitTests
+	{
+		[Fact]
+		public void SpeedUnitsSetting_AsTheReadoutsProvider_ConvertsDegreesPerSecondAtTheDoorRadius_InTheChosenUnit()
+		{
+			object deviceValue = (UEnum8)SpeedUnitsOfMeasurement.MetersPerSecond;
+			var setting = (UnitEnumerationDynamicSetting)((IDynamicSettingInfo)SpeedPodSettings.SpeedUnits_Any_0000).CreateDynamicSetting(() => deviceValue, v => deviceValue = v, true);
+			var provider = UnitProviderShim.Create<SpeedUnitsOfMeasurement>(setting);
+			var fromDegreesPerSecond = provider.GetFromRadialUnitConverter(SpeedUnitsOfMeasurement.DegreesPerSecond);
+
+			Assert.Equal((3, "A_MPerSecond_20"), (provider.CurrentPreferredDecimalPlaces, provider.CurrentLocalizedAbbreviationKey));
+			Assert.Equal(1.000m, Math.Round(fromDegreesPerSecond(57.29578m, 1000m), provider.CurrentPreferredDecimalPlaces));
+			Assert.Equal(0.500m, Math.Round(fromDegreesPerSecond(57.29578m, 500m), provider.CurrentPreferredDecimalPlaces));
+
+			int unitChanges = 0;
+			provider.UnitChanged += (_, _) => unitChanges++;
+			setting.SelectedEnum = setting.LocalizedEnumValues.Single(v => v.Value.Equals(SpeedUnitsOfMeasurement.MillimetersPerSecond));
+			Assert.Equal((1, 0, "A_MMPerSecond_20"), (unitChanges, provider.CurrentPreferredDecimalPlaces, provider.CurrentLocalizedAbbreviationKey));
+			Assert.Equal(1200m, Math.Round(fromDegreesPerSecond(57.29578m, 1200m), provider.CurrentPreferredDecimalPlaces));
+		}
+
+		/// <summary>A provider of another unit kind, or an undefined unit, is refused when the converter is made.</summary>
+		[Fact]
+		public void ReadoutConverter_OtherUnitKindOrUndefinedUnit_IsRefused()
+		{
+			object deviceValue = (UEnum8)SpeedUnitsOfMeasurement.MetersPerSecond;
+			var setting = (UnitEnumerationDynamicSetting)((IDynamicSettingInfo)SpeedPodSettings.SpeedUnits_Any_0000).CreateDynamicSetting(() => deviceValue, v => deviceValue = v, true);
+
+			Assert.Throws<ArgumentException>(() => UnitProviderShim.Create<ForceUnitsOfMeasurement>(setting));
+			Assert.Throws<ArgumentOutOfRangeException>(() => UnitProviderShim.Create<SpeedUnitsOfMeasurement>(setting).GetFromRadialUnitConverter((SpeedUnitsOfMeasurement)99));
+		}
+	}
+}
