@@ -43,7 +43,7 @@ namespace MyPod.View.Behaviors
                 // This code raises an event that claims to be from the child, thereby triggering our parent's
                 // handler.
                 AssociatedObject.RaiseEvent(new MouseWheelEventArgs(e.MouseDevice,
-                    e.Timestamp, e.Delta) { RoutedEvent = MouseWheelEvent });
+                    e.Timestamp, e.Delta) { RoutedEvent = UIElement.MouseWheelEvent });
                 // Marks the original handled so the child never scrolls; the relayed copy raised
                 // above still bubbles to the ancestors.
                 e.Handled = true;

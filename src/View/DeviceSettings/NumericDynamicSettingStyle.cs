@@ -1,4 +1,4 @@
-using DevExpress.Xpf.Editors.Settings;
+using DevExpress.Xpf.Editors;
 
 namespace MyPod.View.DeviceSettings
 {

@@ -10,7 +10,7 @@ namespace MyPod.View.DeviceSettings
     /// </summary>
     public partial class PixelLimitedDynamicSettingView
     {
-        PixelWidthLimitedDynamicSetting BoundSetting;
+        Model.DeviceSettings.PixelWidthLimitedDynamicSetting BoundSetting;
         
         
         public PixelLimitedDynamicSettingView()
@@ -26,7 +26,7 @@ namespace MyPod.View.DeviceSettings
         private void DisplayField_Validate(object sender, ValidationEventArgs e)
         {
             // A context of another type throws here; only null returns early.
-            PixelWidthLimitedDynamicSetting ClassObject = (PixelWidthLimitedDynamicSetting)DataContext;
+            Model.DeviceSettings.PixelWidthLimitedDynamicSetting ClassObject = (Model.DeviceSettings.PixelWidthLimitedDynamicSetting)DataContext;
             if (ClassObject == null)
                 return;
 
@@ -49,24 +49,24 @@ namespace MyPod.View.DeviceSettings
         /// Kept so the Value subscription can be detached from the old setting before attaching to
         /// the new one.
         /// </summary>
-        PixelWidthLimitedDynamicSetting previous;
+        Model.DeviceSettings.PixelWidthLimitedDynamicSetting previous;
 
         private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             // Weak event manager is used, so the setting does not keep this view alive.
             if (previous != null)
             {
-                PropertyChangedEventManager.RemoveHandler(previous, Validate, nameof(PixelWidthLimitedDynamicSetting.Value));
+                PropertyChangedEventManager.RemoveHandler(previous, Validate, nameof(Model.DeviceSettings.PixelWidthLimitedDynamicSetting.Value));
             }
 
 
             // A non-null context of another type throws here.
-            PixelWidthLimitedDynamicSetting container = (PixelWidthLimitedDynamicSetting)DataContext;
+            Model.DeviceSettings.PixelWidthLimitedDynamicSetting container = (Model.DeviceSettings.PixelWidthLimitedDynamicSetting)DataContext;
             if (container != null)
             {
                 this.BoundSetting = container;
                 previous = container;
-                PropertyChangedEventManager.AddHandler(previous, Validate, nameof(PixelWidthLimitedDynamicSetting.Value));
+                PropertyChangedEventManager.AddHandler(previous, Validate, nameof(Model.DeviceSettings.PixelWidthLimitedDynamicSetting.Value));
             }
             else
                 DisplayField.Text = "";

@@ -1,5 +1,6 @@
 using MyPod.Model.DeviceSettings;
 using MyPod.ViewModel;
+using MyPod.ViewModel.DeviceSettings;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -9,7 +9,6 @@ using System.Windows.Markup;
 using System.Xml.Serialization;
 using MyPod.ViewModel.DeviceSettings;
 using MyPod.View.DeviceSettings;
-using MyPod.View.DeviceSettings.Frequency;
 
 namespace MyPod.View.Dialogs
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
-using static MyPod.Model.Common.Constant;
 using static MyPod.Properties.strings;
 
 namespace MyPod.View.Panels

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MyPod.ViewModel.Readouts;
 
 namespace MyPod.View.Readouts
 {

@@ -2,6 +2,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 
 using MyPod.ViewModel;
+using ToleranceTable = MyPod.ViewModel.ToleranceTable;
 using MyPod.ViewModel.Tabs;
 
 using System;
