@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using EZMetrology.EZAnything.Data;
 using MyPod.ViewModel;
 using System.Windows.Media.Animation;
-using MyPod.Model.Data;
 
 namespace MyPod.Templates
 {
