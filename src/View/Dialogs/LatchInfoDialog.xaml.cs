@@ -21,7 +21,7 @@ namespace MyPod.View.Dialogs
         }
 
         /// <summary>
-        /// Only the bottom button closes; the settings buttons have no click handler here.
+        /// Only the bottom button closes; the settings buttons run the view model's commands.
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {

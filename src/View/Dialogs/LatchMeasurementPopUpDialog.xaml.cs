@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Core;
+using EZMetrology.EZAnything.Data.LatchDetect;
 using MyPod.ViewModel.Dialogs;
 using System.Windows;
 
@@ -21,10 +22,16 @@ namespace MyPod.View.Dialogs
         }
 
         /// <summary>
-        /// All three choices close the window; the choice itself is not recorded in this handler.
+        /// All three choices close the window after giving the choice to the view model.
         /// </summary>
         private void CloseWindow_Click(object sender, RoutedEventArgs e)
         {
+            if (sender == ButtonLatched)
+                ViewModel.AcknowledgeMeasurementCommand.Execute(LatchState.PASS);
+            else if (sender == ButtonNotLatched)
+                ViewModel.AcknowledgeMeasurementCommand.Execute(LatchState.FAIL);
+            else if (sender == ButtonDiscard)
+                ViewModel.DiscardMeasurementCommand.Execute(null);
             Close();
         }
     }

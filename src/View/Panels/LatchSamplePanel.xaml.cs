@@ -1,3 +1,4 @@
+using EZMetrology.EZAnything.Data.LatchDetect;
 using MyPod.ViewModel.Panels;
 using System.Windows;
 using System.Windows.Controls;
@@ -24,6 +25,17 @@ namespace MyPod.View.Panels
         public LatchSamplePanel()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Keeps the view model's selected records in step with the list's selection.
+        /// </summary>
+        private void ListView_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            foreach (LatchDetectAudit.Report.Item item in e.RemovedItems)
+                ViewModel.SelectedRecords.Remove(item);
+            foreach (LatchDetectAudit.Report.Item item in e.AddedItems)
+                ViewModel.SelectedRecords.Add(item);
         }
     }
 }
