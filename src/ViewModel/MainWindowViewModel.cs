@@ -411,7 +411,7 @@ namespace MyPod.ViewModel {
                     // starting it then throws. The warning at the end uses it to choose "could not
                     // start" over "not found".
                     fileSuccess = true;
-                    if (execute) Process.Start(fileMap.Index);
+                    if (execute) Process.Start(new ProcessStartInfo(fileMap.Index) { UseShellExecute = true });
                     return true;
                 }
                 catch (System.ComponentModel.Win32Exception e) {
@@ -423,7 +423,7 @@ namespace MyPod.ViewModel {
             if (File.Exists(fileMap.CHM)) {
                 try {
                     fileSuccess = true;
-                    if (execute) Process.Start(fileMap.CHM);
+                    if (execute) Process.Start(new ProcessStartInfo(fileMap.CHM) { UseShellExecute = true });
                     return true;
                 }
                 catch (System.ComponentModel.Win32Exception e) {
@@ -435,7 +435,7 @@ namespace MyPod.ViewModel {
             if (File.Exists(fileMap.PDF)) {
                 try {
                     fileSuccess = true;
-                    if (execute) Process.Start(fileMap.PDF);
+                    if (execute) Process.Start(new ProcessStartInfo(fileMap.PDF) { UseShellExecute = true });
                     return true;
                 }
                 catch (System.ComponentModel.Win32Exception e) {

@@ -392,7 +392,7 @@ namespace MyPod.ViewModel.Panels
                 if (MessageBoxResult.Yes ==
                     EZMDialogView.Show(message_,
                         successTitle, MessageBoxButton.YesNo, MessageBoxImage.Question))
-                    _ = System.Diagnostics.Process.Start(Path.GetDirectoryName(dialog.FileName));
+                    _ = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.GetDirectoryName(dialog.FileName)) { UseShellExecute = true });
             }
             catch
             {
