@@ -54,12 +54,9 @@ namespace MyPod.View.Dialogs
         private void ListViewFirmware_GotFocus(object sender, RoutedEventArgs e)
         {
             if (sender != ListViewFirmware) throw new InvalidOperationException("Handler must be subscribed to ListViewFirmware.");
-            // Only focus landing on the list itself is accepted. A routed GotFocus from a child
-            // element carries a different Source and throws.
-            if (e.Source != ListViewFirmware) throw new InvalidOperationException("Source must be ListViewFirmware.");
 
-            // With no firmware or no active installation, focusing the list clears the shown
-            // installation.
+            // With no firmware or no active installation, focusing the list or one of its items
+            // clears the shown installation.
             if (ViewModel.Firmware?.ActiveFirmwareInstallation == null)
             {
                 ViewModel.ClearShownFirmwareInstallation();
