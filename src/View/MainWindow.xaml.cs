@@ -115,7 +115,7 @@ namespace MyPod.View
         private void btnRestart_Click(object sender, RoutedEventArgs e)
         {
             Application.Current.Shutdown();
-            System.Diagnostics.Process.Start(Application.ResourceAssembly.Location);
+            System.Diagnostics.Process.Start(Environment.ProcessPath);
         }
 
         /// <summary>
