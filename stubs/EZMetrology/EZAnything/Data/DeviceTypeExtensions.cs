@@ -7,7 +7,8 @@ namespace EZMetrology.EZAnything.Data
 {
 	public static class DeviceTypeExtensions
 	{
-		/// <summary>The pods whose settings this program reads and writes.</summary>
+		/// <summary>The pods whose settings this program reads and writes (the calibration pods too: the calibrator reads
+		/// their settings).</summary>
 		public static bool HasDynamicSettings(this DeviceType type)
 		{
 			switch (type)
@@ -27,6 +28,8 @@ namespace EZMetrology.EZAnything.Data
 				case DeviceType.MyPodAPlus:
 				case DeviceType.Strober:
 				case DeviceType.Autobalancer:
+				case DeviceType.EZEKIEL_WITH_GUN:
+				case DeviceType.EZEKIEL_VTF:
 					return true;
 				default:
 					return type.IsPack();
@@ -52,8 +55,8 @@ namespace EZMetrology.EZAnything.Data
 		/// <summary>Devices with dynamic settings keep setting profiles.</summary>
 		public static bool HasSettingProfiles(this DeviceType type) => type.HasDynamicSettings();
 
-		/// <summary>Devices with dynamic settings take firmware images.</summary>
-		public static bool CanUpdateFirmware(this DeviceType type) => type.HasDynamicSettings();
+		/// <summary>Devices with dynamic settings take firmware images, and so does the calibration bay.</summary>
+		public static bool CanUpdateFirmware(this DeviceType type) => type.HasDynamicSettings() || type == DeviceType.MetrologyCalibrationBay;
 
 		/// <summary>The packs stream images (their settings hold the image-stream switch).</summary>
 		public static bool CanSendImages(this DeviceType type) => type.IsPack();

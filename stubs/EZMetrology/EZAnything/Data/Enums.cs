@@ -574,10 +574,12 @@ namespace EZMetrology.EZAnything.Data
 		Paused = 3,
 		Finishing = 4,
 		Finished = 5,
-		Complete = 6,
 		Stopped = 7,
-		Canceled = 8,
-		Disposed = 9,
+		// The calibrate window names three of the states otherwise: a test can start once the last one is complete
+		// (ready), and the bay goes home once a test is disposed (finished) or canceled (stopped).
+		Complete = Ready,
+		Canceled = Stopped,
+		Disposed = Finished,
 	}
 
 	public enum CanOperatingBitRate
