@@ -36,5 +36,18 @@ namespace MyPod.Tests
 			var device = eza.Connect.Register(new EZSimpleDevice(type, Guid.NewGuid().ToString("N"), "Pod", ConnectionType.USB) { COMPortAddress = "COM3", FirmwareNum = 40 });
 			return (eza, licensing, device, DeviceCommunicator.Create(licensing, eza, device));
 		}
+
+		/// <summary>
+		/// A ConfiguringDevice (as DeviceConfigurer.ConfigureKnownDevice makes it) on a stand-in device that is connected.
+		/// Its own connection would load its managers on Connected, and SettingsManager.LoadAll adds the settings through
+		/// Application.Current.Dispatcher (WPF), so the device is connected through the fixture's ConnectionManager and the
+		/// ConfiguringDevice's managers stay unloaded: its settings and profile lists are empty.
+		/// </summary>
+		internal static async Task<(Model.EZAnything Eza, EZSimpleDevice Device, DeviceCommunicator Communication, ConfiguringDevice Configuring)> ConnectDevice()
+		{
+			var (eza, licensing, device, communication) = RegisterDevice();
+			if (!await ConnectionManager.Create(licensing, communication).ConnectOverAny()) throw new InvalidOperationException($"{device} did not connect.");
+			return (eza, device, communication, ConfiguringDevice.Create(licensing, eza, device));
+		}
 	}
 }

@@ -1,0 +1,43 @@
+using EZMetrology.EZAnything.Data;
+using Xunit;
+
+namespace MyPod.Tests
+{
+	/// <summary>
+	/// The measuring jobs, from the model method their command calls (the view models are built on MyPodApp, see
+	/// DeviceJobTests).
+	/// </summary>
+	public class MeasuringJobTests
+	{
+		/// <summary>ActiveDoorsViewModel's door and VIN setters call ConfiguringDevice.ActivateDoor; ClearVehicleInfoCommand calls ClearVehicleInformation.</summary>
+		[Fact]
+		public async Task ActivateDoor_ShowsTheVINOnTheDevice_AndClearVehicleInformationErasesIt()
+		{
+			var (_, device, _, configuring) = await TestData.ConnectDevice();
+
+			await configuring.ActivateDoor(DoorLocation.LeftFront, "AB12");
+			Assert.Equal(DoorLocation.LeftFront, device.CurrentDoorLocation);
+			Assert.Equal("AB12", device.DisplayedVins.Last());
+			Assert.Equal(("AB12", "AB12"), (configuring.DisplayedVIN, configuring.UserVIN));
+
+			await configuring.ClearVehicleInformation();
+			Assert.Equal(DoorLocation.None, device.CurrentDoorLocation);
+			Assert.Empty(device.DisplayedVins);
+			Assert.Equal((string.Empty, (string)null), (configuring.DisplayedVIN, configuring.UserVIN));
+		}
+
+		/// <summary>
+		/// MeasurementPanelViewModel.SaveMeasurementCommand asks for the name through SaveMeasurementPopUpDialog (WPF), then
+		/// calls MeasurementManager.SaveLastMeasurementToDeviceSD.
+		/// </summary>
+		[Fact]
+		public async Task SaveLastMeasurementToDeviceSD_SavesItOnTheDeviceUnderTheName()
+		{
+			var (_, device, _, configuring) = await TestData.ConnectDevice();
+
+			Assert.True(await configuring.Measurements.SaveLastMeasurementToDeviceSD("door1"));
+
+			Assert.Equal("door1", Assert.Single(device.SavedMeasurements));
+		}
+	}
+}
