@@ -22,6 +22,7 @@ namespace MyPod.Tests
 			var (_, device, _, configuring, profile) = await ConnectWithSavedProfile();
 
 			Assert.True(await configuring.Profiles.ActivateProfile(profile));
+			Assert.Same(Assert.Single(device.Profiles), device.ActiveProfile);
 			Assert.Same(profile.OnDevice, device.ActiveProfile);
 			Assert.Same(profile, configuring.Profiles.ActiveProfile);
 
