@@ -126,6 +126,7 @@ namespace MyPod.ViewModel.Dialogs
             // Factory settings get their own indexer, and it is pointed at the new collection
             // whenever the settings manager changes.
             _factoryIndexer = new DynamicSettingIndexer(Settings?.FactorySettings, OnIndexerSettingChanged);
+            VerificationIntervalSetting = GetVerificationIntervalSetting();
             
             ShowDiagnosticDialogCommand = new RelayCommand(() => ShowDiagnosticDialog(), () => CanShowDiagnosticDialog);
         }
@@ -134,6 +135,14 @@ namespace MyPod.ViewModel.Dialogs
         {
             base.OnSettingsChanged(previous);
             _factoryIndexer?.SetCollection(Settings?.FactorySettings);
+        }
+
+        private EnumerationDynamicSetting GetVerificationIntervalSetting() => Indexer[DynamicSettingInfo.Key.VerificationInterval, nameof(GetVerificationIntervalSetting)] as EnumerationDynamicSetting;
+
+        protected override void OnIndexerSettingChanged(string callerName)
+        {
+            if (callerName == nameof(GetVerificationIntervalSetting)) VerificationIntervalSetting = GetVerificationIntervalSetting();
+            else base.OnIndexerSettingChanged(callerName);
         }
 
         protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)
