@@ -501,7 +501,7 @@ namespace MyPod.ViewModel.Actors
                         var exportFolder = Path.GetDirectoryName(filePath);
                         // Starting a folder path opens it in the shell; any failure here shows a
                         // generic error but the export still counts as done.
-                        Process.Start(exportFolder);
+                        Process.Start(new ProcessStartInfo(exportFolder) { UseShellExecute = true });
                         return true;
                     }
                 }

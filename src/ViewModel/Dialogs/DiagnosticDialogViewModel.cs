@@ -177,7 +177,7 @@ namespace MyPod.ViewModel.Dialogs
 			{
 				// Opening the folder in the shell stands in for a success message; the message box
 				// appears only if that launch throws.
-				Diag.Process.Start(IOP.GetDirectoryName(fullFileName));
+				Diag.Process.Start(new Diag.ProcessStartInfo(IOP.GetDirectoryName(fullFileName)) { UseShellExecute = true });
 			}
 			catch
 			{

@@ -1,6 +1,6 @@
 // Stand-in for the maker's library (EZMetrology): the device API the program calls. No device is rebuilt: devices exist
 // because a caller registered them (Register) or the saved-devices file lists them; connect/disconnect change their state
-// and raise the events the program listens to.
+// and raise the events the program listens to. Its logging folder exists once an instance is made.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
@@ -26,6 +26,8 @@ namespace EZMetrology.EZAnything
 		{
 			ProductChecker = productChecker ?? throw new ArgumentNullException(nameof(productChecker));
 			Profiles = new ProfileStore();
+			// The library keeps its logs (communication, console, device print) in its logging folder from its start on.
+			_ = EZMetrology.Data.Settings.EzMetrologyLoggingPath;
 		}
 
 		public ProductChecker ProductChecker { get; }

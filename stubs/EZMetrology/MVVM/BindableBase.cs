@@ -1,6 +1,11 @@
 // Stand-in for the maker's library (EZMetrology): base class with property-change notification, in the overloads the
 // program calls. SetValue stores a new value, raises PropertyChanged and returns true only when the value changes.
+// A change raised off the UI thread of a running WPF application is delivered on that thread, queued (BeginInvoke, so no
+// thread waits for another): the program's actors change their properties on pool threads, and the view models answer
+// by raising their commands' CanExecuteChanged, which WPF accepts only on the UI thread. Without an application (tests)
+// a change is raised on the caller's thread.
 using System.ComponentModel;
+using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
@@ -18,7 +23,33 @@ namespace EZMetrology.MVVM
 		/// <param name="fireBase">Accepted for the callers that pass it; the change is raised either way.</param>
 		public void OnPropertyChanged([CallerMemberName] string propertyName = null, bool fireBase = true)
 		{
-			PropertyChanged?.Invoke(Sender ?? this, new PropertyChangedEventArgs(propertyName));
+			void raise() => PropertyChanged?.Invoke(Sender ?? this, new PropertyChangedEventArgs(propertyName));
+			if (!_withoutWpf)
+			{
+				try
+				{
+					if (QueuedOnUiThread(raise)) return;
+				}
+				catch (FileNotFoundException)
+				{
+					_withoutWpf = true;
+				}
+			}
+			raise();
+		}
+
+		// Set once the WPF assemblies turn out not to be there (the tests on Linux).
+		static bool _withoutWpf;
+
+		/// <summary>Queues <paramref name="raise"/> on the UI thread when called off it; false where there is no application
+		/// or the caller is on its thread. Kept apart so that only calling it loads WPF.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static bool QueuedOnUiThread(Action raise)
+		{
+			var dispatcher = System.Windows.Application.Current?.Dispatcher;
+			if (dispatcher == null || dispatcher.CheckAccess()) return false;
+			dispatcher.BeginInvoke(raise);
+			return true;
 		}
 
 		/// <summary>Stores the value; raises the change and returns true only when it differs from the field.</summary>

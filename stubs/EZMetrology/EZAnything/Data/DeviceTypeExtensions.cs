@@ -67,8 +67,8 @@ namespace EZMetrology.EZAnything.Data
 			typeof(DeviceType).GetFields(BindingFlags.Public | BindingFlags.Static)
 				.FirstOrDefault(f => (DeviceType)f.GetValue(null) == type)?.Name ?? type.ToString();
 
-		/// <summary>The folder where firmware images for this device type are downloaded.</summary>
+		/// <summary>The folder where firmware images for this device type are downloaded; it is created if absent.</summary>
 		public static string GetFirmwareDownloadsPath(this DeviceType type) =>
-			Path.Combine(EZMetrology.Data.Settings.EZMetrologyFullPath, "Downloads", type.GetProductName(), "Firmware");
+			Directory.CreateDirectory(Path.Combine(EZMetrology.Data.Settings.EZMetrologyFullPath, "Downloads", type.GetProductName(), "Firmware")).FullName;
 	}
 }
