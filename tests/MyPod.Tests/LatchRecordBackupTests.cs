@@ -1,6 +1,10 @@
 using System.IO;
+using EZMetrology.DRM;
+using EZMetrology.EZAnything;
+using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using EZMetrology.EZAnything.Data.Models;
+using MyPod.Model.Actors;
 using MyPod.Services;
 using Xunit;
 
@@ -51,6 +55,25 @@ namespace MyPod.Tests
 
 			Assert.Equal(file, await WaitForLines(2));
 			Assert.Equal(records.Select(LatchDetectRecord.ToCsvLine), File.ReadAllLines(file));
+		}
+
+		/// <summary>
+		/// LatchSessionWindowViewModel offers Start for a device connected over Bluetooth or Wi-Fi, and its command calls
+		/// ConfiguringDevice.StartLatchSettingsSession, which takes a wireless or remote connection: the device connected
+		/// over Bluetooth passes that check. Its latch manager is loaded with the settings, through the dispatcher (WPF),
+		/// so here the start ends at the latch support check that follows.
+		/// </summary>
+		[Fact]
+		public async Task StartLatchSettingsSession_OnADeviceConnectedOverBluetooth_PassesTheConnectionCheck()
+		{
+			var checker = new ProductChecker(Product.MyPod, 0);
+			var eza = new Model.EZAnything(checker);
+			var licensing = LicenseManager.Create(checker);
+			var device = eza.Connect.Register(new EZSimpleDevice(DeviceType.SpeedPod, Guid.NewGuid().ToString("N"), "Pod", ConnectionType.Bluetooth));
+			Assert.True(await ConnectionManager.Create(licensing, DeviceCommunicator.Create(licensing, eza, device)).ConnectOver(ConnectionType.Bluetooth));
+
+			var e = await Assert.ThrowsAsync<NotSupportedException>(() => ConfiguringDevice.Create(licensing, eza, device).StartLatchSettingsSession());
+			Assert.Equal("Latch detect session not supported for device.", e.Message);
 		}
 
 		/// <summary>The newest backup file once it holds <paramref name="lines"/> lines.</summary>

@@ -324,11 +324,13 @@ namespace MyPod.ViewModel.Windows
 
         public void SaveResultsToFlash()
         {
-            // Every test in the enum is visited, including ones left out of Results because of the
-            // gyro range. Their lookup throws, and 0 is stored for them instead.
+            // Every test in the enum that has a result setting is visited, including ones left out
+            // of Results because of the gyro range: their lookup throws, and 0 is stored for them
+            // instead. A test with no result setting (the m/s tests) has nothing to save.
             foreach (VerificationTest item in Enum.GetValues(typeof(VerificationTest)))
             {
                 var resultSetting = GetResultSetting(item);
+                if (resultSetting == null) continue;
 
                 try
                 {

@@ -289,8 +289,6 @@ namespace EZMetrology.EZAnything
 					return ConnectionTypes.COMPort;
 				case ConnectionType.Bluetooth:
 					return ConnectionTypes.Bluetooth;
-				case ConnectionType.Wireless:
-				case ConnectionType.Remote:
 				case ConnectionType.Wifi:
 					return ConnectionTypes.WIFI;
 				default:

@@ -1,23 +1,25 @@
 // Stand-in for the maker's library (EZMetrology): a BindableBase whose properties can hold objects that notify changes
 // themselves. SetObservableValue stores the new object, raises the owner's change, moves the owner's listener from the
 // previous object to the new one and runs the given callbacks at once; afterwards each callback runs again whenever the
-// object raises a change of the property it names (no name or an empty one: any property).
+// object raises a change of the property it names (no name or an empty one: any property). Each call site keeps its own
+// listener, so a subclass observing the same object under the same property as its base adds to the base's watch.
 using System.ComponentModel;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 
 namespace EZMetrology.MVVM
 {
 	public abstract class ReactiveBindableBase : BindableBase
 	{
-		// Listeners that owners have put on the objects they observe, by (owner, owner's property).
-		static readonly ConditionalWeakTable<object, Dictionary<(object Owner, string Property), PropertyChangedEventHandler>> _listeners = new();
+		// Listeners that owners have put on the objects they observe, by (owner, owner's property, the call site's first callback).
+		static readonly ConditionalWeakTable<object, Dictionary<(object Owner, string Property, MethodInfo Site), PropertyChangedEventHandler>> _listeners = new();
 
 		/// <summary>Moves the owner's listener named <paramref name="ownProperty"/> from <paramref name="previous"/> to
 		/// <paramref name="current"/> and runs the callbacks once.</summary>
-		internal static void Observe(object previous, object owner, object current, string ownProperty, IEnumerable<(string Property, Action Callback)> handlers)
+		internal static void Observe(object previous, object owner, object current, string ownProperty, IEnumerable<(string Property, Action Callback, MethodInfo Site)> handlers)
 		{
 			var list = handlers.Where(h => h.Callback != null).ToArray();
-			var key = (owner, ownProperty ?? string.Empty);
+			var key = (owner, ownProperty ?? string.Empty, list.FirstOrDefault().Site);
 			if (previous is INotifyPropertyChanged oldSource && _listeners.TryGetValue(previous, out var oldMap))
 			{
 				lock (oldMap)
@@ -29,7 +31,7 @@ namespace EZMetrology.MVVM
 			{
 				PropertyChangedEventHandler handler = (sender, e) =>
 				{
-					foreach (var (property, callback) in list)
+					foreach (var (property, callback, _) in list)
 					{
 						if (string.IsNullOrEmpty(property) || string.IsNullOrEmpty(e.PropertyName) || property == e.PropertyName)
 							callback();
@@ -43,7 +45,7 @@ namespace EZMetrology.MVVM
 				}
 				newSource.PropertyChanged += handler;
 			}
-			foreach (var (_, callback) in list) callback();
+			foreach (var (_, callback, _) in list) callback();
 		}
 
 		static bool Store<T>(ref T field, T value, BindableBase owner, string notifyPropertyName, out T previous)
@@ -55,8 +57,8 @@ namespace EZMetrology.MVVM
 			return true;
 		}
 
-		static IEnumerable<(string, Action)> Bind<TOwner>(TOwner owner, IEnumerable<(string Property, Action<TOwner> Callback)> handlers) =>
-			handlers.Where(h => h.Callback != null).Select(h => (h.Property, (Action)(() => h.Callback(owner))));
+		static IEnumerable<(string, Action, MethodInfo)> Bind<TOwner>(TOwner owner, IEnumerable<(string Property, Action<TOwner> Callback)> handlers) =>
+			handlers.Where(h => h.Callback != null).Select(h => (h.Property, (Action)(() => h.Callback(owner)), h.Callback.Method));
 
 		// ---- forms with an owner (static: also called as ReactiveBindableBase.SetObservableValue) ----
 

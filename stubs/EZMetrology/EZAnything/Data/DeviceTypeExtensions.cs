@@ -8,7 +8,7 @@ namespace EZMetrology.EZAnything.Data
 	public static class DeviceTypeExtensions
 	{
 		/// <summary>The pods whose settings this program reads and writes (the calibration pods too: the calibrator reads
-		/// their settings).</summary>
+		/// their settings, EZEKIEL_WITH_GUN and EZEKIEL_VTF, are the speed and energy pods).</summary>
 		public static bool HasDynamicSettings(this DeviceType type)
 		{
 			switch (type)
@@ -28,8 +28,6 @@ namespace EZMetrology.EZAnything.Data
 				case DeviceType.MyPodAPlus:
 				case DeviceType.Strober:
 				case DeviceType.Autobalancer:
-				case DeviceType.EZEKIEL_WITH_GUN:
-				case DeviceType.EZEKIEL_VTF:
 					return true;
 				default:
 					return type.IsPack();
