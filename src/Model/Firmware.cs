@@ -1,6 +1,6 @@
-using EZMetrology.EZAnything.Data;
-using EZMetrology.MVVM;
-using EZMetrology.Utils;
+using CalvoMex.EZAnything.Data;
+using CalvoMex.MVVM;
+using CalvoMex.Utils;
 using System;
 using System.IO;
 using System.IO.Compression;

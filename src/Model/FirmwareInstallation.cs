@@ -1,6 +1,6 @@
-using EZMetrology.EZAnything;
-using EZMetrology.EZAnything.Data.Models;
-using EZMetrology.MVVM;
+using CalvoMex.EZAnything;
+using CalvoMex.EZAnything.Data.Models;
+using CalvoMex.MVVM;
 using System;
 using System.ComponentModel;
 

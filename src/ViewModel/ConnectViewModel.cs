@@ -337,7 +337,7 @@ namespace MyPod.ViewModel
 
             var userMessage = TranslationSource.Instance["A_DeepSleepConfirmation_255"];
             var result = DevExpress.Xpf.Core.DXMessageBox.Show(userMessage,
-                TranslationSource.Instance["A_DeepSleepConfirmationHeader_255"], MessageBoxButton.OKCancel);
+                TranslationSource.Instance["A_DeepSleepConfirmationHeader"], MessageBoxButton.OKCancel);
             // Cancelling writes false explicitly so the setting does not stay at a value the user
             // did not confirm.
             if (result != MessageBoxResult.OK)

@@ -1,8 +1,10 @@
-using EZMetrology.EZAnything;
-using EZMetrology.EZAnything.Data;
-using EZMetrology.EZAnything.Data.DynamicSettings;
-using EZMetrology.EZAnything.Data.MessageBuilders;
-using EZMetrology.MVVM;
+using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Docking;
+using CalvoMex.EZAnything;
+using CalvoMex.EZAnything.Data;
+using CalvoMex.EZAnything.Data.DynamicSettings;
+using CalvoMex.EZAnything.Data.MessageBuilders;
+using CalvoMex.MVVM;
 using GalaSoft.MvvmLight.CommandWpf;
 using MyPod.Extensions;
 using MyPod.Model;
@@ -23,23 +25,23 @@ namespace MyPod.ViewModel
     {
         #region Private Fields
 
-        private EZMetrology.EZAnything.Data.Models.Measurement
+        private CalvoMex.EZAnything.Data.Models.Measurement
             _closingSpeedMeasurement;
 
-        private EZMetrology.EZAnything.Data.Models.Measurement
+        private CalvoMex.EZAnything.Data.Models.Measurement
             _windowVibrationMeasurement;
 
         #endregion Private fields
 
         #region Public Properties
 
-        public EZMetrology.EZAnything.Data.Models.Measurement ClosingSpeedMeasurement
+        public CalvoMex.EZAnything.Data.Models.Measurement ClosingSpeedMeasurement
         {
             get { return _closingSpeedMeasurement; }
             set { SetValue(ref _closingSpeedMeasurement, value); }
         }
 
-        public EZMetrology.EZAnything.Data.Models.Measurement WindowVibrationMeasurement
+        public CalvoMex.EZAnything.Data.Models.Measurement WindowVibrationMeasurement
         {
             get { return _windowVibrationMeasurement; }
             set { SetValue(ref _windowVibrationMeasurement, value); }

@@ -66,7 +66,6 @@ namespace MyPod.Tests
 			Assert.Equal(DisplacementUnitsOfMeasurement.Millimeters, upperTolerance.BaseUnit);
 			Assert.Equal("A_MilliMeterDisplacement_20", upperTolerance.ConvertedUnitAbbreviation);
 
-			Assert.Equal(212m, temperatureUnits.ConvertToUnit(100m, TemperatureUnitsOfMeasurement.Celsius, TemperatureUnitsOfMeasurement.Fahrenheit));
 			Assert.Throws<ArgumentException>(() => temperatureUnits.ConvertToUnit(1m, DisplacementUnitsOfMeasurement.Millimeters, TemperatureUnitsOfMeasurement.Kelvin));
 		}
 

@@ -33,6 +33,24 @@ namespace MyPod.Tests
 			Assert.Equal(EZDeviceSessionMeasurementReceivedEvent.DoorClosed, e.Action);
 		}
 
+		/// <summary>
+		/// WindowShakeMeasurementViewModel keeps a received measurement of type WindowShake and CSVModuleViewModel writes one
+		/// of type WindowVibration: a window-shake measurement the device raises is passed on as both.
+		/// </summary>
+		[Fact]
+		public void MeasurementManager_PassesOnAWindowShakeMeasurement_AsTheReadoutAndTheCsvWriterNameIt()
+		{
+			var (eza, licensing, device, communication) = TestData.RegisterDevice();
+			var measurements = MeasurementManager.Create(eza, licensing, communication);
+			var received = new List<MeasurementType>();
+			measurements.MeasurementReceived += (_, e) => received.Add(e.Measurement.Type);
+
+			device.ReceiveMeasurement(new Measurement { Type = MeasurementType.WindowShake, RawValue = 3.5 });
+
+			var type = Assert.Single(received);
+			Assert.True(type == MeasurementType.WindowShake && type == MeasurementType.WindowVibration);
+		}
+
 		[Fact]
 		public void MeasurementManager_DisposedOrForAConfigurationManager_PassesOnNothing()
 		{

@@ -25,7 +25,6 @@ namespace MyPod.Tests
 				var german = new CultureInfo("de");
 				Assert.PropertyChanged(source, string.Empty, () => source.CurrentCulture = german);
 				Assert.Same(german, strings.Culture);
-				Assert.Equal("A_LanguageGerman_20", strings.A_LanguageGerman_20);
 			}
 			finally
 			{

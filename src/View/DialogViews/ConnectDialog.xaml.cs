@@ -1,6 +1,8 @@
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
+using EZMetrology.UI.Extensions;
 using MyPod.Manager;
 using System;
 using System.ArrayExtensions;

@@ -1,7 +1,10 @@
 using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using EZMetrology.EZAnything;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
+using EZMetrology.UI.Languages;
 using MyPod.ViewModel;
 using System.CodeDom;
 using System.Windows;

@@ -1,7 +1,10 @@
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.LatchDetect;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
+using EZMetrology.UI.Extensions;
 using MyPod.Manager;
 using MyPod.Model;
 using MyPod.Properties;

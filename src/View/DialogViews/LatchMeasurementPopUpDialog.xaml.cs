@@ -1,4 +1,6 @@
+using DevExpress.Data.Extensions;
 using DevExpress.Xpf.Core;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,8 @@
 using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Data;
+using DevExpress.Xpf.Grid;
 using EZMetrology.EZAnything;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using MyPod.ViewModel;
 using System.CodeDom;

@@ -1,7 +1,10 @@
+using DevExpress.Collections;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.LatchDetect;
 using EZMetrology.Manager;
+using EZMetrology.UI;
 using EZMetrology.UI.Controls;
 using EZMetrology.UI.Windows;
 using MyPod.Manager;

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using DevExpress.Xpf.Grid;
 using MyPod.ViewModel.SettingCategories.ClosingSpeedSettings;
 using System.CodeDom.Compiler;
 using System.Windows.Markup;

@@ -5,6 +5,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.Manager;
+using EZMetrology.MCI;
 using EZMetrology.UI.Windows;
 using MyPod.Utility;
 using MyPod.ViewModel;

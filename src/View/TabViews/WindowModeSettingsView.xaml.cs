@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
+using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using MyPod.ViewModel.SettingCategories;
 using MyPod.ViewModel.ToleranceTable;

@@ -1,4 +1,5 @@
 using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Grid;
 using MyPod.Model.LatchSettings;
 using MyPod.ViewModel.Windows;
 using System.Windows;

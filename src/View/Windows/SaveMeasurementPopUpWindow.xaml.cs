@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using DevExpress.Xpf.Core;
 using EZMetrology.UI.Controls;
+using EZMetrology.UI.Controls.DataContextWrappers;
 using MyPod.ViewModel.Windows;
 
 namespace MyPod.View.Windows

@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data.DynamicSettings;

@@ -1,6 +1,7 @@
+using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Core;
 using EZMetrology.EZAnything.Data.LatchDetect;
-using static EZMetrology.EZAnything.Data.LatchDetect.LatchDetectAudit.Report;
+using EZMetrology.EZAnything.Data.LatchDetect.LatchDetectAudit.Report;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using EZMetrology.MVVM;
 using GalaSoft.MvvmLight.CommandWpf;

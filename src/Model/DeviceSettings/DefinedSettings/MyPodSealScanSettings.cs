@@ -5,7 +5,7 @@ using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;
 using System.Collections.Generic;
-using EZMetrology.EZAnything.Data.Models.EZDevice;
+using static EZMetrology.EZAnything.Data.Models.EZDevice;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -7,9 +7,19 @@ using EZMetrology.Enums;
 using System.Windows.Controls;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
+using MyPod.Utilities.Extensions;
 using System.Linq.Expressions;
+using MyPod.Utilities;
+using MyPod.Model.EZDeviceImplementations;
+using MyPod.Model.EZDeviceImplementations.InputObjects;
+using MyPod.Model.EZDeviceImplementations.InputObjectGenerationMethods;
+using MyPod.Model.Definitions;
+using MyPod.Messages;
 using EZMetrology.DataTypes.DateTime;
+using MyPod.Model.EZDeviceImplementations.OutputObjects.System;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
+using MyPod.ViewModels;
+using MyPod.Model.AdapterImplementations;
 using EZMetrology.EZAnything.Utils;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
@@ -275,7 +285,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.MeasurementAngle;
                 Type type = typeof(Single);
                 String friendlyName = @"A_MeasurementAngle_255";
-                String description = @"A_MeasurementAngleTooltip_255";
+                String description = @"A_MeasurementAngleToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.General;
                 decimal minimum = Decimal.MinValue;
@@ -302,7 +312,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.MeasurementAngleEnabled;
                 Type type = typeof(Boolean);
                 String friendlyName = @"A_MeasurementAngleEnabled_255";
-                String description = @"A_MeasurementAngleTooltip_255";
+                String description = @"A_MeasurementAngleToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.General;
 
@@ -532,7 +542,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.DeviceRadius;
                 Type type = typeof(Single);
                 String friendlyName = @"A_DoorRadius_20";
-                String description = @"A_DoorRadiusToolTip_255";
+                String description = @"A_CsDoorRadiusToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.ClosingSpeedMode;
                 Decimal minimum = 1;
@@ -936,7 +946,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.SingleMMTSigma;
                 Type type = typeof(Single);
                 String friendlyName = @"A_SingleMMTSigma_255";
-                String description = @"A_SingleMMTSigmaTooltip_255";
+                String description = @"A_SingleMMTSigmaToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.WindowMode;
                 Decimal minimum = 0;
@@ -962,7 +972,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveUpperThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveUpper_255";
-                String description = @"A_AWaveUpperToolTip_255";
+                String description = @"A_AWaveUpperTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 // Thresholds are unbounded either way with 0.01 steps. Nothing enforces upper
@@ -989,7 +999,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveLowerThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveLower_255";
-                String description = @"A_AWaveLowerToolTip_255";
+                String description = @"A_AWaveLowerTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1054,7 +1064,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.AWaveWeighting;
                 Type type = typeof(Single);
                 String friendlyName = @"A_AWaveWeight_255";
-                String description = @"A_AWaveWeightToolTIp_255";
+                String description = @"A_AWaveWeightToolTip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 // Weights are clamped at 0 below, so they cannot be negative, and are unbounded
@@ -1081,7 +1091,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.GWaveUpperThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_GWaveUpper_255";
-                String description = @"A_GWaveUpperToolTip_255";
+                String description = @"A_GWaveUpperTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1106,7 +1116,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.GWaveLowerThreshold;
                 Type type = typeof(Single);
                 String friendlyName = @"A_GWaveLower_255";
-                String description = @"A_GWaveLowerToolTip_255";
+                String description = @"A_GWaveLowerTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Latch;
                 Decimal minimum = Decimal.MinValue;
@@ -1352,7 +1362,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 [GyroAndAccelFrequencies._200Hz] = @"A_200HTZ_20",
                 [GyroAndAccelFrequencies._400Hz] = @"A_400HTZ_20",
                 [GyroAndAccelFrequencies._800Hz] = @"A_800HTZ_20",
-                [GyroAndAccelFrequencies._1600Hz] = @"A_1600HTZ_20"
+                [GyroAndAccelFrequencies._1600Hz] = @"A_1600HZ_20"
                 };
 
                 IEnumerable<String> searchTerms = new String[]
@@ -1727,7 +1737,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.InertialGyroXOffset;
                 Type type = typeof(Single);
                 String friendlyName = @"A_InertialGXOffset_30";
-                String description = @"A_InertialGXOffsetToolTip_255";
+                String description = @"A_InertialGXOffsetTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 // Gyro offsets are clamped to ±1000, ten times the 100G accel offset range.
@@ -1753,7 +1763,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.InertialGyroYOffset;
                 Type type = typeof(Single);
                 String friendlyName = @"A_InertialGYOffset_30";
-                String description = @"A_InertialGYOffsetToolTip_255";
+                String description = @"A_InertialGYOffsetTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 Decimal minimum = -1000;
@@ -2031,7 +2041,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 DynamicSettingInfo.Key key = DynamicSettingInfo.Key.Accel100GAccelerometerXSensitivityScale;
                 Type type = typeof(Single);
                 String friendlyName = @"A_100GAccelScale_30";
-                String description = @"A_100GAccelScaleToolTip_255";
+                String description = @"A_100GAccelScaleTooltip_255";
                 LinkedIsEnabled? enableLink = null;
                 SettingCategory category = SettingCategory.Factory;
                 Decimal minimum = 0.000001M;

@@ -1,5 +1,7 @@
+using EZMetrology.AchievableData;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
+using EZMetrology.EZAnything.DevDataService;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

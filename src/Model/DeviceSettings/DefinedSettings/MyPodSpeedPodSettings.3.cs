@@ -1,3 +1,4 @@
+using MyPod.Model.DeviceSettings.SettingsDataTypes;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {

@@ -4,6 +4,7 @@ using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Utils;
+using EZMetrology.Utilities;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using System;
@@ -75,7 +76,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x000D,
         typeof(Single),
         "A_MeasurementAngle_255",
-        "A_MeasurementAngleTooltip_255",
+        "A_MeasurementAngleToolTip_255",
         minValue: decimal.MinValue,
         maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -86,7 +87,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x000E,
         typeof(Boolean),
         "A_MeasurementAngleEnabled_255",
-        "A_MeasurementAngleTooltip_255",
+        "A_MeasurementAngleToolTip_255",
         tags: new string[] { "Angle" });
 
     public static BooleanDynamicSettingInfo FramelessWindowEnabled_Any_0007 = new BooleanDynamicSettingInfo(
@@ -306,7 +307,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         key: 0x0042,
         valueType: typeof(Single),
         name: "A_SingleMMTSigma_255",
-        tooltip: "A_SingleMMTSigmaTooltip_255",
+        tooltip: "A_SingleMMTSigmaToolTip_255",
         enabledLinkInfo: new LinkedIsEnabled(() => WindowShakeUncertainityEnabled_Any_0014, false),
         inertLinkInfo: new LinkedIsInert(() => WindowModuleEnabled_Any_0008, false),
         settingsCategory: SettingCategory.WindowMode,
@@ -355,7 +356,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x0002,
         typeof(Single),
         "A_DoorRadius_20",
-        "A_DoorRadiusToolTip_255",
+        "A_CsDoorRadiusToolTip_255",
         settingsCategory: SettingCategory.ClosingSpeedMode,
         minValue: 1, maxValue: 2000,
         useMinMax: true,
@@ -527,7 +528,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x001f,
         typeof(Single),
         "A_GWaveLower_255",
-        "A_GWaveLowerToolTip_255",
+        "A_GWaveLowerTooltip_255",
         settingsCategory: SettingCategory.Latch,
         minValue: decimal.MinValue, maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -538,7 +539,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x0020,
         typeof(Single),
         "A_GWaveUpper_255",
-        "A_GWaveUpperToolTip_255",
+        "A_GWaveUpperTooltip_255",
         settingsCategory: SettingCategory.Latch,
         minValue: decimal.MinValue, maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -579,7 +580,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x0021,
         typeof(Single),
         "A_AWaveUpper_255",
-        "A_AWaveUpperToolTip_255",
+        "A_AWaveUpperTooltip_255",
         settingsCategory: SettingCategory.Latch,
         minValue: decimal.MinValue, maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -590,7 +591,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x0022,
         typeof(Single),
         "A_AWaveLower_255",
-        "A_AWaveLowerToolTip_255",
+        "A_AWaveLowerTooltip_255",
         settingsCategory: SettingCategory.Latch,
         minValue: decimal.MinValue, maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -617,7 +618,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x002c,
         typeof(Single),
         "A_AWaveWeight_255",
-        "A_AWaveWeightToolTIp_255",
+        "A_AWaveWeightToolTip_255",
         settingsCategory: SettingCategory.Latch,
         minValue: 0, maxValue: decimal.MaxValue,
         useMinMax: true,
@@ -1588,7 +1589,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
       tooltip: "A_InertialFrequencyToolTip_255",
       settingsCategory: SettingCategory.Factory,
       tags: new String[] { "Factory", "Frequency", "Inertial", "Gyro", "Accel" },
-      validValues: new Dictionary<Enum, String>() { { GyroAndAccelFrequencies._25_HZ, "A_25HTZ_20" }, { GyroAndAccelFrequencies._50_HZ, "A_50HTZ_20" }, { GyroAndAccelFrequencies._100_HZ, "A_100HTZ_20" }, { GyroAndAccelFrequencies._200_HZ, "A_200HTZ_20" }, { GyroAndAccelFrequencies._400_HZ, "A_400HTZ_20" }, { GyroAndAccelFrequencies._800_HZ, "A_800HTZ_20" }, { GyroAndAccelFrequencies._1600_HZ, "A_1600HTZ_20" } });
+      validValues: new Dictionary<Enum, String>() { { GyroAndAccelFrequencies._25_HZ, "A_25HTZ_20" }, { GyroAndAccelFrequencies._50_HZ, "A_50HTZ_20" }, { GyroAndAccelFrequencies._100_HZ, "A_100HTZ_20" }, { GyroAndAccelFrequencies._200_HZ, "A_200HTZ_20" }, { GyroAndAccelFrequencies._400_HZ, "A_400HTZ_20" }, { GyroAndAccelFrequencies._800_HZ, "A_800HTZ_20" }, { GyroAndAccelFrequencies._1600_HZ, "A_1600HZ_20" } });
 
     public static EnumerationDynamicSettingInfo AccelerationRange_Any_0000 = new EnumerationDynamicSettingInfo(
         0x03ED,
@@ -1731,7 +1732,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x03E9,
         typeof(Single),
         "A_InertialGXOffset_30",
-        "A_InertialGXOffsetToolTip_255",
+        "A_InertialGXOffsetTooltip_255",
         settingsCategory: SettingCategory.Factory,
         minValue: -1000, maxValue: 1000,
         useMinMax: true,
@@ -1742,7 +1743,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         0x03EA,
         typeof(Single),
         "A_InertialGYOffset_30",
-        "A_InertialGYOffsetToolTip_255",
+        "A_InertialGYOffsetTooltip_255",
         settingsCategory: SettingCategory.Factory,
         minValue: -1000, maxValue: 1000,
         useMinMax: true,

@@ -1,6 +1,5 @@
 using MyPod.Model.DeviceProfiles;
 using MyPod.Model.DeviceProfiles.ConflictResolution;
-using MyPod.ViewModel.Dialogs.DeviceProfiles.ConflictResolution;
 using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;
