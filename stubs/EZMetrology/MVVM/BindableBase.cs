@@ -1,6 +1,7 @@
 // Stand-in for the maker's library (EZMetrology): base class with property-change notification, in the overloads the
 // program calls. SetValue stores a new value, raises PropertyChanged and returns true only when the value changes.
-// A change raised off the UI thread of a running WPF application is delivered on that thread, queued (BeginInvoke, so no
+// A change raised off the UI thread of a running WPF application (here and in the library's other notifying classes) is
+// delivered on that thread, queued (BeginInvoke, so no
 // thread waits for another): the program's actors change their properties on pool threads, and the view models answer
 // by raising their commands' CanExecuteChanged, which WPF accepts only on the UI thread. Without an application (tests)
 // a change is raised on the caller's thread.
@@ -23,7 +24,13 @@ namespace EZMetrology.MVVM
 		/// <param name="fireBase">Accepted for the callers that pass it; the change is raised either way.</param>
 		public void OnPropertyChanged([CallerMemberName] string propertyName = null, bool fireBase = true)
 		{
-			void raise() => PropertyChanged?.Invoke(Sender ?? this, new PropertyChangedEventArgs(propertyName));
+			Deliver(() => PropertyChanged?.Invoke(Sender ?? this, new PropertyChangedEventArgs(propertyName)));
+		}
+
+		/// <summary>Runs <paramref name="raise"/>, queued on the UI thread when called off it; the library's other classes
+		/// that notify changes (the device, its profiles, latch detect, Connect) raise them through it too.</summary>
+		internal static void Deliver(Action raise)
+		{
 			if (!_withoutWpf)
 			{
 				try
