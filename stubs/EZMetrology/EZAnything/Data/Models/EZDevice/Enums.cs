@@ -2,35 +2,39 @@
 // Where the files spell one value two ways, both names are members with the same value.
 namespace EZMetrology.EZAnything.Data.Models.EZDevice
 {
+	// A device has two groups of settings, its general and its factory ones: every other group a setting table names is one
+	// of them, Factory where the program reads its settings from the factory ones, else General. Setup and
+	// ReadWrite_Config_* stay apart: MyPodSensorPodSettings and MyPodGenericSettings register under them the settings
+	// (key, device, firmware) that SensorPodSettings and GenericSettings register under General, MyPod and MyPodFactory.
 	public enum DynamicSettingGroup
 	{
 		General = 0,
 		Factory = 1,
-		Basic = 2,
-		Configurable = 3,
-		Device = 4,
-		Settings = 5,
+		Basic = General,
+		Configurable = General,
+		Device = General,
+		Settings = Factory,
 		Setup = 6,
-		Parameters = 7,
-		TEDS = 8,
-		MyPod = 9,
-		MyPodFactory = 10,
-		MyPodSpeedPod_58 = 11,
-		MyPodSpeedPod_59 = 12,
-		Group58 = 13,
-		Group59 = 14,
-		EnergyPod_0030 = 15,
-		EnergyPod_0030_Sensor = 16,
-		EMPLibrary = 17,
-		PrimaryAndOffStaff = 18,
+		Parameters = General,
+		TEDS = Factory,
+		MyPod = General,
+		MyPodFactory = Factory,
+		MyPodSpeedPod_58 = General,
+		MyPodSpeedPod_59 = General,
+		Group58 = General,
+		Group59 = General,
+		EnergyPod_0030 = General,
+		EnergyPod_0030_Sensor = General,
+		EMPLibrary = General,
+		PrimaryAndOffStaff = General,
 		ReadWrite_Config_Normal = 19,
 		ReadWrite_Config_Advanced = 20,
-		Sealscan = 21,
-		Sealscan_Calibration = 22,
-		SubUnitFactory = 23,
-		SubUnitSession = 24,
-		Test = 25,
-		EquipmentLock = 26,
+		Sealscan = General,
+		Sealscan_Calibration = Factory,
+		SubUnitFactory = Factory,
+		SubUnitSession = General,
+		Test = General,
+		EquipmentLock = General,
 	}
 
 	public enum CanPackTransmissionFrequency
