@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using EZMetrology.DataTypes.Enum;
 using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
@@ -85,6 +86,22 @@ namespace MyPod.Tests
 			upperEnabled.Value = false;
 			Assert.Equal(99.99m, lower.MaxValue);
 			Assert.Equal(-99.99m, lower.MinValue);
+		}
+
+		/// <summary>
+		/// The pressure tab reads its maximum upper tolerance switch as Key.PressureTolerance through the indexer over the
+		/// general settings; the pressure pod's table defines that setting as MaxUpperToleranceEnabled. The device's setting
+		/// under the tab's name is made by the table's definition (the one DynamicSetting.Create picks, see above), and the
+		/// tab's look-up finds it as its typed setting.
+		/// </summary>
+		[Fact]
+		public void PressureTabKeyName_FindsThePressureTablesTypedSetting()
+		{
+			var onDevice = new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.PressureTolerance, new DataTypeValue(true)));
+			var generalSettings = new ObservableCollection<DeviceSetting> { ((IDynamicSettingInfo)PressurePodSettings.MaxUpperToleranceEnabled_PressurePod_0017).CreateDynamicSetting(onDevice) };
+			using var indexer = new DynamicSettingIndexer(generalSettings);
+
+			Assert.True(Assert.IsType<BooleanDynamicSetting>(indexer[DynamicSettingInfo.Key.PressureTolerance]).IsEffectivelyTrue);
 		}
 
 		static DynamicSetting Make(IDynamicSettingInfo definition, object deviceValue) =>
