@@ -20,6 +20,7 @@ namespace MyPod.Model.DeviceSettings
 
 		public string LocalName => TranslationSource.Instance[Info.LocalizedNameKey];
 		public string LocalToolTip => TranslationSource.Instance[Info.LocalizedTooltipKey];
+		public string ToolTipText => LocalToolTip;
 
 		/// <summary>
 		/// Falls back to the type's own name when the map has no key for DataType, so unmapped
@@ -59,6 +60,7 @@ namespace MyPod.Model.DeviceSettings
 				}
 
 				OnPropertyChanged(nameof(IsEnabled));
+				OnPropertyChanged(nameof(IsEditable));
 			}
 		}
 
@@ -110,6 +112,8 @@ namespace MyPod.Model.DeviceSettings
 			}
 		}
 
+		public bool IsEditable => IsEnabled;
+
 		public bool IsLocked => ProfileLockLinkedSetting?.IsEffectivelyTrue ?? false;
 
 		private BooleanDynamicSetting _linkedProfileLockSetting;
@@ -157,12 +161,14 @@ namespace MyPod.Model.DeviceSettings
 		private void EnabledStateChanged(object sender, PropertyChangedEventArgs e)
 		{
 			OnPropertyChanged(nameof(IsEnabled));
+			OnPropertyChanged(nameof(IsEditable));
 		}
 
 		protected virtual void UpdateLocalization()
 		{
 			OnPropertyChanged(nameof(LocalName));
 			OnPropertyChanged(nameof(LocalToolTip));
+			OnPropertyChanged(nameof(ToolTipText));
 			OnPropertyChanged(nameof(LocalDataType));
 		}
 
@@ -202,6 +208,7 @@ namespace MyPod.Model.DeviceSettings
 			case nameof(EffectiveValue):
 				OnPropertyChanged(nameof(IsInert));
 				OnPropertyChanged(nameof(IsEnabled));
+				OnPropertyChanged(nameof(IsEditable));
 				OnEffectiveValueChanged();
 				break;
 			}
@@ -217,6 +224,7 @@ namespace MyPod.Model.DeviceSettings
 			case nameof(BooleanDynamicSetting.IsEffectivelyTrue):
 				OnPropertyChanged(nameof(IsLocked));
 				OnPropertyChanged(nameof(IsEnabled));
+				OnPropertyChanged(nameof(IsEditable));
 				break;
 			}
 		}
