@@ -73,6 +73,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DefinedDynamicSettings.Register(UsageCounter_Any_0000, DynamicSettingGroup.Settings, null, 0);
             DefinedDynamicSettings.Register(CodeEntered_Any_0000, DynamicSettingGroup.Settings, null, 0);
             DefinedDynamicSettings.Register(CalibrationDate_Any_0000, DynamicSettingGroup.Settings, null, 0);
+            DefinedDynamicSettings.Register(VerificationDate_Any_0000, DynamicSettingGroup.Settings, null, 0);
             DefinedDynamicSettings.Register(AllowedModes_Any_0000, DynamicSettingGroup.Settings, null, 0);
             DefinedDynamicSettings.Register(Accel100GXOffset_Any_0000, DynamicSettingGroup.Settings, null, 0);
             DefinedDynamicSettings.Register(Accel100GYOffset_Any_0000, DynamicSettingGroup.Settings, null, 0);
