@@ -1,3 +1,5 @@
+using System.IO;
+using EZMetrology.DRM;
 using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
@@ -36,6 +38,30 @@ namespace MyPod.Tests
 			await communication.SetSettingsInBatch(new[] { ((DeviceSetting)radius, (object)1250f) });
 			Assert.Equal(1250f, await communication.QueryDevice(d => d.GeneralSettings[DynamicSettingInfo.Key.DoorRadius].Value));
 			Assert.Equal(1250f, radius.Value);
+		}
+
+		/// <summary>
+		/// The saved-devices file the README's start line puts where the stand-in reads it: the model the program starts
+		/// with (EZAnything, as MyPodApp.Create makes it) finds a speed pod and a calibration bay, each setting in the
+		/// collection its table's group names (OperationMode: MyPod, General; LatchAnalysisModuleEnabled: Settings, Factory).
+		/// </summary>
+		[Fact]
+		public void ShippedSavedDevices_GiveASpeedPodAndACalibrationBay_WithTheirSettingsInTheirGroups()
+		{
+			var file = Path.Combine(EZMetrology.Data.Settings.AppFullPath, "SavedDevices.xml");
+			File.Copy(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/EZMetrology/SavedDevices.xml"), file, true);
+			try
+			{
+				var devices = new Model.EZAnything(new ProductChecker(Product.MyPod, 0)).Connect.Devices;
+				var pod = Assert.Single(devices, d => d.Type == DeviceType.SpeedPod);
+				Assert.Single(devices, d => d.Type == DeviceType.MetrologyCalibrationBay);
+				Assert.True(pod.GeneralSettings.ContainsKey(DynamicSettingInfo.Key.OperationMode));
+				Assert.True(pod.FactorySettings.ContainsKey(DynamicSettingInfo.Key.LatchAnalysisModuleEnabled));
+			}
+			finally
+			{
+				File.Delete(file);
+			}
 		}
 
 		[Fact]
