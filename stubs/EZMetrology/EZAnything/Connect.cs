@@ -296,6 +296,6 @@ namespace EZMetrology.EZAnything
 			}
 		}
 
-		protected void OnPropertyChanged(string propertyName) => EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
+		protected void OnPropertyChanged(string propertyName) => EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, propertyName);
 	}
 }

@@ -268,7 +268,7 @@ namespace EZMetrology.EZAnything
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
+		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, propertyName);
 
 		private bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
 		{

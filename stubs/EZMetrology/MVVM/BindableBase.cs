@@ -1,10 +1,10 @@
 // Stand-in for the maker's library (EZMetrology): base class with property-change notification, in the overloads the
 // program calls. SetValue stores a new value, raises PropertyChanged and returns true only when the value changes.
 // A change raised off the UI thread of a running WPF application (here and in the library's other notifying classes) is
-// delivered on that thread, queued (BeginInvoke, so no
-// thread waits for another): the program's actors change their properties on pool threads, and the view models answer
-// by raising their commands' CanExecuteChanged, which WPF accepts only on the UI thread. Without an application (tests)
-// a change is raised on the caller's thread.
+// delivered on that thread, queued (BeginInvoke, so no thread waits for another): the program's actors change their
+// properties on pool threads, and the view models answer by raising their commands' CanExecuteChanged, which WPF
+// accepts only on the UI thread. Without an application (tests) a change is raised on the caller's thread; a change
+// nobody listens to is not raised at all.
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -24,13 +24,16 @@ namespace EZMetrology.MVVM
 		/// <param name="fireBase">Accepted for the callers that pass it; the change is raised either way.</param>
 		public void OnPropertyChanged([CallerMemberName] string propertyName = null, bool fireBase = true)
 		{
-			Deliver(() => PropertyChanged?.Invoke(Sender ?? this, new PropertyChangedEventArgs(propertyName)));
+			Deliver(Sender ?? this, () => PropertyChanged, propertyName);
 		}
 
-		/// <summary>Runs <paramref name="raise"/>, queued on the UI thread when called off it; the library's other classes
-		/// that notify changes (the device, its profiles, latch detect, Connect) raise them through it too.</summary>
-		internal static void Deliver(Action raise)
+		/// <summary>Raises the change of <paramref name="propertyName"/> to the handlers <paramref name="handlers"/> gives
+		/// when it runs, queued on the UI thread when called off it; nothing when there is no handler now. The library's
+		/// other classes that notify changes (the device, its profiles, latch detect, Connect) raise them through it too.</summary>
+		internal static void Deliver(object sender, Func<PropertyChangedEventHandler> handlers, string propertyName)
 		{
+			if (handlers() == null) return;
+			void raise() => handlers()?.Invoke(sender, new PropertyChangedEventArgs(propertyName));
 			if (!_withoutWpf)
 			{
 				try

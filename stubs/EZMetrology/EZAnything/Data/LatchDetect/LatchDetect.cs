@@ -199,7 +199,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
+		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, propertyName);
 
 		/// <summary>
 		/// What the records cover. The stand-in knows no required counts: a kind of record is "enough" once there is one.
@@ -274,7 +274,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		public IReadOnlyList<LatchDetectRecord> RecordReport
 		{
 			get => _recordReport;
-			private set { _recordReport = value; EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(RecordReport)))); }
+			private set { _recordReport = value; EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, nameof(RecordReport)); }
 		}
 
 		/// <summary>Writes the latch settings to the device's general settings and keeps their records as applied.</summary>
@@ -332,7 +332,7 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 		public LatchDetectMeasurement? CurrentMeasurement
 		{
 			get => _currentMeasurement;
-			private set { _currentMeasurement = value; EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CurrentMeasurement)))); }
+			private set { _currentMeasurement = value; EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, nameof(CurrentMeasurement)); }
 		}
 
 		public LatchDetectSettings CurrentSettings => _manager.CurrentSettings;
@@ -420,6 +420,6 @@ namespace EZMetrology.EZAnything.Data.LatchDetect
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
+		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, propertyName);
 	}
 }

@@ -158,7 +158,7 @@ namespace EZMetrology.EZAnything.Data.SettingProfiles
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
+		protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => EZMetrology.MVVM.BindableBase.Deliver(this, () => PropertyChanged, propertyName);
 
 		public override string ToString() => Definition.ToString();
 	}
