@@ -1,6 +1,4 @@
 using System.IO;
-using EZMetrology.DRM;
-using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.LatchDetect;
 using EZMetrology.EZAnything.Data.Models;
@@ -66,11 +64,8 @@ namespace MyPod.Tests
 		[Fact]
 		public async Task StartLatchSettingsSession_OnADeviceConnectedOverBluetooth_PassesTheConnectionCheck()
 		{
-			var checker = new ProductChecker(Product.MyPod, 0);
-			var eza = new Model.EZAnything(checker);
-			var licensing = LicenseManager.Create(checker);
-			var device = eza.Connect.Register(new EZSimpleDevice(DeviceType.SpeedPod, Guid.NewGuid().ToString("N"), "Pod", ConnectionType.Bluetooth));
-			Assert.True(await ConnectionManager.Create(licensing, DeviceCommunicator.Create(licensing, eza, device)).ConnectOver(ConnectionType.Bluetooth));
+			var (eza, licensing, device, communication) = TestData.RegisterDevice(connection: ConnectionType.Bluetooth);
+			Assert.True(await ConnectionManager.Create(licensing, communication).ConnectOver(ConnectionType.Bluetooth));
 
 			var e = await Assert.ThrowsAsync<NotSupportedException>(() => ConfiguringDevice.Create(licensing, eza, device).StartLatchSettingsSession());
 			Assert.Equal("Latch detect session not supported for device.", e.Message);

@@ -28,12 +28,12 @@ namespace MyPod.Tests
 		}
 
 		/// <summary>The model's device connection as ConfiguringDevice.Create joins it, for a device registered with the stand-in.</summary>
-		internal static (Model.EZAnything Eza, LicenseManager Licensing, EZSimpleDevice Device, DeviceCommunicator Communication) RegisterDevice(DeviceType type = DeviceType.SpeedPod)
+		internal static (Model.EZAnything Eza, LicenseManager Licensing, EZSimpleDevice Device, DeviceCommunicator Communication) RegisterDevice(DeviceType type = DeviceType.SpeedPod, ConnectionType connection = ConnectionType.USB)
 		{
 			var checker = new ProductChecker(Product.MyPod, 0);
 			var eza = new Model.EZAnything(checker);
 			var licensing = LicenseManager.Create(checker);
-			var device = eza.Connect.Register(new EZSimpleDevice(type, Guid.NewGuid().ToString("N"), "Pod", ConnectionType.USB) { COMPortAddress = "COM3", FirmwareNum = 40 });
+			var device = eza.Connect.Register(new EZSimpleDevice(type, Guid.NewGuid().ToString("N"), "Pod", connection) { COMPortAddress = "COM3", FirmwareNum = 40 });
 			return (eza, licensing, device, DeviceCommunicator.Create(licensing, eza, device));
 		}
 
