@@ -48,15 +48,35 @@ namespace MyPod.Tests
 		[Fact]
 		public void ShippedSavedDevices_GiveASpeedPodAndACalibrationBay_WithTheirSettingsInTheirGroups()
 		{
+			var devices = ShippedSavedDevices();
+			var pod = Assert.Single(devices, d => d.Type == DeviceType.SpeedPod);
+			Assert.Single(devices, d => d.Type == DeviceType.MetrologyCalibrationBay);
+			Assert.True(pod.GeneralSettings.ContainsKey(DynamicSettingInfo.Key.OperationMode));
+			Assert.True(pod.FactorySettings.ContainsKey(DynamicSettingInfo.Key.LatchAnalysisModuleEnabled));
+		}
+
+		/// <summary>
+		/// The shipped speed pod's calibration date reads as the program reads it (Convert.ToDateTime), its window tolerances
+		/// are the 2x2 table the window-shake tab checks, and it holds profile settings.
+		/// </summary>
+		[Fact]
+		public void ShippedSpeedPod_HasADateTheProgramReads_AWindowToleranceTable_AndProfileSettings()
+		{
+			var pod = Assert.Single(ShippedSavedDevices(), d => d.Type == DeviceType.SpeedPod);
+
+			Assert.Equal(new DateTimeOffset(2026, 10, 14, 0, 0, 0, TimeSpan.Zero).LocalDateTime, Convert.ToDateTime(pod.FactorySettings[DynamicSettingInfo.Key.CalibrationDate].Value));
+			var table = Assert.IsType<float[,]>(pod.GeneralSettings[DynamicSettingInfo.Key.WindowTolerances].Value);
+			Assert.Equal((2, 2), (table.GetLength(0), table.GetLength(1)));
+			Assert.NotEmpty(pod.ProfileSettings);
+		}
+
+		private static List<EZMetrology.EZAnything.EZSimpleDevice> ShippedSavedDevices()
+		{
 			var file = Path.Combine(EZMetrology.Data.Settings.AppFullPath, "SavedDevices.xml");
 			File.Copy(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/EZMetrology/SavedDevices.xml"), file, true);
 			try
 			{
-				var devices = new Model.EZAnything(new ProductChecker(Product.MyPod, 0)).Connect.Devices;
-				var pod = Assert.Single(devices, d => d.Type == DeviceType.SpeedPod);
-				Assert.Single(devices, d => d.Type == DeviceType.MetrologyCalibrationBay);
-				Assert.True(pod.GeneralSettings.ContainsKey(DynamicSettingInfo.Key.OperationMode));
-				Assert.True(pod.FactorySettings.ContainsKey(DynamicSettingInfo.Key.LatchAnalysisModuleEnabled));
+				return new Model.EZAnything(new ProductChecker(Product.MyPod, 0)).Connect.Devices.ToList();
 			}
 			finally
 			{

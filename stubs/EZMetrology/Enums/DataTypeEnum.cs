@@ -51,6 +51,12 @@ namespace EZMetrology.Enums
 					return typeof(UEnum32);
 				case DataType.SemicolonSeparatedBytes:
 					return typeof(byte[]);
+				case DataType.UnixTime32:
+					return typeof(DataTypes.DateTime.UnixTime32);
+				case DataType.Float2DArray:
+					return typeof(float[,]);
+				case DataType.UEnum8_2DArray:
+					return typeof(UEnum8[,]);
 				case DataType.Enum:
 				case DataType.Enumeration:
 				case DataType._ENUMTYPE:

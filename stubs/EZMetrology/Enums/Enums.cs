@@ -64,5 +64,8 @@ namespace EZMetrology.Enums
 		EZMetrologySpecialBits = 40,
 		SemicolonSeparatedBytes = 41,
 		CanPackBasedonparvalue = 42,
+		UnixTime32 = 43,
+		Float2DArray = 44,
+		UEnum8_2DArray = 45,
 	}
 }
