@@ -16,7 +16,7 @@ namespace EZMetrology.Extensions
 			{
 				case DateTime dateTime: return dateTime;
 				case DateTimeOffset offset: return offset.LocalDateTime;
-				case UnixTime32 unixTime: return ((DateTimeOffset)unixTime).LocalDateTime;
+				case UnixTime32 unixTime: return unixTime.ToDateTime(null);
 				case string text when DateTime.TryParse(text, out var parsed): return parsed;
 				default: return null;
 			}
