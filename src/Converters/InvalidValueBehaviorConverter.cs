@@ -17,7 +17,7 @@ namespace MyPod.Converters
             if (value is bool convertedValue)
             {
                 // With no parameter, AllowLeaveEditor is the behavior that true maps to.
-                InvalidValueBehavior behavior = parameter == null ? InvalidValueBehavior.AllowLeaveEditor : (InvalidValueBehavior)System.Convert.ChangeType(parameter, typeof(InvalidValueBehavior), culture);
+                InvalidValueBehavior behavior = parameter == null ? InvalidValueBehavior.AllowLeaveEditor : parameter is string name ? (InvalidValueBehavior)Enum.Parse(typeof(InvalidValueBehavior), name) : (InvalidValueBehavior)System.Convert.ChangeType(parameter, typeof(InvalidValueBehavior), culture);
                 switch (behavior)
                 {
                     case InvalidValueBehavior.AllowLeaveEditor:
@@ -43,7 +43,7 @@ namespace MyPod.Converters
             {
                 // Returns true only when the value equals the parameter's behavior, mirroring
                 // Convert.
-                return convertedValue.Equals(parameter == null ? InvalidValueBehavior.AllowLeaveEditor : System.Convert.ChangeType(parameter, typeof(InvalidValueBehavior), culture));
+                return convertedValue.Equals(parameter == null ? InvalidValueBehavior.AllowLeaveEditor : parameter is string name ? Enum.Parse(typeof(InvalidValueBehavior), name) : System.Convert.ChangeType(parameter, typeof(InvalidValueBehavior), culture));
             }
             return System.Convert.ChangeType(convertedValue, targetType, culture);
         }
