@@ -122,7 +122,7 @@ namespace MyPod.Model.Actors
         {
             if (function is null) throw new ArgumentNullException(nameof(function));
             var task = new Task<TResult>(function, ReadFactory.CreationOptions);
-            return StartTask(task);
+            return StartTask(task, isRead: true);
         }
 
         /// <summary>
