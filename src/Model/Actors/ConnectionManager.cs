@@ -99,7 +99,7 @@ namespace MyPod.Model.Actors
                 if (!ConfigureDeviceFeature.IsEnabled)
                     throw new InvalidOperationException($"{ConfigureDeviceFeature} feature is disabled.");
                 // This returns without reconnecting or raising any events.
-                if (CurrentState == InitState.Connected)
+                if (CurrentState == InitState.Ready)
                 {
                     return true;
                 }
