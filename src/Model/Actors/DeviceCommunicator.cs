@@ -140,6 +140,9 @@ namespace MyPod.Model.Actors
 
         private void EZA_DeviceReconnectRequested(object sender, ReconnectEventArgs e)
         {
+            // Reconnect requests for other devices on the same EZAnything are dropped here.
+            if(e.Device != Device)
+                return;
             // Exceptions thrown by Reconnect subscribers are caught and written to the console.
             // They never propagate back into EZAnything's event raise.
             try
@@ -917,8 +920,8 @@ namespace MyPod.Model.Actors
 
         private void OnReconnectInitiation()
         {
-            // The reconnect args carry this communicator's Device, whichever device the request
-            // came from.
+            // The reconnect args carry this communicator's Device, which is also the device the
+            // request came from.
             OnReconnectInitiation(new ReconnectEventArgs(Device));
         }
 
