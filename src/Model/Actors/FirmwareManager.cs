@@ -90,6 +90,7 @@ public class FirmwareManager : CompositeActorBase
         List<FirmwarePackage> inDirectory = new();
         // A directory deleted after loading gives an empty list, which clears the available
         // firmware.
+        _firmwareDirectory.Refresh();
         if (_firmwareDirectory.Exists)
         {
             // Extract FirmwarePackages
