@@ -85,7 +85,15 @@ namespace MyPod.Model.Actors
                 _startedTask = stream;
 
                 Stream.Full fullStream;
-                fullStream = await stream;
+                try
+                {
+                    fullStream = await stream;
+                }
+                catch (Exception ex)
+                {
+                    completion.TrySetException(ex);
+                    throw;
+                }
                 using (fullStream)
                 {
                     try
@@ -101,7 +109,7 @@ namespace MyPod.Model.Actors
                         // ends.
                         await writeLocked;
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { completion.TrySetException(ex); }
                 }
             }
 
@@ -112,7 +120,7 @@ namespace MyPod.Model.Actors
         {
             // The stop is tied to whichever stream was started when this is called. With no
             // stream, it completes at once.
-            var stopTask = _startedTask == null ? Task.CompletedTask : _startedTask.ContinueWith(ante => ante.Result.Stop());
+            var stopTask = _startedTask == null ? Task.CompletedTask : _startedTask.ContinueWith(ante => { if (ante.Status == TaskStatus.RanToCompletion) { ante.Result.Stop(); } });
 
             async Task StopWhenWriteLockAvailable()
             {
