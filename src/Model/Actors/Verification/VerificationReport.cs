@@ -246,6 +246,17 @@ namespace MyPod.Model.Actors.Verification
 
             table.Rows.Add(dateRow);
 
+            // Add one row per test with its deviation before and after and its evaluation
+            foreach (var test in results.Tests)
+            {
+                XRTableRow testRow = new XRTableRow();
+                testRow.Cells.AddRange(new XRTableCell[]{   CreateTableCell(test.Name, false),
+                                                            CreateTableCell(test.Old.Display, false),
+                                                            CreateTableCell(test.New.Display, false),
+                                                            CreateEvaluationCell(test.New.Evaluation) });
+                table.Rows.Add(testRow);
+            }
+
             double maxDeviation;
             // The overall result only counts tests whose new evaluation has a value, and tests
             // with none are skipped. If no test has an evaluation, All() returns true and the
