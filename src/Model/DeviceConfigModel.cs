@@ -449,7 +449,7 @@ namespace MyPod.Model
                     PropertyChanged += LatchSessionWaitForStoping;
                     // Ending the session without reconnecting sets ActiveLatchDetectSession to
                     // null, which fires the handler added just above.
-                    await EndLatchSettingsSession(true);
+                    await EndLatchSettingsSession(false);
                 }
                 else if (!CurrentState.HasFlagAny(ConfiguringState.Stopping))
                 {
@@ -982,6 +982,7 @@ namespace MyPod.Model
         {
             var firmwareInDirectory = new List<Firmware>();
 
+            FirmwareDirectory.Refresh();
             if (FirmwareDirectory.Exists)
             {
                 foreach (var firmwareFile in FirmwareDirectory.EnumerateFiles(FIRMWARE_FILTER, SearchOption.TopDirectoryOnly))
@@ -1100,10 +1101,11 @@ namespace MyPod.Model
 
         private void RerouteDeviceSettingValue(DeviceSetting deviceSetting, int profileSettingIndex)
         {
-            // The old router is captured before the new one is built, because the
-            // ProfileValueRouter constructor takes the setting's current router as its fallback
-            // and subscribes to it.
+            // The old router is captured, and the setting put back on its original router, before
+            // the new one is built, because the ProfileValueRouter constructor takes the setting's
+            // current router as its fallback and subscribes to it.
             var oldValueRouter = deviceSetting.IsOriginalRouter ? null : deviceSetting.ValueRouter;
+            deviceSetting.ResetValueRouter();
             deviceSetting.ValueRouter = new ProfileValueRouter(_activeProfile, deviceSetting, profileSettingIndex);
             oldValueRouter?.Dispose();
         }
