@@ -729,16 +729,27 @@ namespace MyPod.Model.DeviceProfiles
                 status.ApplySettingsToProfile(settings, latchDetectSettingsProfile);
 
                 // Suspend writing File System profile until complete
-                using (InFileSystem.Definition.Settings.DeferSettingsChanged())
+                try
                 {
-                    foreach (var setting in latchDetectSettingsProfile.Settings)
+                    using (InFileSystem.Definition.Settings.DeferSettingsChanged())
                     {
-                        var deviceSetting = await UpdateOrAddAsync(setting.UniqueKey, setting.Value, inFileSystemOnly: true).ConfigureAwait(continueOnCapturedContext: false);
+                        foreach (var setting in latchDetectSettingsProfile.Settings)
+                        {
+                            var deviceSetting = await UpdateOrAddAsync(setting.UniqueKey, setting.Value, inFileSystemOnly: true).ConfigureAwait(continueOnCapturedContext: false);
 
-                        if (deviceSetting != null)
-                            addedSettings.Add(deviceSetting);
+                            if (deviceSetting != null)
+                                addedSettings.Add(deviceSetting);
+                        }
+
+                        IsUpdating = true;
                     }
                 }
+                finally
+                {
+                    IsUpdating = false;
+                }
+                // The settings-changed handler, held off above, would have saved the profile.
+                _ = SaveAsync();
 
                 // Apply to OnDevice profile
                 _ = HandleOnDeviceUpdateAsync(onDevice => status.ApplySettingsToProfile(settings, onDevice));
