@@ -75,6 +75,7 @@ namespace MyPod.Model.DeviceSettings
             {
                 Value = value;
                 BackingSetting = backingSetting;
+                BackingSetting.ItemsValueChanged += () => OnPropertyChanged(nameof(IsChecked));
             }
 
             public BitFlagEnumerationValue(Enum _value, string _localized, BitFlagDynamicSetting backingSetting)
@@ -82,6 +83,7 @@ namespace MyPod.Model.DeviceSettings
                 Value = _value;
                 LocalizedName = _localized;
                 BackingSetting = backingSetting;
+                BackingSetting.ItemsValueChanged += () => OnPropertyChanged(nameof(IsChecked));
             }
 
             /// <summary>
@@ -158,13 +160,17 @@ namespace MyPod.Model.DeviceSettings
             base.UpdateLocalization();
             // The list is rebuilt with new items, so references held to old items stop matching
             // those shown after a language change.
+            ItemsValueChanged = null;
             LocalizedEnumList = CreateFromEnumValues(Info.LocalizedEnumNames);
             OnPropertyChanged(nameof(LocalizedEnumList));
         }
 
+        private event Action ItemsValueChanged;
+
         protected override void OnValueChanged()
         {
             base.OnValueChanged();
+            ItemsValueChanged?.Invoke();
         }
 
 
