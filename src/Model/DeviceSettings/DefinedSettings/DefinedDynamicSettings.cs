@@ -114,10 +114,9 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                         }
                         else if (record.Group.HasValue)
                         {
-                            // A record with a group (and maybe a device) yields to an existing
-                            // record that names a device, so a device match outranks a group-only
-                            // match.
-                            if (bestRec.Device.HasValue)
+                            // A group-only record yields to an existing record that names a
+                            // device, so a device match outranks a group-only match.
+                            if (bestRec.Device.HasValue && !record.Device.HasValue)
                             {
                                 continue;
                             }
