@@ -180,8 +180,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			tags: new[] { "Force Tolerance" });
 
 		/// <summary>
-		/// The lower tolerance is capped by the upper tolerance only. Its floor comes from the
-		/// lower warning's own minimum link.
+		/// The lower tolerance is capped by the lower warning and the upper tolerance. Its floor
+		/// comes from the lower warning's own minimum link.
 		/// </summary>
 		public static UnitizedNumericDynamicSettingInfo ForceLowerTolerance_ForcePod_0008 = new UnitizedNumericDynamicSettingInfo(
 			uniqueKey: DynamicSettingInfo.Key._00CC,	//	0000
@@ -192,6 +192,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			linkedRadius: default,
 			linkedMaxLimit: new[]
 			{
+				new LinkedMaxLimit(() => ForceLowerWarning_ForcePod_0008),
 				new LinkedMaxLimit(() => ForceUpperTolerance_ForcePod_0008), // 204 0000
 			},
 			linkedMinLimit: null,
@@ -323,8 +324,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			{
 				UniqueKey = DynamicSettingInfo.Key._00D1,		// 0000
 				DataType = typeof(bool),
-				LocalizedNameKey = "A_ForceLowerWarningEnabled_255",
-				LocalizedTooltipKey = "A_ForceLowerWarningEnabledToolTip_255",
+				LocalizedNameKey = "A_ForceUpperWarningEnabled_255",
+				LocalizedTooltipKey = "A_ForceUpperWarningEnabledToolTip_255",
 				LinkedIsInert = CommonForceToleranceEnabledLinkedIsInert,
 				Category = SettingCategory.Force,
 				Tags = new[] { "Force" },
