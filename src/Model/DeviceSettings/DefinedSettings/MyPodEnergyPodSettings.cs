@@ -311,7 +311,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 		public static EnumerationDynamicSettingInfo PushMode_EnergyPod_0030 = new EnumerationDynamicSettingInfo(DynamicSetting.PushMode, EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.EZMetrologySpecialBits), typeof(EZEnums.ForceMode), "A_PushMode_255", "A_PushModeToolTip_255", 
 			isEnabledSpecification: new LinkedIsEnabled(() => MyPodSpeedPodSettings.LatchAnalysisModuleEnabled_SpeedPod_0024), 
 			category: Enums.SettingCategory.Push, 
-			enumerationToDisplay: new Dictionary<Enum, string> { [EZEnums.ForceMode.Maximum] = "A_ForceModeMaxLabel_255", [EZEnums.ForceMode.Average] = "A_ForceModeMinLabel_255" }, keywords: new []{"Force", "Push"});
+			enumerationToDisplay: new Dictionary<Enum, string> { [EZEnums.ForceMode.Maximum] = "A_ForceModeMaxLabel_255", [EZEnums.ForceMode.Average] = "A_ForceMetricAvgLabel_255" }, keywords: new []{"Force", "Push"});
 
 		/// <summary>
 		/// Offers three metrics: maximum, minimum and average. The setting is enabled only while
@@ -339,12 +339,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			shownUnitTuple: (EZEnums.ForceUnitsOfMeasurement.Newtons, "A_NewtonsForce_20", 0), keywords: new []{"Push", "Force", "Upper", "Tolerance"});
 
 		/// <summary>
-		/// The lower tolerance is capped only by the upper tolerance. Its relation to the lower
-		/// warning is enforced from the warning's side.
+		/// The lower tolerance is capped by the lower warning and the upper tolerance.
 		/// </summary>
 		public static UnitizedNumericDynamicSettingInfo PushLowerTolerance_EnergyPod_0030 = new UnitizedNumericDynamicSettingInfo(DynamicSetting.PushLowerTolerance, typeof(float), "A_PushLowerTol_255", "A_PushLowerTolToolTip_255", 
 			isEnabledSpecification: new LinkedIsEnabled(() => PushLowerTolEnabled_EnergyPod_0030), 
-			numericLinkedSettings: new [] {new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030)}, 
+			numericLinkedSettings: new [] {new LinkedMaxLimit(() => PushLowerWarning_EnergyPod_0030), new LinkedMaxLimit(() => PushUpperTolerance_EnergyPod_0030)}, 
 			category: Enums.SettingCategory.Push, 
 			lowerTolerance: 0m, 
 			upperTolerance: 9999m, 
@@ -498,10 +497,10 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			category: Enums.SettingCategory.Factory, lowerTolerance: -100000m, upperTolerance: 100000m, padding: true, stepValue: 0.1m, keywords: new []{"Scale Y", "Energy"});
 
 		/// <summary>
-		/// This scale is filed under the General category while X and Y are under Factory, so it is
-		/// listed with the general settings.
+		/// This scale is filed under the Factory category like X and Y, so it is listed with the
+		/// factory settings.
 		/// </summary>
 		public static NumericDynamicSettingInfo ForceScaleZ_EnergyPod_0030 = new NumericDynamicSettingInfo(DynamicSetting.ForceScaleZ, typeof(float), "A_ForceScaleZ_30", "A_EnergyScaleZToolTip_255", 
-			category: Enums.SettingCategory.General, lowerTolerance: -100000m, upperTolerance: 100000m, padding: true, stepValue: 0.1m, keywords: new []{"Scale Z", "Energy"});
+			category: Enums.SettingCategory.Factory, lowerTolerance: -100000m, upperTolerance: 100000m, padding: true, stepValue: 0.1m, keywords: new []{"Scale Z", "Energy"});
     }
 }
