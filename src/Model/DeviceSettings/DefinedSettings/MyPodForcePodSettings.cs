@@ -171,9 +171,9 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			new[] { "Force Tolerance" });
 
 		/// <summary>
-		/// The lower tolerance is capped by the upper tolerance. Its floor comes only from the
-		/// fixed -9999 bound, because the lower warning sets its own minimum from this setting
-		/// instead.
+		/// The lower tolerance is capped by the lower warning and the upper tolerance. Its floor
+		/// comes only from the fixed -9999 bound, because the lower warning sets its own minimum
+		/// from this setting instead.
 		/// </summary>
 		public static UnitizedNumericDynamicSettingInfo ForceLowerTolerance_ForcePod_0008 = new UnitizedNumericDynamicSettingInfo(
 			DynamicSettingInfo.Key.Length_TwoPointForceLowerTol_Float,
@@ -182,7 +182,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			"A_ForceLowerTolToolTip_255",
 			new LinkedIsEnabled(() => ForceLowerTolEnabled_ForcePod_0008),
 			null,
-			new LinkedMaxLimit[] { new LinkedMaxLimit(() => ForceUpperTolerance_ForcePod_0008) },
+			new LinkedMaxLimit[] { new LinkedMaxLimit(() => ForceLowerWarning_ForcePod_0008), new LinkedMaxLimit(() => ForceUpperTolerance_ForcePod_0008) },
 			null,
 			SettingCategory.Force,
 			-9999, 9999, true, 0.1M,
@@ -979,6 +979,6 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
 			null,
 			null,
 			SettingCategory.Factory,
-			0, 2147483647, false, 1, new[] { "Factory" });
+			0, ushort.MaxValue, false, 1, new[] { "Factory" });
 	}
 }
