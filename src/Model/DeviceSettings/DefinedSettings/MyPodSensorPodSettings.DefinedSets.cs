@@ -22,7 +22,8 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         {
             // The fields passed here are static initializers, so they are already built when this
             // instance method runs. Every entry goes into the Setup group for SensorPod at version
-            // 19. A field declared below but left out of this list is never registered by this
+            // 19, except the units fields, which go in at version 25. A field declared below but
+            // left out of this list is never registered by this
             // method.
             DefinedDynamicSettings.Register(Channel1Enabled_SensorPod_0019, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
             DefinedDynamicSettings.Register(Channel2Enabled_SensorPod_0019, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
@@ -45,11 +46,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DefinedDynamicSettings.Register(Channel2Gain_SensorPod_0019, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
             DefinedDynamicSettings.Register(Channel3Gain_SensorPod_0019, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
             DefinedDynamicSettings.Register(Channel4Gain_SensorPod_0019, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
-            // The units fields are registered at version 19, the same as every entry above.
-            DefinedDynamicSettings.Register(Channel1Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel2Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel3Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel4Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 19);
+            // The units fields are registered at version 25, unlike every entry above.
+            DefinedDynamicSettings.Register(Channel1Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel2Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel3Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel4Units_SensorPod_0025, DynamicSettingGroup.Setup, DeviceType.SensorPod, 25);
 
         }
 
