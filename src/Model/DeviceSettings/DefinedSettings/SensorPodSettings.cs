@@ -848,7 +848,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
        
         /// <summary>
         /// Registers each setting against the SensorPod device type, a settings group and a minimum
-        /// firmware version. General settings register in the General group with 19, and
+        /// firmware version. General settings register in the General group with 19, units with 25, and
         /// calibration values register in the Factory group with 26. Register is called once per
         /// field. What a second call with the same setting does depends on DefinedDynamicSettings.
         /// </summary>
@@ -881,12 +881,12 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DefinedDynamicSettings.Register(Channel2Gain_SensorPod_0019, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
             DefinedDynamicSettings.Register(Channel3Gain_SensorPod_0019, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
             DefinedDynamicSettings.Register(Channel4Gain_SensorPod_0019, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
-            // The units settings register with version 19 in the General group, like the other
-            // channel settings.
-            DefinedDynamicSettings.Register(Channel1Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel2Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel3Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
-            DefinedDynamicSettings.Register(Channel4Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 19);
+            // The units settings register with version 25 in the General group, matching their
+            // field suffix.
+            DefinedDynamicSettings.Register(Channel1Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel2Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel3Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 25);
+            DefinedDynamicSettings.Register(Channel4Units_SensorPod_0025, DynamicSettingGroup.General, DeviceType.SensorPod, 25);
 
             // The factory calibration entries register with version 26 in the Factory group,
             // ordered by channel, with offsets before gains. This is a different order from the
