@@ -119,7 +119,8 @@ namespace MyPod.Model.DeviceSettings
 					value = Convert.ChangeType(value, conversionType);
 				}
 			}
-			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException
+				|| ex.InnerException is FormatException || ex.InnerException is OverflowException)
 			{
 				throw new InvalidCastException($"Cannot convert {value} to {conversionType}.", ex);
 			}
@@ -198,7 +199,7 @@ namespace MyPod.Model.DeviceSettings
 
 					// The setter runs only when the value differs, so writing an equal value
 					// raises no notification.
-					if (!Value.Equals(value))
+					if (!object.Equals(Value, value))
 					{
 						_setter.Invoke(value);
 						if (_shouldNotifyPropertyChanged)
