@@ -264,7 +264,7 @@ namespace MyPod.Model.DeviceSettings
         {
             // Splits the change by key. With removed keys {A, B} and added settings {B2, C}, B2
             // updates B's record, A is cleared and C is added.
-            var updateSettings = addSettings.Join(removeKeys, @as => @as.UniqueKey, rk => rk, (@as, rk) => @as).ToArray();
+            var updateSettings = addSettings.Join(removeKeys.Where(rk => KeyLookup.TryGetValue(rk, out var r) && r.Setting != null), @as => @as.UniqueKey, rk => rk, (@as, rk) => @as).ToArray();
             var newSettings = addSettings.Except(updateSettings).ToArray();
             var oldSettingKeys = removeKeys.Except(updateSettings.Select(rs => rs.UniqueKey)).ToArray();
 
