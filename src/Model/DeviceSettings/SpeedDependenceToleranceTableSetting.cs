@@ -20,6 +20,7 @@ namespace MyPod.Model.DeviceSettings
         /// the earlier one.
         /// </summary>
         private readonly Dictionary<Type, IUnitProvider> _unitProviderDict;
+        private readonly Dictionary<Type, IUnitProvider> _originalProviderDict = new Dictionary<Type, IUnitProvider>();
         private UnitizedNumericDynamicSetting _linkedRadiusSetting;
 
         public new SpeedDependenceToleranceTableSettingInfo Info => (SpeedDependenceToleranceTableSettingInfo)base.Info;
@@ -88,6 +89,7 @@ namespace MyPod.Model.DeviceSettings
                 // Providers pass through UnitProviderShim.CreateIfRequired, so the stored instance
                 // may differ from the one passed in.
                 _unitProviderDict[unitProvider.UnitType] = UnitProviderShim.CreateIfRequired(unitProvider);
+                _originalProviderDict[unitProvider.UnitType] = unitProvider;
             }
 
             // Raised once per batch, even when the list is empty.
@@ -97,12 +99,14 @@ namespace MyPod.Model.DeviceSettings
         {
             if (_unitProviderDict.TryGetValue(unitProvider.UnitType, out var removingProvider))
             {
-                // Removes only when the stored instance is the same reference passed in; since
-                // stored providers may be wrapped, passing the unwrapped original can leave the
-                // entry in place.
-                if (removingProvider == unitProvider)
+                // Removes only when the reference passed in is the stored instance or the
+                // original provider it was created from.
+                if (removingProvider == unitProvider
+                    || (_originalProviderDict.TryGetValue(unitProvider.UnitType, out var originalProvider)
+                        && originalProvider == unitProvider))
                 {
                     _unitProviderDict.Remove(unitProvider.UnitType);
+                    _originalProviderDict.Remove(unitProvider.UnitType);
                     UnitAddedOrRemoved?.Invoke(this, new EventArgs());
 
                 }
