@@ -37,12 +37,12 @@ namespace MyPod.View.Behaviors
             {
                 // Breaks into an attached debugger when the element is already focused on showing,
                 // or when focusing fails.
-                if (AssociatedObject.IsFocused)
+                if (AssociatedObject.IsFocused && System.Diagnostics.Debugger.IsAttached)
                 {
                     System.Diagnostics.Debugger.Break();
                 }
                 AssociatedObject.Focus();
-                if (!AssociatedObject.IsFocused)
+                if (!AssociatedObject.IsFocused && System.Diagnostics.Debugger.IsAttached)
                 {
                     System.Diagnostics.Debugger.Break();
                 }
