@@ -52,7 +52,7 @@ namespace MyPod.View.DeviceSettings
                     // unnecessary allocs/moves while the text is rebuilt
                     var builder = new StringBuilder(
                         textLength - whitespaceCount,
-                        textLength - whitespaceCount);
+                        Math.Max( 1 , textLength - whitespaceCount ) );
 
                     // Copies each run of non-whitespace in one Append and skips the whitespace
                     // character itself.
