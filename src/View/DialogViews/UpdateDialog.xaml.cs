@@ -68,15 +68,12 @@ namespace MyPod.View.DialogViews
 
         /// <summary>
         /// Clears the installation view on focus only when no install is running, so an active
-        /// install stays visible. Focus events from child items throw, because their Source is not
-        /// the list itself.
+        /// install stays visible. Focus on one of the list's items clears it too.
         /// </summary>
         private void ListViewFirmware_GotFocus(object sender, RoutedEventArgs e)
         {
             if (sender != ListViewFirmware)
                 throw new InvalidOperationException("Handler must be subscribed to ListViewFirmware.");
-            if (e.Source != ListViewFirmware)
-                throw new InvalidOperationException("Source must be ListViewFirmware.");
 
             if (ViewModel.Model.ActiveFirmwareInstallation is null)
             {
