@@ -35,7 +35,7 @@ namespace MyPod.View.Dialogs
 
         /// <summary>
         /// Shows the dialog modally and returns Result once it closes. Result stays None unless the
-        /// Yes, No or Cancel button set it.
+        /// OK, Yes, No or Cancel button set it.
         /// </summary>
         public static MessageBoxResult Show(string message, string label = "", MessageBoxButton buttons = MessageBoxButton.OK)
         {
@@ -96,6 +96,7 @@ namespace MyPod.View.Dialogs
         {
             // A null or zero reference input gives DialogResult false. Any other value, for
             // example 2.5, gives true.
+            Result = MessageBoxResult.OK;
             DialogResult = ViewModel.ReferenceInput != null && ViewModel.ReferenceInput != 0;
             Close();
         }
