@@ -259,6 +259,11 @@ namespace MyPod.ViewModel.Actors
                         // Continue works on a saved copy, so the stored original keeps its
                         // unlicensed values; the copy is what gets activated.
                         profile = await CopyProfile(profile) as DeviceSettingProfile;
+                        if (profile == null)
+                        {
+                            EZMDialogView.Show(MSG_ERROR, TITLE_ERROR, MessageBoxButton.OK, MessageBoxImage.Error);
+                            return;
+                        }
                         // Each unlicensed setting in the copy is forced to the inert value of its
                         // inert link; settings without such a link keep their value.
                         foreach (var setting in profile.Settings.OfType<KnownDynamicSetting>())
