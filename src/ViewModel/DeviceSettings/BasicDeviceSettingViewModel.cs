@@ -103,7 +103,7 @@ namespace MyPod.ViewModel.DeviceSettings
                 {
                     // An enum value is boxed as the enum type, and unboxing it to its underlying
                     // type T is allowed. So no converter is needed for enums.
-                    if (SimpleDataType == Setting.DataType || Setting.DataType.IsEnum)
+                    if (SimpleDataType == Setting.DataType || Setting.DataType.IsEnum || SimpleDataType == typeof(object))
                     {
                         return (T)Setting.Value;
                     }
@@ -336,8 +336,9 @@ namespace MyPod.ViewModel.DeviceSettings
                     if (lengthDiffs[i] <= 0)
                         continue;
 
-                    // Each growing dimension adds one block. The block spans every other dimension
-                    // at its old or clamped length, and this dimension only over the added range.
+                    // Each growing dimension adds one block. The block spans earlier grown dimensions
+                    // at their new length, every other dimension at its old or clamped length, and
+                    // this dimension only over the added range.
                     int[] bounds = new int[newArray.Rank];
                     oldLengths.CopyTo(bounds, 0);
                     bounds[i] = lengthDiffs[i];
@@ -352,6 +353,7 @@ namespace MyPod.ViewModel.DeviceSettings
                         indices[i] = indices[i] + oldLengths[i];
                         addNewElementVM(indices);
                     });
+                    oldLengths[i] = newArray.GetLength(i);
                 }
 
                 // oldLengths is the caller's _dimensionLengths field. Writing the new lengths back
