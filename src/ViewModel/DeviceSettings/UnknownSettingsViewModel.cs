@@ -21,6 +21,8 @@ namespace MyPod.ViewModel.DeviceSettings
         #region Data
         private readonly CollectionSelector _collectionSelector;
 
+        private IDisposable _unknownSettingsSubscription;
+
         private bool _shouldShowSettings;
 
         public bool ShouldShowSettings
@@ -52,7 +54,7 @@ namespace MyPod.ViewModel.DeviceSettings
                 // The default selector merges general and factory settings into one read-only
                 // collection that keeps following both sources.
                 _ = settings.GeneralSettings.ToObservableChangeSet()
-                            .Merge(settings.FactorySettings.ToObservableChangeSet())
+                            .Or(settings.FactorySettings.ToObservableChangeSet())
                             .Bind(out var ret)
                             .Subscribe();
                 return ret;
@@ -70,6 +72,8 @@ namespace MyPod.ViewModel.DeviceSettings
         #region Helpers
         private void RefreshUnknownDeviceSettings()
         {
+            _unknownSettingsSubscription?.Dispose();
+            _unknownSettingsSubscription = null;
             // With no settings manager, the list becomes null, which also hides the settings.
             if (_collectionSelector is null || Settings is null)
             {
@@ -79,7 +83,7 @@ namespace MyPod.ViewModel.DeviceSettings
             {
                 // Known dynamic settings are dropped. DisposeMany disposes each wrapper when its
                 // setting leaves the list, which removes its translation handler.
-                _= _collectionSelector.Invoke(Settings)
+                _unknownSettingsSubscription = _collectionSelector.Invoke(Settings)
                                 .ToObservableChangeSet()
                                 .Filter(ds => !(ds is Model.DeviceSettings.KnownDynamicSetting))
                                 .Transform(ds => new UnknownDeviceSettingViewModel(ds))
