@@ -129,7 +129,15 @@ namespace MyPod.ViewModel.Dialogs
 				// existing files.
 				string extractedFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 				Directory.CreateDirectory(extractedFolder);
-				ZipFile.ExtractToDirectory(sourcePdx, extractedFolder);
+				try
+				{
+					ZipFile.ExtractToDirectory(sourcePdx, extractedFolder);
+				}
+				catch (Exception ex) when (ex is InvalidDataException || ex is IOException)
+				{
+					DXMessageBox.Show($"Error extracting PDX file - {sourcePdx}: {ex.Message}");
+					return;
+				}
 				Console.WriteLine($"Extracted {sourcePdx} to {extractedFolder}");
 				ProcessPDXFiles(extractedFolder, variant);
 			}
@@ -148,14 +156,14 @@ namespace MyPod.ViewModel.Dialogs
 			{
 				try
 				{
-					// These checks are matched against the full path in order. A file whose path
-					// contains the variant text but also an earlier marker is loaded as the
-					// earlier kind. If several files match, the last one loaded wins.
+					// The ISO, services and units checks match the full path, the variant check only
+					// the file name; they run in order, so a file matching an earlier marker is
+					// loaded as that kind. If several files match, the last one loaded wins.
 					if (file.Contains("ISO_11898_2_DWCAN_Ecu"))
 					{
 						docISO = XDocument.Load(file);
 					}
-					else if (file.Contains(fileName))
+					else if (Path.GetFileName(file).Contains(fileName))
 					{
 						docECU = XDocument.Load(file);
 					}
@@ -287,8 +295,9 @@ namespace MyPod.ViewModel.Dialogs
 								// missing or zero denominator gives 1.0 and discards the parsed
 								// numerator. For example, 1/4 gives 0.25.
 								coefficient = denominator != 0 ? coefficient / denominator : 1.0;
-								// numerator[0] is used as the offset.
+								// numerator[0] divided by the denominator is used as the offset.
 								double.TryParse(coeffs.Element("COMPU-NUMERATOR")?.Elements("V").ElementAt(0).Value, out offset);
+								offset = denominator != 0 ? offset / denominator : offset;
 							}
 							double.TryParse(doprop.Descendants("LOWER-LIMIT").FirstOrDefault()?.Value, out min);
 							double.TryParse(doprop.Descendants("UPPER-LIMIT").FirstOrDefault()?.Value, out max);
@@ -319,9 +328,8 @@ namespace MyPod.ViewModel.Dialogs
 								{
 									raw_high = float.TryParse(scales[i + 1].Element("LOWER-LIMIT")?.Value, out float nextLower) ? nextLower : current + 1f;
 									// A missing upper limit borrows the next scale's lower limit
-									// as this range's upper bound. The next scale is then
-									// consumed, so it never gets its own row.
-									i++; // skip the next entry
+									// as this range's upper bound; the next scale still gets its
+									// own row.
 								}
 								else
 								{
@@ -370,9 +378,8 @@ namespace MyPod.ViewModel.Dialogs
 					// and still builds the entry.
 					try
 					{
-						// This finds the first PARAM anywhere in the document with this short
-						// name, which is not necessarily the one inside structureNode.
-						var param = docECU.Descendants("PARAM").FirstOrDefault(p => (string)p.Element("SHORT-NAME") == pshort);
+						// This finds the PARAM with this short name inside structureNode.
+						var param = structureNode.Descendants("PARAM").FirstOrDefault(p => (string)p.Element("SHORT-NAME") == pshort);
 						if (param == null)
 							continue;
 
@@ -431,10 +438,14 @@ namespace MyPod.ViewModel.Dialogs
 
 					// ==== Calculate where valid bits start ====
 					// Get the size of each portion of the CAN frame.
-					int lengthOfTotalServiceIdBytes = (requestServiceId.Length + 1) / 2 * 8;
-					// Bytes are counted as hex digit pairs, so an odd-length DataID rounds up;
-					// e.g. a 3-character DataID takes (3+1)/2 = 2 bytes = 16 bits.
-					int lengthOfDataIDBytes = (row.DataID.Length + 1) / 2 * 8;
+					int lengthOfTotalServiceIdBytes = uint.TryParse(requestServiceId, out uint serviceIdValue)
+						? (serviceIdValue.ToString("X").Length + 1) / 2 * 8
+						: (requestServiceId.Length + 1) / 2 * 8;
+					// A decimal DataID is counted by the hex digit pairs of its value; other
+					// values are counted as hex digit pairs, so an odd length rounds up.
+					int lengthOfDataIDBytes = uint.TryParse(row.DataID, out uint dataIdValue)
+						? (dataIdValue.ToString("X").Length + 1) / 2 * 8
+						: (row.DataID.Length + 1) / 2 * 8;
 					int.TryParse(paramNode.Element("BYTE-POSITION")?.Value, out int positionOfTopLevelByte);
 					int.TryParse(paramNode.Element("BIT-POSITION")?.Value, out int positionOfTopLevelBitInByte);
 
