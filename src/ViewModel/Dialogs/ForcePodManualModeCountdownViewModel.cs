@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using EZMetrology.EZAnything.Data;
 using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
 using MyPod.Model.Actors;
@@ -132,13 +133,12 @@ namespace MyPod.ViewModel.Dialogs
         }
         
         /// <summary>
-        /// Frequency comes from the enum name: text before 'H' minus the first four characters, so
-        /// OREADERS_600HZ gives 600 and a 2000 buffer gives 3 seconds. At 10000 Hz a 2000 buffer
-        /// yields 0.
+        /// Frequency comes from the enum name: its digits, so HZ125 gives 125 and OREADERS_600HZ
+        /// gives 600, and a 2000 buffer gives 16 and 3 seconds. At 10000 Hz a 2000 buffer yields 0.
         /// </summary>
         public int RefreshCountdown(int bufferSize, ForceFrequency frequency)
         {
-            return bufferSize / Convert.ToInt32(frequency.ToString().Split('H')[0].Substring(4));
+            return bufferSize / Convert.ToInt32(Regex.Match(frequency.ToString(), @"\d+").Value);
         }
     }
 }
