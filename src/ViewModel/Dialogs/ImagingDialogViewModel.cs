@@ -36,7 +36,7 @@ namespace MyPod.ViewModel.Dialogs
 					})
 				.Do(image => CurrentImageSource = image)
 				.Finally(() => Images.StopImaging())
-				.Subscribe();
+				.Subscribe(_ => { }, ex => Console.WriteLine("Imaging failed: " + ex.Message));
 		}
 
 		public void Dispose()
