@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using EZMetrology.EZAnything.Data;
 using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
 using MyPod.Model.Actors;
@@ -64,6 +65,7 @@ namespace MyPod.ViewModel.Dialogs
                                     default:
                                         throw new ArgumentException($"Invalid frequency value {value.SelectedEnum.Value}");
                                 }
+                                SelectedFrequency = (GyroAndAccelFrequencies) value.SelectedEnum.Value;
                                 
                                 break;
                         }
@@ -177,13 +179,12 @@ namespace MyPod.ViewModel.Dialogs
         
         /// <summary>
         /// Countdown in whole seconds, parsed from the enum name: the part before 'H' with the
-        /// first four characters dropped, so FREQ_250HZ gives 250 and a 2000 buffer gives 8.
-        /// Integer division truncates, so FREQ_62_5HZ parses "62_5" and Convert.ToInt32 throws
-        /// FormatException.
+        /// first five characters dropped and '_' read as the decimal point, so FREQ_250HZ gives 250
+        /// and a 2000 buffer gives 8, FREQ_62_5HZ gives 62.5 and 32. The result is truncated.
         /// </summary>
         public int RefreshCountdown(int bufferSize, GyroAndAccelFrequencies frequency)
         {
-            return bufferSize / Convert.ToInt32(frequency.ToString().Split('H')[0].Substring(4));
+            return (int)(bufferSize / double.Parse(frequency.ToString().Split('H')[0].Substring(5).Replace('_', '.'), CultureInfo.InvariantCulture));
         }
     }
 }
