@@ -545,7 +545,7 @@ namespace MyPod.ViewModel.Dialogs
         protected override IEnumerable<DeviceSetting> EnumerateAllSettings()
         {
             yield return ManualModeSetting;
-            yield return SaveMeasurentsSDSetting;
+            yield return LogToSDCardSetting;
             yield return SaveMeasurentsSDSetting;
         }
         public async Task StartManualRecording()
