@@ -141,13 +141,13 @@ namespace MyPod.ViewModel.Dialogs
         }
         
         /// <summary>
-        /// Rate is the token after the first underscore, so SAMPLES_PER_SECOND_5 would parse "PER"
-        /// and throw FormatException. Where parsing succeeds, the result is bufferSize divided by
-        /// that rate, truncated.
+        /// Rate is the token after the last underscore, so SAMPLES_PER_SECOND_5 parses "5".
+        /// The result is bufferSize divided by that rate, truncated.
         /// </summary>
         public int RefreshCountdown(int bufferSize, PressureSamplesPerSecond frequency)
         {
-            return bufferSize / Convert.ToInt32(frequency.ToString().Split('_')[1]);
+            var name = frequency.ToString();
+            return bufferSize / Convert.ToInt32(name.Substring(name.LastIndexOf('_') + 1));
         }
     }
 }
