@@ -37,6 +37,7 @@ namespace MyPod.ViewModel.Dialogs
                             case nameof(value.SelectedEnum):
                                 // All nine listed frequencies share one recalculation; any other
                                 // value throws inside the event handler.
+                                _selectedFrequency = (SensorPodFrequency) value.SelectedEnum.Value;
                                 switch (value.SelectedEnum.Value)
                                 {
                                     case SensorPodFrequency.MULTI_MARK_BATTERY_PERFORMANCE_PACKET_10HZ:
@@ -147,13 +148,12 @@ namespace MyPod.ViewModel.Dialogs
         }
 
         /// <summary>
-        /// Frequency is the second underscore-separated token cut at 'H', which relies on exactly
-        /// one word before the first underscore. MULTI_MARK_CONTINUOUS_UPDATES_600HZ yields "MARK",
-        /// so Convert.ToInt32 throws FormatException; keep enum names and this parsing in step.
+        /// Frequency is the last underscore-separated token cut at 'H', so
+        /// MULTI_MARK_CONTINUOUS_UPDATES_600HZ yields "600"; keep enum names and this parsing in step.
         /// </summary>
         public int RefreshCountdown(int bufferSize, SensorPodFrequency frequency)
         {
-            return bufferSize / Convert.ToInt32(frequency.ToString().Split('_')[1].Split('H')[0]);
+            return bufferSize / Convert.ToInt32(frequency.ToString().Substring(frequency.ToString().LastIndexOf('_') + 1).Split('H')[0]);
         }
     }
 }
