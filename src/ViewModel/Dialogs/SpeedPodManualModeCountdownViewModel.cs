@@ -63,6 +63,7 @@ namespace MyPod.ViewModel.Dialogs
                                         // PropertyChanged handler.
                                         throw new ArgumentException($"Invalid frequency value {value.SelectedEnum.Value}");
                                 }
+                                this.SelectedFrequency = (GyroAndAccelFrequencies)value.SelectedEnum.Value;
                                 break;
                         }
                     };
