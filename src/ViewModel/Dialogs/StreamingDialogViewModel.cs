@@ -326,14 +326,7 @@ namespace MyPod.ViewModel.Dialogs
 					catch (Exception ex)
 					{
 						Console.WriteLine("Failed to save/rename: " + ex.Message);
-						try
-						{
-							File.Delete(_tempRecordingFilePath);
-						}
-						catch (Exception deleteEx)
-						{
-							Console.WriteLine($"Failed to delete temp file {_tempRecordingFilePath}: {deleteEx.Message}");
-						}
+						Console.WriteLine("Recording kept at " + _tempRecordingFilePath);
 					}
 				}
 			}
