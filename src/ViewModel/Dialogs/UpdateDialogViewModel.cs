@@ -59,7 +59,15 @@ public class UpdateDialogViewModel
 		: base(model)
 	{
 		InstallFirmwareCommand = new(
-			execute: () => InstallFirmware(SelectedFirmware),
+			execute: async () =>
+			{
+				try { await InstallFirmware(SelectedFirmware); }
+				catch (Exception ex)
+				{
+					Console.WriteLine($"Could not install {SelectedFirmware}: {ex.Message}");
+					EZMDialogView.Show(strings.A_FirmwareUnableInstallMessage_255, strings.A_FirmwareInstallFail_255, MessageBoxButton.OK, MessageBoxImage.Error);
+				}
+			},
 			canExecute: () => Firmware?.IsBusy == false
 						&& SelectedFirmware != null
 						&& InstallFirmwareFeature.IsEnabled
