@@ -334,9 +334,10 @@ namespace MyPod.ViewModel {
             ShowStreamingDialogCommand?.RaiseCanExecuteChanged();
             ShowImagingDialogCommand?.RaiseCanExecuteChanged();
             ShowCalibrateDialogCommand?.RaiseCanExecuteChanged();
-            // Measurements follows the current device and becomes null when no device is
+            // Measurements and Stream follow the current device and become null when no device is
             // configured.
             Measurements = ConfiguringDevice?.Measurements;
+            Stream = ConfiguringDevice?.Stream;
 
             // A local function rather than a lambda. It captures only this, so every call creates
             // a delegate for the same method and target, and the -= below removes the handler
