@@ -802,6 +802,20 @@ namespace MyPod.ViewModel
                         nameof(DeviceSetting.Value)
                     );
             }
+            if (WindowModeEnabled != null)
+            {
+                PropertyChangedEventManager
+                    .AddHandler(WindowModeEnabled, WindowMeasurementEnabled_PropChanged,
+                        nameof(DeviceSetting.Value)
+                    );
+            }
+            if (SpeedModeEnabled != null)
+            {
+                PropertyChangedEventManager
+                    .AddHandler(SpeedModeEnabled, CSMeasurementEnabled_PropChanged,
+                        nameof(DeviceSetting.Value)
+                    );
+            }
             if (SpeedUnitSetting != null)
             {
                 PropertyChangedEventManager
