@@ -64,9 +64,9 @@ namespace MyPod.ViewModel.Measurement
                 // rewriting the same value never triggers another activation.
                 if (Vin == value) return;
                 _cachedVin = value;
-                _useCachedVin = true;
-                // A null VIN is only cached here; clearing the vehicle itself is done through
-                // ClearVehicleInfo.
+                _useCachedVin = value != null && ConfiguringDevice != null;
+                // A null VIN does not override the device's VIN; clearing the vehicle itself is
+                // done through ClearVehicleInfo.
                 if (value != null)
                 {
                     // If this is non-null, the vehicle door(s) are activated using this VIN.
@@ -132,8 +132,8 @@ namespace MyPod.ViewModel.Measurement
             if (ConfiguringDevice == null) return;
 
             ConfiguringDevice.ClearVehicleInformation();
-            // Goes through the Vin setter so the cached VIN becomes null. The setter does not call
-            // ActivateDoor for null, so no extra activation is sent.
+            // Goes through the Vin setter so the cached VIN is dropped and Vin reads the device's
+            // VIN again. The setter does not call ActivateDoor for null, so no extra activation is sent.
             Vin = null;
             // Raised explicitly because the setter sends no change notification of its own.
             OnPropertyChanged(nameof(Vin));
