@@ -114,7 +114,7 @@ namespace MyPod.ViewModel.Measurement
 		{
 			get
 			{
-				var abbr = DEFAULT_ABBR_ANGLE;
+				var abbr = AngleUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_ANGLE;
 				return TranslationSource.Instance[abbr];
 			}
 		}
@@ -123,7 +123,7 @@ namespace MyPod.ViewModel.Measurement
 		{
 			get
 			{
-				var abbr = DEFAULT_ABBR_ENERGY;
+				var abbr = EnergyUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_ENERGY;
 				return TranslationSource.Instance[abbr];
 			}
 		}
@@ -503,14 +503,14 @@ namespace MyPod.ViewModel.Measurement
 
 		/// <summary>
 		/// Radius comes back multiplied by 1000, e.g. 1.2 becomes 1200; a measurement without a
-		/// radius, or a null measurement, falls back to 1000.
+		/// radius (or with NaN), or a null measurement, falls back to 1000.
 		/// </summary>
 		public decimal GetRadius(EZMetrology.EZAnything.Data.Models.Measurement measurement)
 		{
-			if (measurement?.Radius is double radiusInDegrees)
+			if (measurement?.Radius is double radiusInDegrees && !double.IsNaN(radiusInDegrees))
 			{
-				// Convert.ToDecimal throws OverflowException for NaN, infinity, or values outside
-				// the decimal range.
+				// Convert.ToDecimal throws OverflowException for infinity or values outside the
+				// decimal range.
 				return Convert.ToDecimal(radiusInDegrees * 1000.0);
 			}
 
