@@ -157,8 +157,8 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 // The device reports the radius in metres and the converter takes it in
-                // millimetres, e.g. 0.85 m gives 850 mm. A missing radius falls back to 1000 mm.
-                if (ClosingSpeedMeasurement?.Radius is double value)
+                // millimetres, e.g. 0.85 m gives 850 mm. A missing or NaN radius falls back to 1000 mm.
+                if (ClosingSpeedMeasurement?.Radius is double value && !double.IsNaN(value))
                 {
                     return Convert.ToDecimal(value * 1000);
                 }
@@ -322,6 +322,7 @@ namespace MyPod.ViewModel.Measurement
             base.OnConfiguringDeviceChanged(previous);
             if (previous?.Measurements != null) previous.Measurements.MeasurementReceived -= OnMeasurementReceived;
             if (ConfiguringDevice?.Measurements != null) ConfiguringDevice.Measurements.MeasurementReceived += OnMeasurementReceived;
+            ClosingSpeedMeasurement = null;
         }
 
         /// <summary>
