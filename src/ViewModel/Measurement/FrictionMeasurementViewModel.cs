@@ -110,7 +110,7 @@ namespace MyPod.ViewModel.Measurement
             private set
             {
                 // A new measurement replaces every displayed value at once, so each dependent
-                // property is re-announced. DoorRadius is not in this list, though it also reads
+                // property is re-announced. DoorRadius is in this list too, as it also reads
                 // the measurement.
                 SetValue(ref _frictionMeasurement, value, (vmdl, prev, curr) =>
                 {
@@ -124,6 +124,7 @@ namespace MyPod.ViewModel.Measurement
                     OnPropertyChanged(nameof(IsMeasurementFinished));
                     OnPropertyChanged(nameof(LedColor));
                     OnPropertyChanged(nameof(MeasurementRadius));
+                    OnPropertyChanged(nameof(DoorRadius));
                 });
             }
         }
@@ -139,9 +140,9 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 // Radius arrives in meters and is scaled by 1000 to millimeters, so a radius of
-                // 0.85 gives 850. With no measurement, or a null radius, the fixed 1000 mm default
-                // is used instead.
-                if (FrictionMeasurement?.Radius is double radius)
+                // 0.85 gives 850. With no measurement, or a null or NaN radius, the fixed 1000 mm
+                // default is used instead.
+                if (FrictionMeasurement?.Radius is double radius && !double.IsNaN(radius))
                     return Convert.ToDecimal(radius * 1000);//mmでデータを持ってくる！
                 
                 return DEFAULT_DOOR_RADIUS_MM;
@@ -280,7 +281,7 @@ namespace MyPod.ViewModel.Measurement
         {
             get
             {
-                if (FrictionMeasurement == null)
+                if (FrictionMeasurement == null || double.IsNaN(FrictionMeasurement.Radius ?? 0d))
                     return string.Empty;
 
                 var decimalPlaces = LengthUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_LENGTH;
@@ -291,7 +292,7 @@ namespace MyPod.ViewModel.Measurement
                 // unconverted.
                 decimal value= FrictionMeasurement.Radius == 0d && DoorRadiusSetting is { } doorRadiusSetting
                                    ? LengthUnitProvider?.ConvertToUnit(doorRadiusSetting.UserValue, doorRadiusSetting.Info.BaseUnit, BASE_UNIT_LENGTH) ?? doorRadiusSetting.UserValue
-                                   : Convert.ToDecimal(FrictionMeasurement.Radius);
+                                   : Convert.ToDecimal(FrictionMeasurement.Radius * 1000);
                 // Both branches of the selection above are treated as millimeters here, because
                 // the cached converter was built from BASE_UNIT_LENGTH.
                 var convertedValue = LengthConvertBaseToUnit(value);
@@ -361,6 +362,7 @@ namespace MyPod.ViewModel.Measurement
 
             if (ConfiguringDevice?.Measurements is var curr and not null)
                 curr.MeasurementReceived += OnMeasurementReceived;
+            FrictionMeasurement = null;
         }
 
         /// <summary>
