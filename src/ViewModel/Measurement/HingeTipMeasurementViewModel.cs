@@ -196,17 +196,18 @@ namespace MyPod.ViewModel.Measurement
                         // magnitudes beyond the decimal range. NaN is filtered out just above, but
                         // infinity is not.
                         decimal value = Convert.ToDecimal(HingeTipMeasurement.RawValue);
-                        // Zero counts as rearward. The direction field that was not written keeps
-                        // its earlier text, so after a sign change both the forward and rearward
-                        // fields hold values.
+                        // Zero counts as rearward. The direction field that was not written is
+                        // cleared, so only one of the forward and rearward fields holds a value.
                         if (value >= 0)
                         {
                             CurrentXRearwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            CurrentXForwardValue = string.Empty;
                             CurrentXHeader = "CURRENT X (REARWARD)";
                         }
                         else
                         {
                             CurrentXForwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            CurrentXRearwardValue = string.Empty;
                             CurrentXHeader = "CURRENT X (FRONTWARD)";
                         }
 
@@ -245,6 +246,7 @@ namespace MyPod.ViewModel.Measurement
                         if (value >= 0)
                         {
                             FinalXRearwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            FinalXForwardValue = string.Empty;
                             FinalXHeader = "AVERAGE X (REARWARD)";
 
                             return FinalXRearwardValue;
@@ -252,6 +254,7 @@ namespace MyPod.ViewModel.Measurement
                         else
                         {
                             FinalXForwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            FinalXRearwardValue = string.Empty;
                             FinalXHeader = "AVERAGE X (FRONTWARD)";
                             return value.ToString($"f{decimalPlaces}") ?? "";
 
@@ -284,11 +287,13 @@ namespace MyPod.ViewModel.Measurement
                         if (value >= 0)
                         {
                             CurrentYOutwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            CurrentYInwardValue = string.Empty;
                             CurrentYHeader = "CURRENT Y (OUTBOARD)";
                         }
                         else
                         {
                             CurrentYInwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            CurrentYOutwardValue = string.Empty;
                             CurrentYHeader = "CURRENT Y (INBOARD)";
                         }
 
@@ -325,11 +330,13 @@ namespace MyPod.ViewModel.Measurement
                         if (value >= 0)
                         {
                             FinalYOutwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            FinalYInwardValue = string.Empty;
                             FinalYHeader = "AVERAGE Y (OUTBOARD)";
                         }
                         else
                         {
                             FinalYInwardValue = value.ToString($"f{decimalPlaces}") ?? "";
+                            FinalYOutwardValue = string.Empty;
                             FinalYHeader = "AVERAGE Y (INBOARD)";
                         }
                         return value.ToString($"f{decimalPlaces}") ?? "";
@@ -389,6 +396,7 @@ namespace MyPod.ViewModel.Measurement
             {
                 ConfiguringDevice.Measurements.MeasurementReceived += OnMeasurementReceived;
             }
+            HingeTipMeasurement = null;
 
         }
 
