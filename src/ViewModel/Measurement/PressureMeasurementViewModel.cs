@@ -247,6 +247,7 @@ namespace MyPod.ViewModel.Measurement
 			// longer being configured cannot overwrite PressureMeasurement.
 			if (previous?.Measurements != null) { previous.Measurements.MeasurementReceived -= Measurements_MeasurementReceived; }
 			if (ConfiguringDevice?.Measurements != null) { ConfiguringDevice.Measurements.MeasurementReceived += Measurements_MeasurementReceived; }
+			PressureMeasurement = null;
 
 			// Assigning Device after the subscription update refreshes MeasurementEnabled,
 			// including the case where no device is being configured.
