@@ -182,6 +182,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 				OnPropertyChanged("FinalSpeedValue");
 				OnPropertyChanged("IsMeasurementFinished");
 				OnPropertyChanged("LedColor");
+				OnPropertyChanged("ClosingSpeedRadius");
 			}, "SpringMeasurement");
 		}
 	}
@@ -230,9 +231,9 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 		get
 		{
 			// The device reports the radius as a double; multiplying by 1000 gives millimetres,
-			// e.g. 0.85 becomes 850 mm. Without a measurement or radius the 1000 mm default is
-			// used.
-			if (SpringMeasurement?.Radius is double num)
+			// e.g. 0.85 becomes 850 mm. Without a measurement or radius, or with a NaN radius, the
+			// 1000 mm default is used.
+			if (SpringMeasurement?.Radius is double num && !double.IsNaN(num))
 			{
 				return Convert.ToDecimal(num * 1000.0);
 			}
@@ -287,7 +288,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 			// A reported radius of exactly zero falls back to the door radius setting, but only
 			// when that setting exists; otherwise the zero is shown as is. A missing radius shows
 			// nothing rather than the default.
-			decimal value = ((!(SpringMeasurement.Radius == 0.0) || DoorRadiusSetting == null) ? Convert.ToDecimal(SpringMeasurement.Radius) : GetDoorRadius());
+			decimal value = ((!(SpringMeasurement.Radius == 0.0) || DoorRadiusSetting == null) ? Convert.ToDecimal(SpringMeasurement.Radius * 1000.0) : GetDoorRadius());
 			decimal value2 = LengthConvertBaseToUnit(value);
 			return value2.ToString(string.Format("f{0}", preferredDecimals)) ?? "";
 		}
@@ -351,6 +352,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 		{
 			ConfiguringDevice.Measurements.MeasurementReceived += OnMeasurementRecieved;
 		}
+		SpringMeasurement = null;
 	}
 
 	/// <summary>
