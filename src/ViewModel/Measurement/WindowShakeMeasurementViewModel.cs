@@ -207,9 +207,9 @@ namespace MyPod.ViewModel.Measurement
             {
                 // The measurement radius is multiplied by 1000 into millimetres, so 0.75 gives
                 // 750. When no radius arrives, DEFAULT_DOOR_RADIUS_MM is used, because the radial
-                // speed converter always needs a radius.
-                return WindowVibrationMeasurement?.Radius != null 
-                   ? Convert.ToDecimal(WindowVibrationMeasurement.Radius * 1000) 
+                // speed converter always needs a radius; so is a NaN radius.
+                return WindowVibrationMeasurement?.Radius is double radius && !double.IsNaN(radius)
+                   ? Convert.ToDecimal(radius * 1000) 
                    : DEFAULT_DOOR_RADIUS_MM; 
             }
         }
@@ -376,6 +376,7 @@ namespace MyPod.ViewModel.Measurement
             // previously configured device are no longer received.
             if (previous?.Measurements != null) previous.Measurements.MeasurementReceived -= ConfiguringDevice_MeasurementReceived;
             if (ConfiguringDevice?.Measurements != null) ConfiguringDevice.Measurements.MeasurementReceived += ConfiguringDevice_MeasurementReceived;
+            WindowVibrationMeasurement = null;
         }
 
 
@@ -452,9 +453,8 @@ namespace MyPod.ViewModel.Measurement
         {
             _lengthBaseToUnitConverterCache = _lengthUnitProvider?.GetFromUnitConverter(BASE_UNIT_LENGTH);
             OnPropertyChanged("WindowRadiusValue");
-            // Raises DisplacementUnit even though the length provider changed. LengthUnit itself
-            // is not raised here.
-            OnPropertyChanged("DisplacementUnit");
+            // Raises LengthUnit so the label follows the length provider.
+            OnPropertyChanged("LengthUnit");
         }
 
         private void LengthUnitProvider_OnUnitChanged(Object sender, EventArgs e)
