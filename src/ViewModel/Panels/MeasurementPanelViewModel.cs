@@ -110,7 +110,17 @@ namespace MyPod.ViewModel.Panels
 
             // Saving needs an idle device, measurements present and logging to the memory card
             // switched on; any null along the way disables the command.
-            SaveMeasurementCommand = new RelayCommand(() => SaveMeasurement(), () => (ConfiguringDevice?.IsBusy == false && ConfiguringDevice?.Measurements is not null && LogToSDCardSetting?.IsTrue is true));
+            SaveMeasurementCommand = new RelayCommand(async () =>
+            {
+                try
+                {
+                    await SaveMeasurement();
+                }
+                catch (Exception ex)
+                {
+                    EZMDialogView.Show(ex.Message, strings.A_SaveMeasurementErrorDialogTitle_255, MessageBoxButton.OK, MessageBoxImage.Error);
+                }
+            }, () => (ConfiguringDevice?.IsBusy == false && ConfiguringDevice?.Measurements is not null && LogToSDCardSetting?.IsTrue is true));
         }
 
         private BooleanDynamicSetting GetLogToSDCardSetting() =>
