@@ -46,12 +46,14 @@ namespace MyPod.ViewModel.Panels
         public EZSimpleDevice Device
         {
             get => _device;
-            // Only ConnectedDevice is raised when Type changes. HideForceTab and HideOtherTabs
-            // raise no notice here, so a bound view can miss their new values.
+            // ConnectedDevice is raised when Type changes. HideForceTab and HideOtherTabs
+            // are raised here too, so a bound view sees their new values.
             private set => SetObservableValue(ref _device, value, this, nameof(EZSimpleDevice.Type),
                 vm =>
                 {
                     vm.OnPropertyChanged(nameof(ConnectedDevice));
+                    vm.OnPropertyChanged(nameof(HideForceTab));
+                    vm.OnPropertyChanged(nameof(HideOtherTabs));
                 });
         }
 
