@@ -60,6 +60,8 @@ namespace MyPod.ViewModel.SettingCategories.AdvancedSettings
             // right after construction.
             KnownDynamicSettingsCollection = new ListCollectionView(dynamicSettingsViewModels);
             UnknownDeviceSettingsCollection = new ListCollectionView(unknownSettingViewModels);
+            UnknownDeviceSettingsCollection.CollectionChanged += (s, e) => UpdateUnknownVisible();
+            UpdateUnknownVisible();
 
             CollectionViewState = AdvancedCollectionViewState.ShowAll;
         }
