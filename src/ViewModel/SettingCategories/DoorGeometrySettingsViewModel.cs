@@ -65,6 +65,7 @@ namespace MyPod.ViewModel.SettingCategories
       localizedStringDictionary = CreateLocalizedUnitStringDictionary();
 
       HingeTypeList = CreateHingeTypeList();
+      UpdateSelectedHinge();
 
       RefreshKnownDynamicSettingIsDisplayed();
     }
