@@ -193,7 +193,7 @@ namespace MyPod.ViewModel.SettingCategories
 
 			// Setup observable for filtered known settings collection, refreshed whenever CollectionViewState changes so that
 			// the "Hide Hidden Settings" checkbox filters the KnownDynamicSettingsCollection in response to user changes.
-			var knownSettingObservableSource = model.FactorySettings.ToObservableChangeSet()
+			var knownSettingObservableSource = model.WhenValueChanged(m => m.FactorySettings).Select(fs => fs.ToObservableChangeSet()).Switch()
 				.Filter(s => s is KnownDynamicSetting)
 				.Cast(s => (KnownDynamicSetting)s)
 				.AutoRefreshOnObservable(_ => this.WhenValueChanged(t => t.CollectionViewState));
@@ -210,7 +210,7 @@ namespace MyPod.ViewModel.SettingCategories
 				.Subscribe();
 
 			// Setup the observable for unknown device settings
-			var unknownSettingObservableSource = model.FactorySettings.ToObservableChangeSet()
+			var unknownSettingObservableSource = model.WhenValueChanged(m => m.FactorySettings).Select(fs => fs.ToObservableChangeSet()).Switch()
 				.Filter(s => !(s is KnownDynamicSetting))
 				.Transform(ds => new UnknownDeviceSettingViewModel(ds))
 				.DisposeMany()
@@ -221,7 +221,7 @@ namespace MyPod.ViewModel.SettingCategories
 			// Setup ICollectionView properties
 			KnownDynamicSettingsCollection = new ListCollectionView(knownDynamicCollection);
 			// The subscriptions that fill these lists are not kept, so they live as long as the
-			// model's collection and are never disposed by this class.
+			// model and are never disposed by this class.
 			UnknownDeviceSettingsCollection = new ListCollectionView(unknownSettingsCollection);
 		}
 
