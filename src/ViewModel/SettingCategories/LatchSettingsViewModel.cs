@@ -156,6 +156,7 @@ namespace MyPod.ViewModel.SettingCategories
             // Subscribing after the initial build means an early change cannot race the first
             // indexer and view.
             Model.PropertyChanged += Model_PropertyChanged;
+            Session = Model.ActiveLatchDetectSession;
             RefreshKnownDynamicSettingIsDisplayed();
         }
 
