@@ -639,10 +639,20 @@ namespace MyPod.ViewModel.SettingCategories
             }
 
             float[,] val = (float[,])WindowTolerances.Value;
-            // A table whose shape or values break the precision rule is replaced by one built from
-            // the current entries, not shown.
+            // A table whose values break the precision rule is loaded into the grid truncated to
+            // the precision and written back; a table with a bad shape is replaced by one built
+            // from the current entries.
             if (!SettingTableIsValid(val))
             {
+                if (val != null && val.GetLength(1) == 2)
+                {
+                    ToleranceEntries.Clear();
+                    SelectedToleranceEntries.Clear();
+                    foreach (var convertedEntry in SettingTableToEntries(val))
+                    {
+                        ToleranceEntries.Add(convertedEntry);
+                    }
+                }
                 SyncWindowTolerances();
                 return;
             }
