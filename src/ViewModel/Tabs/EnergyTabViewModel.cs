@@ -88,6 +88,7 @@ namespace MyPod.ViewModel.Tabs
             yield return OperationModeSetting;
             yield return EnergyModeEnabledSetting;
             yield return UncertainityEnabledSetting;
+            yield return UncertainitySetting;
             yield return UpperToleranceEnabledSetting;
             yield return UpperToleranceSetting;
             yield return LowerToleranceEnabledSetting;
