@@ -38,10 +38,12 @@ namespace MyPod.ViewModel.Tabs
         public EnumerationDynamicSetting FormatSetting
         {
             get => _tedsFormatSeting;
-            // When the format selection changes, CanExecute is raised again only for the per-axis
-            // commands. AdjustOffsetCommand and AdjustScaleCommand do not refresh here.
+            // When the format selection changes, CanExecute is raised again for the single-axis
+            // and the per-axis commands.
             set => ReactiveBindableBase.SetObservableValue(ref _tedsFormatSeting, value, this, nameof(EnumerationDynamicSetting.SelectedEnum), vmdl =>
             {
+                vmdl.AdjustOffsetCommand?.RaiseCanExecuteChanged();
+                vmdl.AdjustScaleCommand?.RaiseCanExecuteChanged();
                 vmdl.AdjustOffsetXCommand.RaiseCanExecuteChanged();
                 vmdl.AdjustOffsetYCommand.RaiseCanExecuteChanged();
                 vmdl.AdjustOffsetZCommand.RaiseCanExecuteChanged();
