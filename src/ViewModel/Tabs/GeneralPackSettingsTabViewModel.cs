@@ -239,13 +239,17 @@ namespace MyPod.ViewModel.Tabs
         {
             base.OnIndexerSettingChanged(callerName);
 
-            // Only changes whose caller name is CreateChannelSettings trigger a rebuild, so the
-            // selected channel picks up new setting instances looked up there. Renaming
+            // Only changes whose caller name is CreateChannelSettings trigger a rebuild, so every
+            // channel picks up new setting instances looked up there. Renaming
             // CreateChannelSettings changes the name compared here, and the channel would then
             // stop refreshing.
             if(callerName == nameof(CreateChannelSettings))
             {
-                RefreshCurrentChannel();
+                for (int i = 0; i < _channelSettings.Length; i++)
+                {
+                    _channelSettings[i] = CreateChannelSettings(i + 1);
+                }
+                OnPropertyChanged(nameof(SelectedChannelSettings));
             }
         }
 
