@@ -153,6 +153,7 @@ namespace MyPod.ViewModel.Tabs
             yield return A_EnabledSetting;
             yield return G_EnabledSetting;
             yield return V_EnabledSetting;
+            yield return OperationModeSetting;
         }
     }
 }
