@@ -63,7 +63,8 @@ namespace MyPod.ViewModel.Dialogs
 
             // Writes the field directly, so the buffer size read above is replaced and no change
             // notification is raised.
-            _startingCountdown = SelectedBufferSize / Convert.ToInt32(SelectedFrequency.ToString().Split('_')[1]);
+            var name = SelectedFrequency.ToString();
+            _startingCountdown = SelectedBufferSize / Convert.ToInt32(name.Substring(name.LastIndexOf('_') + 1).Split('H')[0]);
         }
     }
 }
