@@ -65,9 +65,6 @@ namespace MyPod.View.TabViews
             if (sender != ListViewFirmware)
                 throw new System.InvalidOperationException("Handler must be subscribed to ListViewFirmware.");
 
-            if (e.Source != ListViewFirmware)
-                throw new System.InvalidOperationException("Source must be ListViewFirmware.");
-
             // Focusing the firmware list while install is enabled drops any earlier installation
             // result so a new choice can be made.
             if (ButtonInstallFirmware.IsEnabled)
