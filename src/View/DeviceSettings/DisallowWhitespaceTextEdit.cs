@@ -46,11 +46,11 @@ namespace MyPod.View.DeviceSettings
                     var lastWhiteSpaceIndex = 0;
                     var insertionIndex = 0;
 
-                    // Max capacity equals the exact output length, so any miscount in the copy
-                    // loop throws instead of growing silently.
+                    // Max capacity equals the exact output length (at least 1, as StringBuilder
+                    // requires), so any miscount in the copy loop throws instead of growing silently.
                     var outputStringBuilder = new StringBuilder(
                         capacity: originalTextLength - whiteSpaceCount,
-                        maxCapacity: originalTextLength - whiteSpaceCount);
+                        maxCapacity: System.Math.Max(1, originalTextLength - whiteSpaceCount));
 
                     // Copies each run between whitespace characters; positions after a removed
                     // character shift left by one.
