@@ -38,6 +38,7 @@ namespace MyPod.ViewModel.Dialogs
 		}
 
 		private ReadOnlyObservableCollection<KnownDynamicSettingViewModel> _knownDynamicSettings = null;
+		private IDisposable _knownDynamicSettingsSubscription;
 		public ReadOnlyObservableCollection<KnownDynamicSettingViewModel> KnownDynamicSettings
 		{
 			get => _knownDynamicSettings;
@@ -154,13 +155,15 @@ namespace MyPod.ViewModel.Dialogs
 
 		private void RefreshKnownDynamicSettings()
 		{
+			_knownDynamicSettingsSubscription?.Dispose();
+			_knownDynamicSettingsSubscription = null;
 			if (Settings is null)
 				KnownDynamicSettings = null;
 			else
 			{
 				// Only known settings are shown, wrapped in view models, and the bound collection
 				// is updated on the dispatcher so WPF can observe it.
-				Settings.FactorySettings
+				_knownDynamicSettingsSubscription = Settings.FactorySettings
 					.ToObservableChangeSet()
 					.Filter(ds => ds is KnownDynamicSetting)
 					.Cast(ds => (KnownDynamicSetting)ds)
