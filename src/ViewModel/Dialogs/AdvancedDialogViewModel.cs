@@ -24,6 +24,7 @@ namespace MyPod.ViewModel.Dialogs
         }
 
         private ReadOnlyObservableCollection<AdvancedSettingViewModel> _advancedSettings;
+        private IDisposable _advancedSettingsSubscription;
 
         public ReadOnlyObservableCollection<AdvancedSettingViewModel> AdvancedSettings {
             get=> _advancedSettings;
@@ -40,14 +41,15 @@ namespace MyPod.ViewModel.Dialogs
 
         private void RefreshAdvancedSettings()
         {
+            _advancedSettingsSubscription?.Dispose();
+            _advancedSettingsSubscription = null;
             if (Settings == null)
             {
                 AdvancedSettings = null;
                 return;
             }
 
-            // Rebuilds the whole pipeline from the current settings; the previous subscription is
-            // not disposed here, so its collection keeps updating as well.
+            // Rebuilds the whole pipeline from the current settings after disposing the previous one.
             var refresh = Settings.GeneralSettings
                 .ToObservableChangeSet()
                 .Filter(ds =>
@@ -67,7 +69,7 @@ namespace MyPod.ViewModel.Dialogs
             // A setting is kept when it is not dynamic, is not displayed in the UI, or advanced
             // settings are hidden; so with ShowAdvancedSettings on, dynamic settings shown in the
             // UI drop out of this list.
-            refresh
+            _advancedSettingsSubscription = refresh
                 .AutoRefreshOnObservable( refreshPerSettingObservable )
                 .Filter(ds=> 
                 !(ds is KnownDynamicSetting dynamicSetting) 
