@@ -276,6 +276,7 @@ public class DoorAngleMeasurementViewModel : GeneralSettingsViewModelBase
         {
             ConfiguringDevice.Measurements.MeasurementReceived += this.MeasurementReceived;
         }
+        DoorAngleMeasurement = null;
     }
 
     protected override void OnIndexerSettingChanged(string callerName)
