@@ -255,6 +255,7 @@ namespace MyPod.ViewModel.Measurement
             {
                 ConfiguringDevice.Measurements.MeasurementReceived += this.MeasurementReceived;
             }
+            EnergyMeasurement = null;
         }
         
         /// <inheritdoc />
