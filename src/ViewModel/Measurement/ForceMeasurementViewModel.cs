@@ -210,6 +210,7 @@ namespace MyPod.ViewModel.Measurement
             // readings from a device that is no longer being configured stop updating this screen.
             if (previous?.Measurements is not null) previous.Measurements.MeasurementReceived -= Measurements_MeasurementReceived;
             if (ConfiguringDevice?.Measurements is not null) ConfiguringDevice.Measurements.MeasurementReceived += Measurements_MeasurementReceived;
+            ForceMeasurement = null;
             Device = ConfiguringDevice?.Device;
         }
 
