@@ -214,6 +214,7 @@ namespace MyPod.ViewModel.Measurement
             // configured can replace PushMeasurement.
             if (previous?.Measurements != null) previous.Measurements.MeasurementReceived -= OnDeviceMeasurementReceived;
             if (ConfiguringDevice?.Measurements != null) ConfiguringDevice.Measurements.MeasurementReceived += OnDeviceMeasurementReceived;
+            PushMeasurement = null;
 
             // Assigning Device re-raises MeasurementEnabled, both here and whenever the device
             // type changes later.
