@@ -1272,6 +1272,7 @@ namespace MyPod.ViewModel.Windows
             Calibrator?.StopTest();
             Calibrator?.Disconnect();
             Calibrator = ConfiguringDevice?.Calibrator;
+            Stream = ConfiguringDevice?.Stream;
             ShowConnectDialogCommand?.RaiseCanExecuteChanged();
 
             if (ConfiguringDevice is object)
