@@ -1018,9 +1018,11 @@ namespace MyPod.Model.Actors
     private void UpdateValueRouter(DeviceSetting deviceSetting, int profileSettingIndex = -1)
     {
       // The replaced router is disposed unless it is the original, so the old profile router stops
-      // listening to collections.
+      // listening to collections. The setting is put back on its original router first, because
+      // the new router takes the current one as its fallback.
       using(deviceSetting.IsOriginalRouter ? null : deviceSetting.ValueRouter)
       {
+        deviceSetting.ResetValueRouter();
         deviceSetting.ValueRouter = new ProfileValueRouter(_activeProfile, deviceSetting, profileSettingIndex);
       }
     }
