@@ -655,10 +655,24 @@ namespace MyPod.ViewModel.Tabs
       }
 
       float[,] table = (float[,])WindowTolerancesSetting.Value;
-      // A table with the wrong shape or off-grid nominals is overwritten from the current nominals
-      // rather than read.
+      // A table with off-grid nominals is read truncated to the precision and written back; a table
+      // of another shape is overwritten from the current nominals.
       if (!SettingTableIsValid(table))
       {
+        if (table != null && table.GetLength(0) == 2 && table.GetLength(1) == 2)
+        {
+          try
+          {
+            decimal first = NominalConvertBaseToUnit(new decimal(table[0, 1]));
+            decimal second = NominalConvertBaseToUnit(new decimal(table[1, 1]));
+            _firstNominalValue = first - first % NominalPrecision;
+            _secondNominalValue = second - second % NominalPrecision;
+            OnPropertyChanged(nameof(FirstNominalValue), false);
+            OnPropertyChanged(nameof(SecondNominalValue), false);
+          }
+          catch (OverflowException)
+          { }
+        }
         SyncWindowTolerancesSetting();
         return;
       }
