@@ -151,6 +151,7 @@ namespace MyPod.ViewModel.Windows
             PropertyChangedEventManager.AddHandler(
                   Model, OnModelPropertyChanged, string.Empty);
             CurrentSelectedRecords = new ObservableCollection<Item>();
+            Session = Model.ActiveLatchDetectSession;
         }
 
         #region RemoveRecord
