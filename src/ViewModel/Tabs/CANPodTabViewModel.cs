@@ -164,16 +164,22 @@ namespace MyPod.ViewModel.Tabs
 		}
 
 		/// <summary>
-		/// A setting that was resolved while a channel was being built triggers a rebuild of the
-		/// selected channel only, not all ten.
+		/// A setting that was resolved while a channel was being built triggers a rebuild of all
+		/// ten channels.
 		/// </summary>
 		protected override void OnIndexerSettingChanged(string callerName)
 		{
 			base.OnIndexerSettingChanged(callerName);
 			if (callerName == nameof(CreateSendChannelSettings) || callerName == nameof(CreateChannelSettings))
 			{
-				// Only refresh current channel...
-				RefreshCurrentSendChannel();
+				for (int i = 0; i < _sendChannelSettings.Length; i++)
+				{
+					_sendChannelSettings[i] = CreateSendChannelSettings(i + 1);
+					_channelSettings[i] = CreateChannelSettings(i + 1);
+					ApplyDisplayModeToChannel(i);
+				}
+				OnPropertyChanged(nameof(SelectedCanSendChannelSettings));
+				OnPropertyChanged(nameof(SelectedChannelSettings));
 			}
 		}
 
