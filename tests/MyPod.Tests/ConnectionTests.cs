@@ -1,6 +1,7 @@
 using System.IO;
 using EZMetrology.DRM;
 using EZMetrology.Enums;
+using EZMetrology.EZAnything;
 using EZMetrology.EZAnything.Data;
 using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Enums;
@@ -123,7 +124,8 @@ namespace MyPod.Tests
 		[Fact]
 		public async Task ConnectionManager_ReconnectAskedByTheDevice_ReconnectsWithoutReportingDisconnected()
 		{
-			var (_, licensing, device, communication) = TestData.RegisterDevice();
+			var (eza, licensing, device, communication) = TestData.RegisterDevice();
+			var other = eza.Connect.Register(new EZSimpleDevice(DeviceType.SpeedPod, Guid.NewGuid().ToString("N"), "Other pod", ConnectionType.USB));
 			var connection = ConnectionManager.Create(licensing, communication);
 			Assert.True(await connection.ConnectOverAny());
 			int disconnecting = 0, disconnected = 0;
@@ -132,9 +134,12 @@ namespace MyPod.Tests
 			connection.Disconnected += () => { disconnected++; return Task.CompletedTask; };
 			connection.Connected += () => { reconnected.TrySetResult(); return Task.CompletedTask; };
 
+			other.RequestReconnect();
 			device.RequestReconnect();
 
 			await reconnected.Task.WaitAsync(TimeSpan.FromSeconds(5));
+			// Queued behind any other reconnect; a connect while ready changes nothing.
+			Assert.True(await connection.ConnectOverAny());
 			Assert.Equal((1, 0), (disconnecting, disconnected));
 			Assert.Equal(InitState.Ready, connection.CurrentState);
 			Assert.Equal(ConnectionStatuses.Connected, device.ConnectionStatus);

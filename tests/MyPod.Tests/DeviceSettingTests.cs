@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using EZMetrology.DataTypes.DateTime;
 using EZMetrology.DataTypes.Enum;
 using EZMetrology.Enums;
 using EZMetrology.EZAnything.Data;
@@ -8,6 +9,7 @@ using MyPod.Model.DeviceSettings;
 using MyPod.Model.DeviceSettings.DefinedSettings;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using MyPod.Model.UnitProviders;
+using MyPod.ViewModel.DeviceSettings;
 using Xunit;
 using DynamicSetting = MyPod.Model.DeviceSettings.DynamicSetting;
 using EZDynamicSetting = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting;
@@ -101,6 +103,64 @@ namespace MyPod.Tests
 			using var indexer = new DynamicSettingIndexer(generalSettings);
 
 			Assert.True(Assert.IsType<BooleanDynamicSetting>(indexer[DynamicSettingInfo.Key.PressureTolerance]).IsEffectivelyTrue);
+		}
+
+		/// <summary>
+		/// The force pod's lower tolerance, linked to its limits as SettingsManager.LoadAll links them, stays below its lower
+		/// warning, and below the upper tolerance while the warning is off.
+		/// </summary>
+		[Fact]
+		public void ForceLowerTolerance_IsCappedByTheLowerWarning_AndByTheUpperToleranceWhileTheWarningIsOff()
+		{
+			var lowerTolerance = (NumericDynamicSetting)Make(ForcePodSettings.ForceLowerTolerance_ForcePod_0008, -20f);
+			var lowerWarning = (NumericDynamicSetting)Make(ForcePodSettings.ForceLowerWarning_ForcePod_0008, -10f);
+			var upperTolerance = (NumericDynamicSetting)Make(ForcePodSettings.ForceUpperTolerance_ForcePod_0008, 30f);
+			var lowerWarningEnabled = (KnownDynamicSetting)Make(ForcePodSettings.ForceLowerWarningEnabled_ForcePod_0008, true);
+			lowerWarning.EnabledLinkedSetting = lowerWarningEnabled;
+			upperTolerance.EnabledLinkedSetting = (KnownDynamicSetting)Make(ForcePodSettings.ForceUpperTolEnabled_ForcePod_0008, true);
+			lowerTolerance.MaxLimitSettings = new[] { lowerWarning, upperTolerance }.Where(s => lowerTolerance.Info.LinkedMaxLimit.Any(l => l.GetLinkedSettingInfo() == s.Info)).ToArray();
+
+			Assert.Equal(-10m, lowerTolerance.MaxValue);
+			lowerWarningEnabled.Value = false;
+			Assert.Equal(30m, lowerTolerance.MaxValue);
+		}
+
+		/// <summary>
+		/// A tab reads a key through the indexer before the device's settings are there (its collection is still null); the
+		/// collection then brings the setting, and the tab is told and finds it.
+		/// </summary>
+		[Fact]
+		public void Indexer_KeyReadBeforeItsSettingExists_FindsItWhenTheCollectionBringsIt()
+		{
+			var onDevice = new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.PressureTolerance, new DataTypeValue(true)));
+			var setting = ((IDynamicSettingInfo)PressurePodSettings.MaxUpperToleranceEnabled_PressurePod_0017).CreateDynamicSetting(onDevice);
+			var told = new List<string>();
+			using var indexer = new DynamicSettingIndexer(null, told.Add);
+			Assert.Null(indexer[DynamicSettingInfo.Key.PressureTolerance, "PressureTab"]);
+
+			indexer.SetCollection(new ObservableCollection<DeviceSetting> { setting });
+
+			Assert.Same(setting, indexer[DynamicSettingInfo.Key.PressureTolerance, "PressureTab"]);
+			Assert.Contains("PressureTab", told);
+		}
+
+		/// <summary>
+		/// A setting with no value yet takes one; text that is no number is refused as an invalid cast; a date, whose type
+		/// has no two-way converter, is shown by its view model as it is.
+		/// </summary>
+		[Fact]
+		public void DeviceSetting_UnsetValueTakesANewOne_BadTextIsAnInvalidCast_AndADateIsShownAsItIs()
+		{
+			string stored = null;
+			var name = ((IDynamicSettingInfo)new SimpleDynamicSettingInfo(DynamicSettingInfo.Key.DisplayName, typeof(string), "Name")).CreateDynamicSetting(() => stored, v => stored = (string)v, true);
+
+			name.Value = "Door 1";
+			Assert.Equal("Door 1", stored);
+			Assert.Throws<InvalidCastException>(() => DeviceSetting.ConvertValue(typeof(int), "abc"));
+
+			var calibrated = new UnixTime32(1_791_936_000);
+			var date = DynamicSetting.Create(new EZDynamicSetting(new DynamicSettingInfo(DynamicSettingInfo.Key.CalibrationDate, "Calibrated", DataType.UnixTime32, calibrated)));
+			Assert.Equal(calibrated, BasicDeviceSettingViewModel.CreateTypeCompatibleInstanceFrom(date).SimpleValue);
 		}
 
 		static DynamicSetting Make(IDynamicSettingInfo definition, object deviceValue) =>

@@ -1,9 +1,12 @@
 using EZMetrology.DataTypes.Enum;
+using System.Reflection;
 using EZMetrology.EZAnything.Data;
+using EZMetrology.EZAnything.Data.Models;
 using MyPod.Model.DeviceSettings;
 using MyPod.Model.DeviceSettings.DefinedSettings;
 using MyPod.Model.DeviceSettings.SettingInfos;
 using MyPod.Model.UnitProviders;
+using MyPod.ViewModel.Measurement;
 using Xunit;
 
 namespace MyPod.Tests
@@ -44,6 +47,27 @@ namespace MyPod.Tests
 
 			Assert.Throws<ArgumentException>(() => UnitProviderShim.Create<ForceUnitsOfMeasurement>(setting));
 			Assert.Throws<ArgumentOutOfRangeException>(() => UnitProviderShim.Create<SpeedUnitsOfMeasurement>(setting).GetFromRadialUnitConverter((SpeedUnitsOfMeasurement)99));
+		}
+
+		/// <summary>
+		/// The readouts hold the received measurement, whose radius is in metres: the friction and spring readouts show it
+		/// in millimetres, and a NaN radius counts as none, so the closing speed and the CSV line still get one.
+		/// </summary>
+		[Fact]
+		public void MeasuredRadius_IsShownInMillimetres_AndANaNRadiusCountsAsNone()
+		{
+			Assert.Equal("1100.000", Holding<FrictionMeasurementViewModel>("_frictionMeasurement", new Measurement { Radius = 1.1 }).DoorRadius);
+			Assert.Equal("1100.000", Holding<SpringMeasurementViewModel>("_springMeasurement", new Measurement { Radius = 1.1 }).ClosingSpeedRadius);
+			var closingSpeed = Holding<ClosingSpeedMeasurementViewModel>("_closingSpeedMeasurement", new Measurement { Radius = double.NaN, RawValue = 12 });
+			Assert.Equal((1000m, "12"), (closingSpeed.MeasurementRadius, closingSpeed.RawClosingSpeedValue));
+			Assert.Equal(1000m, TestData.WithoutConstructor<CSVModuleViewModel>().GetRadius(new Measurement { Radius = double.NaN }));
+		}
+
+		static T Holding<T>(string field, Measurement measurement)
+		{
+			var readout = TestData.WithoutConstructor<T>();
+			typeof(T).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(readout, measurement);
+			return readout;
 		}
 	}
 }

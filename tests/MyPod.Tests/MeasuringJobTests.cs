@@ -1,4 +1,5 @@
 using EZMetrology.EZAnything.Data;
+using MyPod.ViewModel.Dialogs;
 using Xunit;
 
 namespace MyPod.Tests
@@ -38,6 +39,20 @@ namespace MyPod.Tests
 			Assert.True(await configuring.Measurements.SaveLastMeasurementToDeviceSD("door1"));
 
 			Assert.Equal("door1", Assert.Single(device.SavedMeasurements));
+		}
+
+		/// <summary>
+		/// The manual-mode dialog opens with its pod's countdown view model, which works out the countdown from the name of
+		/// the frequency the pod's setting holds.
+		/// </summary>
+		[Fact]
+		public void ManualModeCountdown_ReadsTheFrequencyFromEachPodsSetting()
+		{
+			Assert.Equal(16, TestData.WithoutConstructor<ForcePodManualModeCountdownViewModel>().RefreshCountdown(2000, ForceFrequency.Hz_125));
+			Assert.Equal(3, TestData.WithoutConstructor<ForcePodManualModeCountdownViewModel>().RefreshCountdown(2000, ForceFrequency.OREADERS_600HZ));
+			Assert.Equal(32, TestData.WithoutConstructor<InertialSensorManualModeCountdownViewModel>().RefreshCountdown(2000, GyroAndAccelFrequencies.FREQ_62_5HZ));
+			Assert.Equal(400, TestData.WithoutConstructor<PressurePodManualModeCountdownViewModel>().RefreshCountdown(2000, PressureSamplesPerSecond.SAMPLES_PER_SECOND_5));
+			Assert.Equal(3, TestData.WithoutConstructor<SensorPodManualModeCountdownViewModel>().RefreshCountdown(2000, SensorPodFrequency.MULTI_MARK_CONTINUOUS_UPDATES_600HZ));
 		}
 	}
 }

@@ -27,6 +27,9 @@ namespace MyPod.Tests
 			AppDomain.CurrentDomain.ProcessExit += (_, _) => { try { Directory.Delete(folder, true); } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { } };
 		}
 
+		/// <summary>A view model built on MyPodApp (WPF at run time), made without its constructor.</summary>
+		internal static T WithoutConstructor<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
+
 		/// <summary>The model's device connection as ConfiguringDevice.Create joins it, for a device registered with the stand-in.</summary>
 		internal static (Model.EZAnything Eza, LicenseManager Licensing, EZSimpleDevice Device, DeviceCommunicator Communication) RegisterDevice(DeviceType type = DeviceType.SpeedPod, ConnectionType connection = ConnectionType.USB)
 		{
