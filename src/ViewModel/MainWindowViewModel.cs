@@ -342,7 +342,7 @@ namespace MyPod.ViewModel {
             // A local function rather than a lambda. It captures only this, so every call creates
             // a delegate for the same method and target, and the -= below removes the handler
             // added by an earlier call.
-            void ud(object sender, PropertyChangedEventArgs e) {
+            void Profiles_PropertyChanged(object sender, PropertyChangedEventArgs e) {
                 switch (e?.PropertyName) {
                     // An empty or null property name means every property may have changed, so the
                     // lock-dependent commands are refreshed too.
@@ -359,10 +359,10 @@ namespace MyPod.ViewModel {
 
             // Unsubscribes before subscribing, so at most one handler stays attached per Profiles
             // instance and the old device's profiles stop driving these commands.
-            if (previous?.Profiles != null) previous.Profiles.PropertyChanged -= ud;
+            if (previous?.Profiles != null) previous.Profiles.PropertyChanged -= Profiles_PropertyChanged;
             if (ConfiguringDevice != null) {
                 if (ConfiguringDevice.Profiles != null) {
-                    ConfiguringDevice.Profiles.PropertyChanged += ud;
+                    ConfiguringDevice.Profiles.PropertyChanged += Profiles_PropertyChanged;
                     ProfileSettingDocked = true;
                     PackSettingDocked = false;
                     MeasurementDocked = true;
@@ -378,7 +378,7 @@ namespace MyPod.ViewModel {
             }
             // Null arguments take the "all properties" case, so the lock-dependent commands
             // reflect the new device immediately, including when it is null.
-            ud(null, null);
+            Profiles_PropertyChanged(null, null);
         }
 
         /// <summary>

@@ -335,14 +335,14 @@ namespace MyPod.Model.DeviceProfiles
         {
             using (profile.Settings.DeferSettingsChanged())
             {
-                var vep = new DataTypeValue(value);
+                var typedValue = new DataTypeValue(value);
                 if (profile.Settings.TryGetValue(setting, out EZDynamicSetting existingSetting))
                 {
                     // A type change cannot be stored in place, so the whole setting is replaced
                     // with the device's info wrapped around the new value.
-                    if (!(existingSetting.DataType == vep.DataType))
+                    if (!(existingSetting.DataType == typedValue.DataType))
                     {
-                        profile.Settings.Replace(new EZDynamicSetting(Device.ProfileSettings[setting], vep));
+                        profile.Settings.Replace(new EZDynamicSetting(Device.ProfileSettings[setting], typedValue));
 
                         return UpdateAction.Replace;
                     }
@@ -353,7 +353,7 @@ namespace MyPod.Model.DeviceProfiles
                 }
                 else
                 {
-                    profile.Settings.Add(new EZDynamicSetting(Device.ProfileSettings[setting], vep));
+                    profile.Settings.Add(new EZDynamicSetting(Device.ProfileSettings[setting], typedValue));
 
                     return UpdateAction.Add;
                 }

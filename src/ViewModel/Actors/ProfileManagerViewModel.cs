@@ -302,11 +302,11 @@ namespace MyPod.ViewModel.Actors
         {
             if (setting is KnownDynamicSetting profileSetting)
             {
-                var settingLicensed = Settings?.GeneralSettings.OfType<KnownDynamicSetting>().FirstOrDefault(b => b.UniqueKey == profileSetting.UniqueKey);
-                if( settingLicensed?.IsInert == true )
+                var generalSetting = Settings?.GeneralSettings.OfType<KnownDynamicSetting>().FirstOrDefault(b => b.UniqueKey == profileSetting.UniqueKey);
+                if( generalSetting?.IsInert == true )
                 {
-                    return !EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting.EqualsByValue(profileSetting.Value, settingLicensed.Info.LinkedIsInert.Value.InertValue)
-                           && settingLicensed.InertLinkedSettings.OfType<BooleanDynamicSetting>()
+                    return !EZMetrology.EZAnything.Data.DynamicSettings.DynamicSetting.EqualsByValue(profileSetting.Value, generalSetting.Info.LinkedIsInert.Value.InertValue)
+                           && generalSetting.InertLinkedSettings.OfType<BooleanDynamicSetting>()
                                .Where(linked => !linked.IsEffectivelyTrue)
                                .Where(Settings.FactorySettings.Contains).Any();
                 }

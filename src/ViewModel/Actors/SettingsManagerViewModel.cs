@@ -23,7 +23,7 @@ namespace MyPod.ViewModel.Actors
             // Resubscribes on Count so the reset command is re-queried when general settings are
             // added or removed.
             private set => SetObservableValue(ref _generalSettings, value,
-                                              cmdlmb => cmdlmb.ResetGeneralSettingsToDefaultCommand?.RaiseCanExecuteChanged(),
+                                              vmdl => vmdl.ResetGeneralSettingsToDefaultCommand?.RaiseCanExecuteChanged(),
                                               nameof(ReadOnlyObservableCollection<DeviceSetting>.Count));
         }
         public ReadOnlyObservableCollection<DeviceSetting> FactorySettings

@@ -969,7 +969,7 @@ namespace MyPod.ViewModel.Windows
 
             // determine number of samples to collect
             double sampleTime = 90.0 / dps;
-            int saClt = 100;
+            int sampleRateHz = 100;
 
             // The sample rate comes from the device's current general setting. StartTest sets it
             // to 100 Hz before the run and restores it in a finally block before this calculation
@@ -980,17 +980,17 @@ namespace MyPod.ViewModel.Windows
                 var frequency = (GyroAndAccelFrequencies)Enum.ToObject(typeof(GyroAndAccelFrequencies), overrideFrequency);
                 switch (frequency)
                 {
-                    case GyroAndAccelFrequencies.ODR_25HZ: saClt = 25; break;
-                    case GyroAndAccelFrequencies.ODR_50HZ: saClt = 50; break;
-                    case GyroAndAccelFrequencies.ODR_100HZ: saClt = 100; break;
-                    case GyroAndAccelFrequencies.ODR_200HZ: saClt = 200; break;
-                    case GyroAndAccelFrequencies.ODR_400HZ: saClt = 400; break;
-                    case GyroAndAccelFrequencies.ODR_800HZ: saClt = 800; break;
-                    case GyroAndAccelFrequencies.ODR_1600HZ: saClt = 1600; break;
+                    case GyroAndAccelFrequencies.ODR_25HZ: sampleRateHz = 25; break;
+                    case GyroAndAccelFrequencies.ODR_50HZ: sampleRateHz = 50; break;
+                    case GyroAndAccelFrequencies.ODR_100HZ: sampleRateHz = 100; break;
+                    case GyroAndAccelFrequencies.ODR_200HZ: sampleRateHz = 200; break;
+                    case GyroAndAccelFrequencies.ODR_400HZ: sampleRateHz = 400; break;
+                    case GyroAndAccelFrequencies.ODR_800HZ: sampleRateHz = 800; break;
+                    case GyroAndAccelFrequencies.ODR_1600HZ: sampleRateHz = 1600; break;
                 }
             }
 
-            var quarterTurnSamples = (int)(sampleTime * saClt);
+            var quarterTurnSamples = (int)(sampleTime * sampleRateHz);
             var rangeOffset = (int)Math.Ceiling(0.2 * quarterTurnSamples);
             var quarterTurnRangeStart = rangeOffset - 1;
             var quarterTurnRangeEnd = quarterTurnSamples - rangeOffset;
