@@ -6,7 +6,7 @@ using System.Windows.Controls;
 namespace MyPod.View.DeviceSettings
 {
     /// <summary>
-    /// Interaction logic for SimplyArrayDynamicSetting.xaml
+    /// Interaction logic for SimpleArrayDynamicSetting.xaml
     /// </summary>
     public partial class SimpleArrayDynamicSetting : UserControl
     {

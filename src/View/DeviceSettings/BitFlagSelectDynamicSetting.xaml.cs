@@ -6,7 +6,7 @@ namespace MyPod.View.DeviceSettings
     public partial class BitFlagSelectDynamicSetting : UserControl
     {
         /// <summary>
-        /// The class name differs from its file name. Its tooltip reads DataContext.ToolTipText.
+        /// Its tooltip reads DataContext.ToolTipText.
         /// </summary>
         public BitFlagSelectDynamicSetting()
         {
