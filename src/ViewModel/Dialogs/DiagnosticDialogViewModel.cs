@@ -14,8 +14,6 @@ using MyPod.Properties;
 using MyPod.ViewModel.Actors.Base;
 using Newtonsoft.Json.Linq;
 using Diag = System.Diagnostics;
-using Win = MyPod.Properties.strings;
-using IOP = System.IO.Path;
 using EZMetrology.EZAnything.Extensions;
 using EZMetrology.Json.Extensions;
 
@@ -121,11 +119,11 @@ namespace MyPod.ViewModel.Dialogs
 
 			// On the first export lastExportPath is null, GetDirectoryName returns null, and the
 			// default Exports folder is used instead.
-			var fullFileName = IOP.GetDirectoryName(lastExportPath);
+			var fullFileName = Path.GetDirectoryName(lastExportPath);
 
 			if (String.IsNullOrWhiteSpace(fullFileName))
 			{
-				fullFileName = IOP.Combine(EZMetrology.Data.Settings.AppFullPath, @"Exports");
+				fullFileName = Path.Combine(EZMetrology.Data.Settings.AppFullPath, @"Exports");
 				try
 				{
 					// A failure here is only logged; the save dialog still opens, starting
@@ -141,7 +139,7 @@ namespace MyPod.ViewModel.Dialogs
 
 			var sfd = new SaveFileDialog
 			{
-				Title = Win.A_ExportButton_12,
+				Title = strings.A_ExportButton_12,
 				CheckPathExists = true,
 				DefaultExt = ".json",
 				AddExtension = true,
@@ -167,7 +165,7 @@ namespace MyPod.ViewModel.Dialogs
 			{
 				EZMDialogView.Show(
 					x.Message,
-					Win.A_ExportButton_12,
+					strings.A_ExportButton_12,
 					MessageBoxButton.OK,
 					MessageBoxImage.Hand);
 				return;
@@ -177,13 +175,13 @@ namespace MyPod.ViewModel.Dialogs
 			{
 				// Opening the folder in the shell stands in for a success message; the message box
 				// appears only if that launch throws.
-				Diag.Process.Start(new Diag.ProcessStartInfo(IOP.GetDirectoryName(fullFileName)) { UseShellExecute = true });
+				Diag.Process.Start(new Diag.ProcessStartInfo(Path.GetDirectoryName(fullFileName)) { UseShellExecute = true });
 			}
 			catch
 			{
 				EZMDialogView.Show(
 					$"Successfully exported to \"{fullFileName}\"",
-					Win.A_ExportButton_12,
+					strings.A_ExportButton_12,
 					MessageBoxButton.OK,
 					MessageBoxImage.Asterisk);
 			}

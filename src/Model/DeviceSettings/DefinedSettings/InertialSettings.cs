@@ -6,7 +6,7 @@ using EZMetrology.EZAnything.Data.DynamicSettings;
 using EZMetrology.EZAnything.Data.Models.EZDevice;
 using MyPod.Enums;
 using MyPod.Model.DeviceSettings.SettingInfos;
-using Local = MyPod.Properties.strings;
+using MyPod.Properties;
 
 namespace MyPod.Model.DeviceSettings.DefinedSettings
 {
@@ -254,7 +254,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1001,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGXOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialGXOffsetToolTip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialGXOffsetToolTip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Gyro", "Inertial" }
             },
@@ -272,7 +272,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1002,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGYOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialGYOffsetToolTip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialGYOffsetToolTip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Gyro", "Inertial" }
             },
@@ -290,7 +290,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1003,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialGZOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialGZOffsetTooltip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialGZOffsetTooltip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Gyro", "Inertial" }
             },
@@ -371,7 +371,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1021,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAXOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialAXOffsetToolTip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialAXOffsetToolTip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Accel", "Inertial" }
             },
@@ -389,7 +389,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1022,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAYOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialAYOffsetToolTip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialAYOffsetToolTip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Accel", "Inertial" }
             },
@@ -407,7 +407,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 UniqueKey = (DynamicSettingInfo.Key)1023,
                 DataType = DataTypeEnum.ToType(DataType.Float),
                 LocalizedNameKey = "A_InertialAZOffset_30",
-                LocalizedTooltipKey = nameof(Local.A_InertialAZOffsetToolTip_255),
+                LocalizedTooltipKey = nameof(strings.A_InertialAZOffsetToolTip_255),
                 Category = SettingCategory.Factory,
                 Tags = new[] { "Factory", "Offset", "Accel", "Inertial" }
             },

@@ -8,7 +8,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
     using EZMetrology.EZAnything.Data.DynamicSettings;
     using MyPod.Enums;
     using MyPod.Model.DeviceSettings.SettingInfos;
-    using AnyCategory = MyPod.Properties.strings;
+    using MyPod.Properties;
 
     /// <summary>
     /// Dynamic setting definitions for the SealScan device.
@@ -67,16 +67,16 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_ObjectType,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(SurfaceType),
-            nameof(AnyCategory.A_ObjectType_30),
-            nameof(AnyCategory.A_ObjectTypeToolTip_255),
+            nameof(strings.A_ObjectType_30),
+            nameof(strings.A_ObjectTypeToolTip_255),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { SurfaceType.Standard, nameof(AnyCategory.A_Standard_20) },
-                { SurfaceType.MultiSurface, nameof(AnyCategory.A_MultiSurface_20) },
-            { SurfaceType.Translucent, nameof(AnyCategory.A_Translucent_20) }
+                { SurfaceType.Standard, nameof(strings.A_Standard_20) },
+                { SurfaceType.MultiSurface, nameof(strings.A_MultiSurface_20) },
+            { SurfaceType.Translucent, nameof(strings.A_Translucent_20) }
         },
         "Object Type", "SealScan", "General");
 
@@ -87,16 +87,16 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_Averaging,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(Averaging),
-            nameof(AnyCategory.A_AveragingMethod_20),
-            nameof(AnyCategory.A_AveragingMethodTooltip_255),
+            nameof(strings.A_AveragingMethod_20),
+            nameof(strings.A_AveragingMethodTooltip_255),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { Averaging.None, nameof(AnyCategory.A_NoneLabel_20) },
-                { Averaging.FiftyPercent, nameof(AnyCategory.A_FiftyPercentLabel_30) },
-                { Averaging.Percent100, nameof(AnyCategory.A_HundredPercent_30) }
+                { Averaging.None, nameof(strings.A_NoneLabel_20) },
+                { Averaging.FiftyPercent, nameof(strings.A_FiftyPercentLabel_30) },
+                { Averaging.Percent100, nameof(strings.A_HundredPercent_30) }
             },
         "Averaging", "SealScan", "General");
 
@@ -107,22 +107,22 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_SampleRate,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(SensorPodFrequency),
-            nameof(AnyCategory.A_SampleRate_30),
-            nameof(AnyCategory.A_SampleRateTooltip_255),
+            nameof(strings.A_SampleRate_30),
+            nameof(strings.A_SampleRateTooltip_255),
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { SensorPodFrequency._50HTZ, nameof(AnyCategory.A_50HTZ_20) },
-                { SensorPodFrequency._125HTZ, nameof(AnyCategory.A_125HTZ_20) },
-                { SensorPodFrequency._250HTZ, nameof(AnyCategory.A_250HTZ_20) },
-                { SensorPodFrequency._500HTZ, nameof(AnyCategory.A_500HTZ_20) },
-                { SensorPodFrequency._1000HTZ, nameof(AnyCategory.A_1000HTZ_20) },
-                { SensorPodFrequency._2000HTZ, nameof(AnyCategory.A_2000HTZ_20) },
-                { SensorPodFrequency._4000HTZ, nameof(AnyCategory.A_4000HTZ_20) },
-                { SensorPodFrequency._8000HTZ, nameof(AnyCategory.A_8000HTZ_20) },
-                { SensorPodFrequency._16000HTZ, nameof(AnyCategory.A_16000HTZ_20) }
+                { SensorPodFrequency._50HTZ, nameof(strings.A_50HTZ_20) },
+                { SensorPodFrequency._125HTZ, nameof(strings.A_125HTZ_20) },
+                { SensorPodFrequency._250HTZ, nameof(strings.A_250HTZ_20) },
+                { SensorPodFrequency._500HTZ, nameof(strings.A_500HTZ_20) },
+                { SensorPodFrequency._1000HTZ, nameof(strings.A_1000HTZ_20) },
+                { SensorPodFrequency._2000HTZ, nameof(strings.A_2000HTZ_20) },
+                { SensorPodFrequency._4000HTZ, nameof(strings.A_4000HTZ_20) },
+                { SensorPodFrequency._8000HTZ, nameof(strings.A_8000HTZ_20) },
+                { SensorPodFrequency._16000HTZ, nameof(strings.A_16000HTZ_20) }
             },
             "Sample Rate", "Frequency", "SealScan", "General");
 
@@ -133,17 +133,17 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             DynamicSettingInfoConstants.FormulaVariables.S_MaxAllowableSpeed,
             EZMetrology.Enums.DataTypeEnum.ToType(EZMetrology.Enums.DataType.Byte),
             typeof(MaxAllowableSpeed),
-            nameof(AnyCategory.A_MaxAllowableSpeed_30),
+            nameof(strings.A_MaxAllowableSpeed_30),
             "A_MaxAllowableSpeedTooltip_255",
             null,
             null,
             SettingCategory.General,
             new Dictionary<System.Enum, string>
             {
-                { MaxAllowableSpeed.None, nameof(AnyCategory.A_NoneLabel_20) },
-                { MaxAllowableSpeed.Low, nameof(AnyCategory.A_LowLabel_20) },
-                { MaxAllowableSpeed.Medium, nameof(AnyCategory.A_MediumLabel_20) },
-                { MaxAllowableSpeed.High, nameof(AnyCategory.A_HighLabel_20) },
+                { MaxAllowableSpeed.None, nameof(strings.A_NoneLabel_20) },
+                { MaxAllowableSpeed.Low, nameof(strings.A_LowLabel_20) },
+                { MaxAllowableSpeed.Medium, nameof(strings.A_MediumLabel_20) },
+                { MaxAllowableSpeed.High, nameof(strings.A_HighLabel_20) },
             },
         "Max Allowed Speed", "SealScan", "General");
 
@@ -151,14 +151,14 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Date of Calibration.
         /// </summary>
         public static DateTimeDynamicSettingInfo CalibrationDate_Any_0023 = new DateTimeDynamicSettingInfo(
-           DynamicSettingInfoConstants.FormulaVariables.D_CalibrationDate, typeof(UnixTime32), nameof(AnyCategory.A_CalibrationDate_255), nameof(AnyCategory.A_CalibrationDateToolTip_255), null, null,
+           DynamicSettingInfoConstants.FormulaVariables.D_CalibrationDate, typeof(UnixTime32), nameof(strings.A_CalibrationDate_255), nameof(strings.A_CalibrationDateToolTip_255), null, null,
             SettingCategory.Factory, "Factory");
 
         /// <summary>
         /// Defining Calibration D0
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD0_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D0, typeof(float), nameof(AnyCategory.A_D0Label_10), nameof(AnyCategory.A_D0Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D0, typeof(float), nameof(strings.A_D0Label_10), nameof(strings.A_D0Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -169,7 +169,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D0");
 
@@ -177,7 +177,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration D1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D1, typeof(float), nameof(AnyCategory.A_D1Label_10), nameof(AnyCategory.A_D1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D1, typeof(float), nameof(strings.A_D1Label_10), nameof(strings.A_D1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -188,7 +188,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D1");
 
@@ -196,7 +196,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration D2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingD2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_D2, typeof(float), nameof(AnyCategory.A_D2Label_10), nameof(AnyCategory.A_D2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_D2, typeof(float), nameof(strings.A_D2Label_10), nameof(strings.A_D2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -207,7 +207,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "D2");
 
@@ -215,7 +215,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DL1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDL1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DL1, typeof(float), nameof(AnyCategory.A_DL1Label_10), nameof(AnyCategory.A_DL1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DL1, typeof(float), nameof(strings.A_DL1Label_10), nameof(strings.A_DL1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -226,7 +226,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DL1");
 
@@ -234,7 +234,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DL2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDL2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DL2, typeof(float), nameof(AnyCategory.A_DL2Label_10), nameof(AnyCategory.A_DL2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DL2, typeof(float), nameof(strings.A_DL2Label_10), nameof(strings.A_DL2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -245,7 +245,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DL2");
 
@@ -253,7 +253,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), nameof(AnyCategory.A_DT1Label_10), "A_DT1Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT1, typeof(float), nameof(strings.A_DT1Label_10), "A_DT1Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -264,7 +264,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DT1");
 
@@ -272,7 +272,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration DT2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingDT2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), nameof(AnyCategory.A_DT2Label_10), "A_DT2Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_DT2, typeof(float), nameof(strings.A_DT2Label_10), "A_DT2Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -283,7 +283,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "DT2");
 
@@ -291,7 +291,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O1
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO1_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O1, typeof(float), nameof(AnyCategory.A_O1Label_10), nameof(AnyCategory.A_O1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O1, typeof(float), nameof(strings.A_O1Label_10), nameof(strings.A_O1Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
@@ -301,7 +301,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O1");
 
@@ -309,7 +309,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O2
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO2_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O2, typeof(float), nameof(AnyCategory.A_O2Label_10), nameof(AnyCategory.A_O2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O2, typeof(float), nameof(strings.A_O2Label_10), nameof(strings.A_O2Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
@@ -319,7 +319,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O2");
 
@@ -327,7 +327,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O3
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO3_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O3, typeof(float), nameof(AnyCategory.A_O3Label_10), nameof(AnyCategory.A_O3Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O3, typeof(float), nameof(strings.A_O3Label_10), nameof(strings.A_O3Tooltip_255), null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
@@ -337,7 +337,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O3");
 
@@ -345,7 +345,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration O3T
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingO3T_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), nameof(AnyCategory.A_O3TLabel_10), "A_O3TTooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_O3T, typeof(float), nameof(strings.A_O3TLabel_10), "A_O3TTooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -360,
                 MaxValue = 360,
@@ -355,7 +355,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             unitizedInfo: new UnitizedInfo()
             {
                 BaseUnit = AngleUnitsOfMeasurement.Degree,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_DegreesUnitSymbol_20),
+                BaseUnitLocalizationKey = nameof(strings.A_DegreesUnitSymbol_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "O3T");
 
@@ -363,7 +363,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
         /// Defining Calibration B0
         /// </summary>
         public static UnitizedNumericDynamicSettingInfo CalibrationSettingB0_SealScan_0023 = new UnitizedNumericDynamicSettingInfo(
-            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), nameof(AnyCategory.A_B0Label_10), "A_B0Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
+            DynamicSettingInfoConstants.FormulaVariables.D_B0, typeof(float), nameof(strings.A_B0Label_10), "A_B0Tooltip_255", null, null, SettingCategory.Factory, new NumericInfo()
             {
                 MinValue = -1000,
                 MaxValue = 1000,
@@ -374,7 +374,7 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
             {
                 LinkedUnit = new LinkedUnit(() => SpeedPodSettings.DisplacementUnit_Any_0000),
                 BaseUnit = DisplacementUnitsOfMeasurement.MillimeterDisplacement,
-                BaseUnitLocalizationKey = nameof(AnyCategory.A_MilliMeterDisplacement_20),
+                BaseUnitLocalizationKey = nameof(strings.A_MilliMeterDisplacement_20),
                 BaseUnitAllowedDecimalPlaces = 3,
             }, "SealScan", "Factory", "B0");
     }
