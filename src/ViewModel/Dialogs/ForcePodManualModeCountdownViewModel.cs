@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using EZMetrology.EZAnything.Data;
-using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 
@@ -113,14 +113,14 @@ namespace MyPod.ViewModel.Dialogs
             {
                 // A null result reaches the setter, which subscribes on value and throws before
                 // the null fallback below.
-                FrequencySetting = set[DynamicSettings.FORCE_FREQUENCY] as EnumerationDynamicSetting;
+                FrequencySetting = set[DynamicSettingInfo.Key.FORCE_FREQUENCY] as EnumerationDynamicSetting;
                 
                 if (FrequencySetting == null)
                     SelectedFrequency = ForceFrequency.OREADERS_300HZ;
                 else
                     SelectedFrequency = (ForceFrequency) FrequencySetting.SelectedEnum.Value;
                 
-                var bufferSizeSetting = set[DynamicSettings.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
+                var bufferSizeSetting = set[DynamicSettingInfo.Key.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
                 if (bufferSizeSetting != null)
                     SelectedBufferSize = Convert.ToInt32(bufferSizeSetting.Value);
                 else

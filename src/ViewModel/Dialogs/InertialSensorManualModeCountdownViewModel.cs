@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using EZMetrology.EZAnything.Data;
-using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 
@@ -157,8 +157,8 @@ namespace MyPod.ViewModel.Dialogs
         {
             using (var Set = new DynamicSettingIndexer(model.Configuration.ConfiguringDevice?.Settings?.GeneralSettings))
             {
-                FrequencySetting = Set[DynamicSettings.IMU_FREQUENCY] as EnumerationDynamicSetting;
-                BufferSizeSetting = Set[DynamicSettings.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
+                FrequencySetting = Set[DynamicSettingInfo.Key.IMU_FREQUENCY] as EnumerationDynamicSetting;
+                BufferSizeSetting = Set[DynamicSettingInfo.Key.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
                 
                 // With no frequency setting the countdown falls back to 1000 Hz.
                 if (FrequencySetting == null)

@@ -1,6 +1,6 @@
 using System;
 using EZMetrology.EZAnything.Data;
-using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 
@@ -119,9 +119,9 @@ namespace MyPod.ViewModel.Dialogs
             using (var set = new DynamicSettingIndexer(model.Configuration.ConfiguringDevice?.Settings?.GeneralSettings))
             {
                 // If the lookup returns null, the setter throws before the fallback below runs.
-                FrequencySetting = set[DynamicSettings.PRESSURE_POD_FREQUENCY] as EnumerationDynamicSetting;
+                FrequencySetting = set[DynamicSettingInfo.Key.PRESSURE_POD_FREQUENCY] as EnumerationDynamicSetting;
                 
-                var bufferSizeSetting = set[DynamicSettings.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
+                var bufferSizeSetting = set[DynamicSettingInfo.Key.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
                 
                 // Fallback rate is 2 samples per second, giving 1000 seconds for the default
                 // 2000-sample buffer.

@@ -1,6 +1,6 @@
 using System;
 using EZMetrology.EZAnything.Data;
-using DynamicSettings = EZMetrology.EZAnything.Data.DynamicSettings.DynamicSettingInfo.Key;
+using EZMetrology.EZAnything.Data.DynamicSettings;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 
@@ -126,9 +126,9 @@ namespace MyPod.ViewModel.Dialogs
             {
                 // A missing setting yields null, which the setter dereferences before the null
                 // fallback can apply.
-                FrequencySetting = set[DynamicSettings.SENSOR_POD_FREQUENCY] as EnumerationDynamicSetting;
+                FrequencySetting = set[DynamicSettingInfo.Key.SENSOR_POD_FREQUENCY] as EnumerationDynamicSetting;
                 
-                var bufferSizeSetting = set[DynamicSettings.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
+                var bufferSizeSetting = set[DynamicSettingInfo.Key.ACQUISITION_DATA_SIZE] as NumericDynamicSetting;
                 
                 // Fallback is the 600 Hz multi-mark mode when no frequency setting exists.
                 if (FrequencySetting == null)
