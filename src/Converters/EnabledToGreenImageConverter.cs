@@ -15,8 +15,7 @@ namespace MyPod.Converters
             if (value == null)
             {
                 
-                var greenImage4 = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
-                return greenImage4;
+                return new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
             }
 
             // Any value that is not null and not a bool throws InvalidCastException here.
@@ -24,14 +23,12 @@ namespace MyPod.Converters
             if (enabled)
             {
                 
-                var greenImage5 = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
-                return greenImage5;
+                return new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
             }
             else
             {
                 
-                var greenImage6 = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
-                return greenImage6;
+                return new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
             }
         }
 

@@ -21,13 +21,11 @@ namespace MyPod.Converters
             // Device | FileSystem = 3.
             if (enumValue.HasFlag(ProfileLocation.Device))
             {
-                var img1 = new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
-                return img1;
+                return new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
             }
             else
             {
-                var img1 = new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
-                return img1;
+                return new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
             }
         }
 
@@ -50,13 +48,11 @@ namespace MyPod.Converters
 
             if (enumValue.HasFlag(ProfileLocation.FileSystem))
             {
-                var img1 = new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
-                return img1;
+                return new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Green.png", UriKind.Absolute));
             }
             else
             {
-                var img1 = new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
-                return img1;
+                return new BitmapImage(new Uri($"pack://application:,,,/Resources/Puzzle_Grey.png", UriKind.Absolute));
             }
         }
 

@@ -310,13 +310,11 @@ namespace MyPod.ViewModel.Measurement
 			// same rule applies to displacement, force and pressure.
 			if (SpeedUnitSetting != null)
 			{
-				IUnitProvider<SpeedUnitsOfMeasurement> converted = UnitProviderShim.Create<SpeedUnitsOfMeasurement>(SpeedUnitSetting);
-				return converted;
+				return UnitProviderShim.Create<SpeedUnitsOfMeasurement>(SpeedUnitSetting);
 			}
 			else
 			{
-				IUnitProvider<SpeedUnitsOfMeasurement> speedUnitProvider = MyPod.Model.UnitProviders.SpeedUnitProvider.Instance;
-				return speedUnitProvider;
+				return MyPod.Model.UnitProviders.SpeedUnitProvider.Instance;
 			}
 		}
 
@@ -324,13 +322,11 @@ namespace MyPod.ViewModel.Measurement
 		{
 			if (DisplacementUnitSetting != null)
 			{
-				IUnitProvider<DisplacementUnitsOfMeasurement> converted = UnitProviderShim.Create<DisplacementUnitsOfMeasurement>(DisplacementUnitSetting);
-				return converted;
+				return UnitProviderShim.Create<DisplacementUnitsOfMeasurement>(DisplacementUnitSetting);
 			}
 			else
 			{
-				IUnitProvider<DisplacementUnitsOfMeasurement> displacementUnitProvider = MyPod.Model.UnitProviders.DisplacementUnitProvider.Instance;
-				return displacementUnitProvider;
+				return MyPod.Model.UnitProviders.DisplacementUnitProvider.Instance;
 			}
 		}
 
@@ -338,13 +334,11 @@ namespace MyPod.ViewModel.Measurement
 		{
 			if (ForceUnitSetting != null)
 			{
-				IUnitProvider<ForceUnitsOfMeasurement> converted = UnitProviderShim.Create<ForceUnitsOfMeasurement>(ForceUnitSetting);
-				return converted;
+				return UnitProviderShim.Create<ForceUnitsOfMeasurement>(ForceUnitSetting);
 			}
 			else
 			{
-				IUnitProvider<ForceUnitsOfMeasurement> forceUnitProvider = MyPod.Model.UnitProviders.ForceUnitProvider.Instance;
-				return forceUnitProvider;
+				return MyPod.Model.UnitProviders.ForceUnitProvider.Instance;
 			}
 		}
 
@@ -352,13 +346,11 @@ namespace MyPod.ViewModel.Measurement
 		{
 			if (PressureUnitSetting != null)
 			{
-				IUnitProvider<PressureUnitsOfMeasurement> converted = UnitProviderShim.Create<PressureUnitsOfMeasurement>(PressureUnitSetting);
-				return converted;
+				return UnitProviderShim.Create<PressureUnitsOfMeasurement>(PressureUnitSetting);
 			}
 			else
 			{
-				IUnitProvider<PressureUnitsOfMeasurement> pressureUnitProvider = MyPod.Model.UnitProviders.PressureUnitProvider.Instance;
-				return pressureUnitProvider;
+				return MyPod.Model.UnitProviders.PressureUnitProvider.Instance;
 			}
 		}
 
@@ -368,14 +360,12 @@ namespace MyPod.ViewModel.Measurement
 		/// </summary>
 		IUnitProvider<AngleUnitsOfMeasurement> GetAngleUnitProvider()
 		{
-			IUnitProvider<AngleUnitsOfMeasurement> angleUnitProvider = MyPod.Model.UnitProviders.AngleUnitProvider.Instance;
-			return angleUnitProvider;
+			return MyPod.Model.UnitProviders.AngleUnitProvider.Instance;
 		}
 
 		IUnitProvider<EnergyUnitsOfMeasurement> GetEnergyUnitProvider()
 		{
-			IUnitProvider<EnergyUnitsOfMeasurement> energyUnitProvider = MyPod.Model.UnitProviders.EnergyUnitProvider.Instance;
-			return energyUnitProvider;
+			return MyPod.Model.UnitProviders.EnergyUnitProvider.Instance;
 		}
 
 		protected override void OnConfiguringDeviceChanged(ConfiguringDevice previous)

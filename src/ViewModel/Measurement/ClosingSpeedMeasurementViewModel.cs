@@ -176,8 +176,7 @@ namespace MyPod.ViewModel.Measurement
                 // When no provider is set, the degrees-per-second key is used so the label matches
                 // the unconverted values.
                 string abbrKey = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_SPEED;
-                string displayText = TranslationSource.Instance[abbrKey];
-                return displayText;
+                return TranslationSource.Instance[abbrKey];
             }
         }
 
@@ -189,8 +188,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 string abbrKey = LengthUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_LENGTH;
-                string displayText = TranslationSource.Instance[abbrKey];
-                return displayText;
+                return TranslationSource.Instance[abbrKey];
             }
         }
 

@@ -105,9 +105,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 var key = ForceUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_FORCE;
-                var unit = TranslationSource.Instance[key];
-                
-                return unit;
+                return TranslationSource.Instance[key];
             }
         }
 

@@ -154,9 +154,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 var abbrKey = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_SPEED;
-                var unit = TranslationSource.Instance[abbrKey];
-
-                return unit;
+                return TranslationSource.Instance[abbrKey];
             }
         }
         public string LengthUnit
@@ -164,9 +162,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 var abbrKey = LengthUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_LENGTH;
-                var unit = TranslationSource.Instance[abbrKey];
-
-                return unit;
+                return TranslationSource.Instance[abbrKey];
             }
         }
         public bool IsMeasurementFinished => FrictionMeasurement?.Evaluation == Evaluation.Final;

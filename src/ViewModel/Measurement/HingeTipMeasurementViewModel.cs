@@ -155,11 +155,9 @@ namespace MyPod.ViewModel.Measurement
         {
             get
             {
-                string unitKey;
-                unitKey = AngleUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_ANGLE;
+                string unitKey = AngleUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_ANGLE;
                 // When no provider is set, the default abbreviation key is translated instead.
-                var result = TranslationSource.Instance[unitKey];
-                return result;
+                return TranslationSource.Instance[unitKey];
             }
         }
 

@@ -102,9 +102,7 @@ namespace MyPod.ViewModel.Measurement
 				// Without a provider, the base-unit abbreviation key is used, so the label matches
 				// the unconverted values.
 				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
-
-				return localized_unit_name;
+				return TranslationSource.Instance[value];
 			}
 		}
 
@@ -117,16 +115,12 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.CurrentMaximumPressure)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.CurrentMaximumPressure);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
 				// For example, decimalPlaces 2 gives format "f2", so 12.345 shows as "12.35".
 				// Without a provider the format is "f0".
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 
@@ -137,14 +131,10 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.CurrentMinimumPressure)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.CurrentMinimumPressure);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 
@@ -155,14 +145,10 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.CurrentPressureCurveArea)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.CurrentPressureCurveArea);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 
@@ -173,14 +159,10 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.NormalizedMaximumPressure)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.NormalizedMaximumPressure);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 
@@ -191,14 +173,10 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.NormalizedMinimumPressure)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.NormalizedMinimumPressure);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 
@@ -209,14 +187,10 @@ namespace MyPod.ViewModel.Measurement
 				if (Measurement.IsMissing(PressureMeasurement?.NormalizedPressureCurveArea)) { return String.Empty; }
 
 				var decimalPlaces = PressureUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_PRESSURE;
-				var value = PressureUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_PRESSURE;
-				var localized_unit_name = TranslationSource.Instance[value];
 
 				var measured_value = Convert.ToDecimal(PressureMeasurement.NormalizedPressureCurveArea);
 				var converted_value = PressureConvertBaseToUnit(measured_value);
-				var format_value = converted_value.ToString($"f{decimalPlaces}");
-
-				return format_value;
+				return converted_value.ToString($"f{decimalPlaces}");
 			}
 		}
 		#endregion
@@ -282,9 +256,7 @@ namespace MyPod.ViewModel.Measurement
 		{
 			// With no converter (no provider, or the provider gave none), the value stays in the
 			// base unit, but the label and decimals still come from whatever provider exists.
-			var converted = _pressureBaseToUnitsConverterCache?.Invoke(value) ?? value;
-
-			return converted;
+			return _pressureBaseToUnitsConverterCache?.Invoke(value) ?? value;
 		}
 
 		#region Callbacks

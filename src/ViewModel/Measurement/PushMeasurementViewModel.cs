@@ -103,9 +103,7 @@ namespace MyPod.ViewModel.Measurement
                 // Without a provider the newton abbreviation key is used, so the label matches the
                 // unconverted values.
                 var key = ForceUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_FORCE;
-                var abbreviation = TranslationSource.Instance[key];
-
-                return abbreviation;
+                return TranslationSource.Instance[key];
             }
         }
         public string CurrentValue

@@ -241,8 +241,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 string abbr = DisplacementUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_DISPLACEMENT;
-                string translation = TranslationSource.Instance[abbr];
-                return translation;
+                return TranslationSource.Instance[abbr];
             }
         }
 
@@ -251,8 +250,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 string abbr = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_SPEED;
-                string translation = TranslationSource.Instance[abbr];
-                return translation;
+                return TranslationSource.Instance[abbr];
             }
         }
 
@@ -262,8 +260,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 string abbr = LengthUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_LENGTH;
-                string translation = TranslationSource.Instance[abbr];
-                return translation;
+                return TranslationSource.Instance[abbr];
             }
         }
 

@@ -429,8 +429,7 @@ namespace MyPod.ViewModel.Tabs
             {
                 // Without a provider, the default abbreviation key is used and then translated.
                 string key = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_SPEED;
-                string sp_result = TranslationSource.Instance[key];
-                return sp_result;
+                return TranslationSource.Instance[key];
             }
         }
 
@@ -443,8 +442,7 @@ namespace MyPod.ViewModel.Tabs
             get
             {
                 string key = DisplacementUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_DISPLACEMENT;
-                string disp_result = TranslationSource.Instance[key];
-                return disp_result;
+                return TranslationSource.Instance[key];
             }
         }
 
@@ -470,8 +468,7 @@ namespace MyPod.ViewModel.Tabs
             get
             {
                 string key = AngleUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_ANGLE;
-                string angle_result = TranslationSource.Instance[key];
-                return angle_result;
+                return TranslationSource.Instance[key];
             }
         }
 
