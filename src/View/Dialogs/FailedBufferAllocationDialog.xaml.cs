@@ -20,8 +20,6 @@ namespace MyPod.View.Dialogs
         /// <returns>The message box result.</returns>
         public static MessageBoxResult Show(string message, out int bufferSize, string label = "", MessageBoxButton buttons = MessageBoxButton.OK, MessageBoxImage image = MessageBoxImage.None)
         {
-            // Starts as None, so closing through the title bar without a button returns None.
-            var result = MessageBoxResult.None;
             var window = new FailedBufferAllocationDialog(message, label, buttons, image);
             window.ShowDialog();
 
@@ -32,8 +30,8 @@ namespace MyPod.View.Dialogs
             else
                 bufferSize = 1;
 
-            result = window.Result;
-            return result;
+            // None when the window is closed through the title bar without a button.
+            return window.Result;
         }
 
         /// <summary>

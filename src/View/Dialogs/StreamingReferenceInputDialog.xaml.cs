@@ -39,13 +39,9 @@ namespace MyPod.View.Dialogs
         /// </summary>
         public static MessageBoxResult Show(string message, string label = "", MessageBoxButton buttons = MessageBoxButton.OK)
         {
-            MessageBoxResult result = MessageBoxResult.None;
-
             var window = new StreamingReferenceInputDialog(message, label, buttons);
             window.ShowDialog();
-            result = window.Result;
-
-            return result;
+            return window.Result;
         }
 
         private void SetupWindow()

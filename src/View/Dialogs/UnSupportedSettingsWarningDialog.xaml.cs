@@ -23,13 +23,9 @@ namespace MyPod.View.Dialogs
         /// </summary>
         public static WarningDialogResult Show()
         {
-            WarningDialogResult result = WarningDialogResult.Undefined;
-
             var window = new UnSupportedSettingsWarningDialog();
             window.ShowDialog();
-            result = window.Result;
-
-            return result;
+            return window.Result;
         }
 
         /// <summary>
