@@ -47,7 +47,7 @@ namespace MyPod.Reports
         {
             string productNumber;
             // Any type other than these two throws, so no report can be built for other devices.
-            switch ((DeviceType)pod.Type)
+            switch (pod.Type)
             {
                 case EZMetrology.EZAnything.Data.DeviceType.SpeedPod:
                     productNumber = "21400";

@@ -34,7 +34,7 @@ namespace MyPod.View.DeviceSettings
             if (e.ClickCount == 2) //If the edit box is double clicked, the full text should be highlighted.  
             {
                 // SpinEdit derives from TextEdit, so the cast holds for the wired editor.
-                TextEdit textBox = (TextEdit)sender as TextEdit;
+                TextEdit textBox = (TextEdit)sender;
 
                 textBox.SelectAll();
                 e.Handled = true;
@@ -42,7 +42,7 @@ namespace MyPod.View.DeviceSettings
             // Example: "12.345" gives Select(3, 3), selecting "345".
             if (e.ClickCount == 3) //On a triple left click, the text subsequent to the decimal point should be highlighted: useful for entering a new decimal. 
             {
-                TextEdit textBox = (TextEdit)sender as TextEdit;
+                TextEdit textBox = (TextEdit)sender;
                 // The period is checked first, so text with both separators selects after the
                 // period.
                 if (textBox.Text.Contains(".")) //Allow a period to denote the decimal point...

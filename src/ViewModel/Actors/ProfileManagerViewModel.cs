@@ -258,7 +258,7 @@ namespace MyPod.ViewModel.Actors
                     case WarningDialogResult.Continue:
                         // Continue works on a saved copy, so the stored original keeps its
                         // unlicensed values; the copy is what gets activated.
-                        profile = await CopyProfile(profile) as DeviceSettingProfile;
+                        profile = await CopyProfile(profile);
                         if (profile == null)
                         {
                             EZMDialogView.Show(MSG_ERROR, TITLE_ERROR, MessageBoxButton.OK, MessageBoxImage.Error);

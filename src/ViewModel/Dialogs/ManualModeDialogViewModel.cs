@@ -318,7 +318,7 @@ namespace MyPod.ViewModel.Dialogs
 
             // A changed starting value is copied to the display only while idle, so a running
             // countdown is not restarted.
-            PropertyChangedEventManager.AddHandler((INotifyPropertyChanged)CountdownViewModel, (_, __) =>
+            PropertyChangedEventManager.AddHandler(CountdownViewModel, (_, __) =>
             {
                 if (State != EZMetrology.EZAnything.Data.ManualRecordState.MANUAL_RECORDING)
                     ActualCountdown = (CountdownViewModel?.StartingCountdown).Value;

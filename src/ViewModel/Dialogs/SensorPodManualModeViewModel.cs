@@ -4,7 +4,6 @@ using EZMetrology.MVVM;
 using MyPod.Model.Actors;
 using MyPod.Model.DeviceSettings;
 using System;
-using System.Collections;
 
 namespace MyPod.ViewModel.Dialogs
 {
@@ -41,7 +40,7 @@ namespace MyPod.ViewModel.Dialogs
 
         public SensorPodManualModeViewModel(MyPodApp model)
         {
-            using (var dynamicSettingIndexer = new DynamicSettingIndexer((ICollection)model.Configuration.ConfiguringDevice?.Settings.GeneralSettings))
+            using (var dynamicSettingIndexer = new DynamicSettingIndexer(model.Configuration.ConfiguringDevice?.Settings.GeneralSettings))
             {
                 // The "as" casts give null when a setting is absent or of another kind, and that
                 // null selects the defaults below.

@@ -297,7 +297,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 	public SpringMeasurementViewModel(MyPodApp model)
 		: base(model)
 	{
-		_factoryIndexer = new DynamicSettingIndexer((ICollection)Settings?.FactorySettings, OnIndexerSettingChanged);
+		_factoryIndexer = new DynamicSettingIndexer(Settings?.FactorySettings, OnIndexerSettingChanged);
 		SpeedUnitProvider = GetSpeedUnitProvider();
 		DoorRadiusSetting = GetDoorRadiusSetting();
 		SpringModeEnabledSetting = GetSpringModeEnabledSetting();

@@ -56,7 +56,7 @@ namespace MyPod.ViewModel.Tabs
         {
             // Factory settings get their own indexer, and it reports changes through the same
             // handler as the main indexer.
-            _factoryIndexer = new DynamicSettingIndexer((ICollection)Settings?.FactorySettings, OnIndexerSettingChanged);
+            _factoryIndexer = new DynamicSettingIndexer(Settings?.FactorySettings, OnIndexerSettingChanged);
             // This is set after the factory indexer exists, so the cached uncertainty value is
             // present from construction.
             SpringUncertainitySetting = GetSpringUncertainitySetting();
