@@ -827,7 +827,7 @@ namespace MyPod.ViewModel.Measurement
 		{
 			Unit = EnergyUnit,
 			UnitProvider = EnergyUnitProvider,
-			DefaultDecimalPlaces = 2,
+			DefaultDecimalPlaces = DEFAULT_DECIMAL_ENERGY,
 			MeasurementTypeName = "Closing Energy",
 			ConvertBaseToUnit = EnergyConvertBaseToUnit,
 		});

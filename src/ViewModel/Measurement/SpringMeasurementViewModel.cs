@@ -199,7 +199,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 		{
 			// When there is no provider, the default degrees per second abbreviation key is used,
 			// so a label is still shown.
-			string key = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? "A_DegreesPerSecond_20";
+			string key = SpeedUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_SPEED;
 			return TranslationSource.Instance[key];
 		}
 	}
@@ -208,7 +208,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 	{
 		get
 		{
-			string key = LengthUnitProvider?.CurrentLocalizedAbbreviationKey ?? "A_MeterDisplacement_20";
+			string key = LengthUnitProvider?.CurrentLocalizedAbbreviationKey ?? DEFAULT_ABBR_LENGTH;
 			return TranslationSource.Instance[key];
 		}
 	}
@@ -251,7 +251,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 			}
 			// Zero decimals are used when there is no provider, matching the default for degrees
 			// per second.
-			int preferredDecimals = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+			int preferredDecimals = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_SPEED;
 			decimal value = Convert.ToDecimal(SpringMeasurement.RawValue);
 			// The radial speed converter takes the radius because converting an angular speed to a
 			// linear one depends on it; the base value is in degrees per second.
@@ -268,7 +268,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 			{
 				return string.Empty;
 			}
-			int preferredDecimals = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+			int preferredDecimals = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_SPEED;
 			decimal value = Convert.ToDecimal(SpringMeasurement.RawAverageValue);
 			decimal value2 = SpeedConvertBaseToUnit(value, MeasurementRadius);
 			return value2.ToString(string.Format("f{0}", preferredDecimals)) ?? "";
@@ -284,7 +284,7 @@ public class SpringMeasurementViewModel : GeneralSettingsViewModelBase
 				return string.Empty;
 			}
 			// Three decimals are used when there is no provider, matching the default for length.
-			int preferredDecimals = LengthUnitProvider?.CurrentPreferredDecimalPlaces ?? 3;
+			int preferredDecimals = LengthUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_LENGTH;
 			// A reported radius of exactly zero falls back to the door radius setting, but only
 			// when that setting exists; otherwise the zero is shown as is. A missing radius shows
 			// nothing rather than the default.

@@ -221,9 +221,8 @@ namespace MyPod.ViewModel.Measurement
                 // A missing value shows as an empty string rather than zero, so an unmeasured
                 // field stays blank.
                 if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(WindowVibrationMeasurement?.DisplayValue)) return String.Empty;
-                // Falls back to zero decimal places when there is no provider, which matches
-                // DEFAULT_DECIMAL_DISPLACEMENT.
-                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+                // Falls back to zero decimal places when there is no provider.
+                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_DISPLACEMENT;
                 decimal decimalValue = Convert.ToDecimal(WindowVibrationMeasurement.DisplayValue);
                 decimal convertedValue = DisplacementConvertBaseToUnit(decimalValue);
                 // Rounds away from zero before formatting, so a midpoint like 2.5 at zero decimal
@@ -270,7 +269,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(WindowVibrationMeasurement?.WindowDisplacement)) return String.Empty;
-                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_DISPLACEMENT;
                 decimal decimalValue = Convert.ToDecimal(WindowVibrationMeasurement.WindowDisplacement);
                 decimal convertedValue = DisplacementConvertBaseToUnit(decimalValue);
                 decimal decimalRoundedValue = Math.Round(
@@ -286,7 +285,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(WindowVibrationMeasurement?.DoorOpeningSpeed)) return String.Empty;
-                int decimalPlaces = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+                int decimalPlaces = SpeedUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_SPEED;
                 decimal decimalValue = Convert.ToDecimal(WindowVibrationMeasurement.DoorOpeningSpeed);
                 // Door opening speed is converted with the measurement radius, because the target
                 // speed unit may be radial and depends on the distance from the hinge.
@@ -304,7 +303,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(WindowVibrationMeasurement?.Nominal)) return String.Empty;
-                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+                int decimalPlaces = DisplacementUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_DISPLACEMENT;
                 decimal decimalValue = Convert.ToDecimal(WindowVibrationMeasurement.Nominal);
                 decimal convertedValue = DisplacementConvertBaseToUnit(decimalValue);
                 decimal decimalRoundedValue = Math.Round(
@@ -320,7 +319,7 @@ namespace MyPod.ViewModel.Measurement
             get
             {
                 if (EZMetrology.EZAnything.Data.Models.Measurement.IsMissing(WindowVibrationMeasurement?.WindowRadius)) return String.Empty;
-                int decimalPlaces = LengthUnitProvider?.CurrentPreferredDecimalPlaces ?? 0;
+                int decimalPlaces = LengthUnitProvider?.CurrentPreferredDecimalPlaces ?? DEFAULT_DECIMAL_LENGTH;
                 // A window radius of exactly zero from the measurement counts as "not supplied",
                 // so the configured window radius setting is shown instead. This fallback applies
                 // only when that setting was found in the indexer.
