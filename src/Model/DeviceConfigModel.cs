@@ -2559,36 +2559,36 @@ namespace MyPod.Model
             }
 
             //Now linking up unit setting stuff...
-            foreach (var manipulatedNumericSetting in knownSettings.OfType<UnitEnumerationDynamicSetting>())
+            foreach (var unitSetter in knownSettings.OfType<UnitEnumerationDynamicSetting>())
             {
-                foreach (var unitySetting in knownSettings.OfType<UnitizedNumericDynamicSetting>())
+                foreach (var unitListener in knownSettings.OfType<UnitizedNumericDynamicSetting>())
                 {
-                    if (unitySetting.Info.LinkedUnitSetting.Equals(manipulatedNumericSetting.Info))
+                    if (unitListener.Info.LinkedUnitSetting.Equals(unitSetter.Info))
                     {
-                        unitySetting.UnitProvider = manipulatedNumericSetting;
+                        unitListener.UnitProvider = unitSetter;
                     }
                 }
             }
 
             //Speed-dependent tables rely on info stored in the default unit dictionary, so populate that structure here...
-            foreach (var sdtts in knownSettings.OfType<SpeedDependenceToleranceTableSetting>())
+            foreach (var sdttSetting in knownSettings.OfType<SpeedDependenceToleranceTableSetting>())
             {
-                var unitables = new List<UnitEnumerationDynamicSetting>();
-                foreach (var unitySetting in knownSettings.OfType<UnitEnumerationDynamicSetting>())
-                    if (sdtts.Info.DefaultUnitDictionary.TryGetValue(unitySetting.Info.Enumeration, out var value) && unitySetting.Info.Equals(value.Item2))
-                        unitables.Add(unitySetting);
+                var unitSettersToAdd = new List<UnitEnumerationDynamicSetting>();
+                foreach (var unitSetter in knownSettings.OfType<UnitEnumerationDynamicSetting>())
+                    if (sdttSetting.Info.DefaultUnitDictionary.TryGetValue(unitSetter.Info.Enumeration, out var value) && unitSetter.Info.Equals(value.Item2))
+                        unitSettersToAdd.Add(unitSetter);
 
-                sdtts.AddProvidersToDictionary(unitables);
+                sdttSetting.AddProvidersToDictionary(unitSettersToAdd);
             }
 
             //Now hook up unit system providers based on the base unit type...
-            foreach (var unitySetting in knownSettings.OfType<UnitizedNumericDynamicSetting>().Where(x => x.UnitProvider == null))
+            foreach (var unitListener in knownSettings.OfType<UnitizedNumericDynamicSetting>().Where(x => x.UnitProvider == null))
             {
-                if (unitySetting.BaseUnit.GetType() == typeof(AccelerationUnitsOfMeasurement))
-                    unitySetting.UnitProvider = AccelerationUnitProvider.Instance;
+                if (unitListener.BaseUnit.GetType() == typeof(AccelerationUnitsOfMeasurement))
+                    unitListener.UnitProvider = AccelerationUnitProvider.Instance;
 
-                if (unitySetting.BaseUnit.GetType() == typeof(LengthUnitsOfMeasurement))
-                    unitySetting.UnitProvider = LengthUnitProvider.Instance;
+                if (unitListener.BaseUnit.GetType() == typeof(LengthUnitsOfMeasurement))
+                    unitListener.UnitProvider = LengthUnitProvider.Instance;
             }
             //END: Linking into...
         }
