@@ -476,7 +476,9 @@ namespace MyPod.ViewModel.Tabs
 
       firstNominal = default(decimal);
       secondNominal = default(decimal);
-      if (SettingTableIsValid(table))
+      // A 2x2 table is read even when its nominals are off the precision grid; they are
+      // truncated onto it below.
+      if (table.GetLength(0) == 2 && table.GetLength(1) == 2)
       {
         // Truncation uses NominalPrecision in display units, while the reverse path uses the
         // base-unit precision, so each side snaps on its own grid.
@@ -661,17 +663,9 @@ namespace MyPod.ViewModel.Tabs
       {
         if (table != null && table.GetLength(0) == 2 && table.GetLength(1) == 2)
         {
-          try
-          {
-            decimal first = NominalConvertBaseToUnit(new decimal(table[0, 1]));
-            decimal second = NominalConvertBaseToUnit(new decimal(table[1, 1]));
-            _firstNominalValue = first - first % NominalPrecision;
-            _secondNominalValue = second - second % NominalPrecision;
-            OnPropertyChanged(nameof(FirstNominalValue), false);
-            OnPropertyChanged(nameof(SecondNominalValue), false);
-          }
-          catch (OverflowException)
-          { }
+          (_firstNominalValue, _secondNominalValue) = SettingTableToNominals(table);
+          OnPropertyChanged(nameof(FirstNominalValue), false);
+          OnPropertyChanged(nameof(SecondNominalValue), false);
         }
         SyncWindowTolerancesSetting();
         return;
