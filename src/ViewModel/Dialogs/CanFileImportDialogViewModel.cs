@@ -438,14 +438,11 @@ namespace MyPod.ViewModel.Dialogs
 
 					// ==== Calculate where valid bits start ====
 					// Get the size of each portion of the CAN frame.
-					int lengthOfTotalServiceIdBytes = uint.TryParse(requestServiceId, out uint serviceIdValue)
-						? (serviceIdValue.ToString("X").Length + 1) / 2 * 8
-						: (requestServiceId.Length + 1) / 2 * 8;
-					// A decimal DataID is counted by the hex digit pairs of its value; other
-					// values are counted as hex digit pairs, so an odd length rounds up.
-					int lengthOfDataIDBytes = uint.TryParse(row.DataID, out uint dataIdValue)
-						? (dataIdValue.ToString("X").Length + 1) / 2 * 8
-						: (row.DataID.Length + 1) / 2 * 8;
+					// A decimal ID is counted by the hex digit pairs of its value; other values are
+					// counted as hex digit pairs, so an odd length rounds up.
+					static int IdBits(string id) => (uint.TryParse(id, out uint value) ? value.ToString("X").Length + 1 : id.Length + 1) / 2 * 8;
+					int lengthOfTotalServiceIdBytes = IdBits(requestServiceId);
+					int lengthOfDataIDBytes = IdBits(row.DataID);
 					int.TryParse(paramNode.Element("BYTE-POSITION")?.Value, out int positionOfTopLevelByte);
 					int.TryParse(paramNode.Element("BIT-POSITION")?.Value, out int positionOfTopLevelBitInByte);
 
