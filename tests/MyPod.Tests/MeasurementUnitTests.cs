@@ -38,6 +38,17 @@ namespace MyPod.Tests
 			Assert.Equal(1200m, Math.Round(fromDegreesPerSecond(57.29578m, 1200m), provider.CurrentPreferredDecimalPlaces));
 		}
 
+		/// <summary>Without a speed unit setting the readouts and tabs take SpeedUnitProvider, which offers degrees per second too.</summary>
+		[Fact]
+		public void SpeedUnitProvider_ConvertsDegreesPerSecondAtTheGivenRadius_AndLinearSpeedsWithout()
+		{
+			var provider = SpeedUnitProvider.Instance;
+
+			Assert.Equal(0.500m, Math.Round(provider.ConvertToUnit(57.29578m, 500m, SpeedUnitsOfMeasurement.DegreesPerSecond, SpeedUnitsOfMeasurement.MetersPerSecond), 3));
+			Assert.Equal(114.6m, Math.Round(provider.ConvertToUnit(1m, 500m, SpeedUnitsOfMeasurement.MetersPerSecond, SpeedUnitsOfMeasurement.DegreesPerSecond), 1));
+			Assert.Equal(1.2m, Math.Round(provider.ConvertToUnit(1200m, 500m, SpeedUnitsOfMeasurement.MillimetersPerSecond, SpeedUnitsOfMeasurement.MetersPerSecond), 3));
+		}
+
 		/// <summary>A provider of another unit kind, or an undefined unit, is refused when the converter is made.</summary>
 		[Fact]
 		public void ReadoutConverter_OtherUnitKindOrUndefinedUnit_IsRefused()

@@ -34,12 +34,14 @@ namespace MyPod.Model.UnitProviders
         }
 
         /// <summary>
-        /// The value passes through double, and Convert.ToDecimal throws OverflowException if the
-        /// result is NaN, infinite or out of decimal range.
+        /// The radius, in millimetres, relates degrees per second to the linear speeds. The value
+        /// passes through double, and Convert.ToDecimal throws OverflowException if the result is
+        /// NaN, infinite or out of decimal range.
         /// </summary>
         protected override decimal UncheckedConvertToUnit(decimal unconvertedValue, decimal radius, SpeedUnitsOfMeasurement fromUnit, SpeedUnitsOfMeasurement toUnit)
         {
-            return Convert.ToDecimal(Converter.ConvertLinearSpeedUnits(Converter.ConvertLinearSpeedUnitsToBase(Convert.ToDouble(unconvertedValue), fromUnit), toUnit));
+            double radiusM = Convert.ToDouble(radius / 1000.0m);
+            return Convert.ToDecimal(Converter.ConvertAngularSpeedUnits(Converter.ConvertAngularSpeedUnitsToBase(Convert.ToDouble(unconvertedValue), fromUnit, 3.1415926535, radiusM), toUnit, 3.1415926535, radiusM));
         }
     }
 
