@@ -74,6 +74,14 @@ namespace MyPod.Tests
 			Assert.Equal(1000m, TestData.WithoutConstructor<CSVModuleViewModel>().GetRadius(new Measurement { Radius = double.NaN }));
 		}
 
+		[Fact]
+		public void ClosingSpeedReadout_ShowsTheHighestAndLowestMultiGapValuesEachUnderItsName()
+		{
+			var closingSpeed = Holding<ClosingSpeedMeasurementViewModel>("_closingSpeedMeasurement", new Measurement { HighestMultiGapValue = 30, LowestMultiGapValue = 10 });
+
+			Assert.Equal(("30", "10"), (closingSpeed.MultiGapHighestValue, closingSpeed.MultiGapLowestValue));
+		}
+
 		static T Holding<T>(string field, Measurement measurement)
 		{
 			var readout = TestData.WithoutConstructor<T>();

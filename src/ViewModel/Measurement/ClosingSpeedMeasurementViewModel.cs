@@ -226,14 +226,14 @@ namespace MyPod.ViewModel.Measurement
         public string RawLowestClosedValue => FormatSpeedValue(ClosingSpeedMeasurement?.RawLowestClosedValue);
 
         /// <summary>
-        /// Returns the Multi gap highest value with the selected unit signature
+        /// Returns the Multi gap lowest value with the selected unit signature
         /// </summary>
-        public string MultiGapLowestValue => FormatSpeedValue(ClosingSpeedMeasurement?.HighestMultiGapValue);
+        public string MultiGapLowestValue => FormatSpeedValue(ClosingSpeedMeasurement?.LowestMultiGapValue);
 
         /// <summary>
-        /// Returns the Multi gap Lowest Value signature with the selected unit.
+        /// Returns the Multi gap Highest Value signature with the selected unit.
         /// </summary>
-        public string MultiGapHighestValue => FormatSpeedValue(ClosingSpeedMeasurement?.LowestMultiGapValue);
+        public string MultiGapHighestValue => FormatSpeedValue(ClosingSpeedMeasurement?.HighestMultiGapValue);
 
         /// <summary>
         /// Returns the preferred unit door radius based on the Enun or standard converter
