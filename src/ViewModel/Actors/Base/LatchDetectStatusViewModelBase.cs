@@ -34,9 +34,9 @@ namespace MyPod.ViewModel.Actors.Base
 
         protected override void OnLatchDetectManagerChanged(LatchDetectManager previous)
         {
-            // The status is only re-read when the manager is replaced, not when the same manager
-            // changes its Status.
-            LatchDetectStatus = LatchDetectManager?.Status;
+            // Re-reads the status when the manager is replaced and whenever the manager raises
+            // Status, moving the subscription from the previous manager.
+            OnObservablePropertyChanged(previous, this, LatchDetectManager, nameof(LatchDetectManager), nameof(LatchDetectManager.Status), vmdl => vmdl.LatchDetectStatus = vmdl.LatchDetectManager?.Status);
         }
 
         protected abstract void OnLatchDetectStatusChanged(LatchDetectStatus previous);
