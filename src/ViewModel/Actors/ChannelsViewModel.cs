@@ -14,16 +14,16 @@ namespace MyPod.ViewModel.Actors
         public StreamManager Stream
         {
             get => _stream;
-            private set => SetValue(ref _stream, value);
+            private set => SetValue(ref _stream, value, this, (vmdl, prev, curr) => vmdl.OnPropertyChanged(nameof(StreamChannels)));
         }
 
         public ObservableCollection<Channel> StreamChannels => Stream?.Channels;
         #endregion Data
         public ChannelsViewModel(MyPodApp model) : base(model)
         {
-            // The stream is read only here. With no configuring device, Stream and StreamChannels
-            // stay null.
-            Stream = ConfiguringDevice?.Stream;
+            // The stream follows the configuring device. With no configuring device, Stream and
+            // StreamChannels are null.
+            OnObservablePropertyChanged(null, this, Configuration, nameof(Configuration), nameof(DeviceConfigurer.ConfiguringDevice), vmdl => vmdl.Stream = vmdl.ConfiguringDevice?.Stream);
         }
     }
 }
