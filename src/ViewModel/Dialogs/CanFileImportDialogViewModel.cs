@@ -285,10 +285,10 @@ namespace MyPod.ViewModel.Dialogs
 							var coeffs = doprop.Descendants("COMPU-RATIONAL-COEFFS").FirstOrDefault();
 							if (coeffs != null)
 							{
-								// ElementAt(1) throws if the numerator has fewer than two V
-								// elements. When COMPU-NUMERATOR is absent, the ?. yields null and
-								// Elements is then called on that null.
-								double.TryParse(coeffs.Element("COMPU-NUMERATOR")?.Elements("V").ElementAt(1).Value, out coefficient);
+								// A numerator with one V element (a constant) has no scale, which
+								// then parses as 0. When COMPU-NUMERATOR is absent, the ?. yields
+								// null for the whole chain.
+								double.TryParse(coeffs.Element("COMPU-NUMERATOR")?.Elements("V").ElementAtOrDefault(1)?.Value, out coefficient);
 								double denominator;
 								double.TryParse(coeffs.Element("COMPU-DENOMINATOR")?.Element("V")?.Value, out denominator);
 								// The stored scale is numerator[1] divided by the denominator. A
