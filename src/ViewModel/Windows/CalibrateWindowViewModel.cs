@@ -415,6 +415,15 @@ namespace MyPod.ViewModel.Windows
                             }
                             samples = await testTask;
 
+                            // Results are computed before the restore starts, while the device
+                            // frequency setting still holds the 100 Hz the samples were recorded
+                            // at; CalculateDynamicTestResults reads it.
+                            switch (SelectedTest)
+                            {
+                                case VerificationTest.Static: CalculateStaticTestResults(samples); break;
+                                default: CalculateDynamicTestResults(samples); break;
+                            }
+
                             // Show a rolling window of the latest samples while the test runs
                             IDisposable ShowLiveValues()
                             {
@@ -434,8 +443,8 @@ namespace MyPod.ViewModel.Windows
                         }
                         finally
                         {
-                            // The original frequency is restored as soon as sampling ends, even on
-                            // failure. The restore is only awaited in the outer finally, so a
+                            // The original frequency is restored as soon as sampling and its
+                            // results end, even on failure. The restore is only awaited in the outer finally, so a
                             // failure to restore is reported separately and does not hide the test
                             // error.
                             try
@@ -448,14 +457,6 @@ namespace MyPod.ViewModel.Windows
                             }
                         }
 
-                        // Results are computed after the restore has been started.
-                        // CalculateDynamicTestResults reads the device frequency setting at this
-                        // point.
-                        switch (SelectedTest)
-                        {
-                            case VerificationTest.Static: CalculateStaticTestResults(samples); break;
-                            default: CalculateDynamicTestResults(samples); break;
-                        }
                         // automatically save the results to csv file
                         SaveCalibrationTestResults(SelectedTest, samples);
                     }
@@ -972,9 +973,8 @@ namespace MyPod.ViewModel.Windows
             int sampleRateHz = 100;
 
             // The sample rate comes from the device's current general setting. StartTest sets it
-            // to 100 Hz before the run and restores it in a finally block before this calculation
-            // runs. So the value read here may be the restored rate, not the 100 Hz that the
-            // samples were recorded at. Unknown enum values keep the 100 default.
+            // to 100 Hz before the run and computes the results before it restores the original
+            // rate. Unknown enum values keep the 100 default.
             if (Device.GeneralSettings[DynamicSettingKeys.GYRO_AND_ACCEL_FREQ]?.Value is object overrideFrequency)
             {
                 var frequency = (GyroAndAccelFrequencies)Enum.ToObject(typeof(GyroAndAccelFrequencies), overrideFrequency);
