@@ -157,14 +157,18 @@ namespace MyPod.ViewModel
                 var unit = LengthUnit;
                 int dp = unit.CurrentPreferredDecimalPlaces;
                 decimal a;
-                // A radius of 0 falls back to the UseRadiusVIBE setting. That value is shown as
-                // stored, with no unit conversion, and it must hold a boxed float or the unboxing
-                // cast throws.
+                // A radius of 0 falls back to the UseRadiusVIBE setting, in millimetres like the
+                // measured radius. It must hold a boxed float or the unboxing cast throws.
                 if (WindowVibrationMeasurement.WindowRadius == 0)
                 {
-                    a = Convert.ToDecimal((float)Indexer[
-                        DynamicSettingInfo.Key.UseRadiusVIBE, "WindowRadiusValue"
-                    ].Value);
+                    a = LengthUnit
+                        .ConvertToUnit(
+                            Convert.ToDecimal((float)Indexer[
+                                DynamicSettingInfo.Key.UseRadiusVIBE, "WindowRadiusValue"
+                            ].Value),
+                            LengthUnitsOfMeasurement.MilliMeter,
+                            LengthUnit.CurrentUnit
+                        );
                 }
                 else
                 {
