@@ -70,12 +70,11 @@ namespace MyPod.Model.DeviceSettings.DefinedSettings
                 SettingCategory category = SettingCategory.General;
 
                 // Each unit maps to a resource key and an order number. The orders are 0, 2 and 3
-                // with a gap at 1, so order is a sort key and not a list index. The
-                // inch-per-second entry points at the feet-per-second label key.
+                // with a gap at 1, so order is a sort key and not a list index.
                 Dictionary<Enum, (String value, Int32 order)> values = new Dictionary<Enum, (String value, Int32 order)>
                 {
                     [SpeedUnitsOfMeasurement.MilliMeterPerSecond] =     (@"A_MMPerSecond_20", 0),
-                    [SpeedUnitsOfMeasurement.InchesPerSecond] =            (@"A_FTPerSecond_20", 2),
+                    [SpeedUnitsOfMeasurement.FeetPerSecond] =            (@"A_FTPerSecond_20", 2),
                     [SpeedUnitsOfMeasurement.MeterPerSecond] =          (@"A_MPerSecond_20", 3),
                 };
 
