@@ -37,8 +37,9 @@ namespace MyPod.ViewModel.Tabs
             get => _angleForSpeedSetting;
             set => SetObservableValue(ref _angleForSpeedSetting, value, this, vmdl =>
             {
-                // A new angle setting object means the cached typed distance no longer matches it,
-                // so the next read of DistanceForSpeed recomputes it from the angle and radius.
+                // This runs for a new angle setting object and for every change the setting
+                // raises, its value included: the cached typed distance no longer matches it, so
+                // the next read of DistanceForSpeed recomputes it from the angle and radius.
                 _useCachedDistanceForSpeed = false;
                 vmdl.OnPropertyChanged(nameof(AngleForSpeed));
                 vmdl.OnPropertyChanged(nameof(DistanceForSpeed));
@@ -268,8 +269,8 @@ namespace MyPod.ViewModel.Tabs
             get
             {
                 // The cached value is used only after the user has typed a distance that differs
-                // from the computed one. It is cleared only when AngleForSpeedSetting is
-                // reassigned.
+                // from the computed one. It is cleared whenever the angle setting changes (see
+                // AngleForSpeedSetting).
                 if(_useCachedDistanceForSpeed)
                     return _cachedDistanceForSpeed;
                 else
@@ -312,9 +313,9 @@ namespace MyPod.ViewModel.Tabs
                     _useCachedDistanceForSpeed = true;
                 }
 
-                // The angle is written back only after the cache flag is set. Writing the
-                // setting's Value does not go through the AngleForSpeedSetting setter, so the
-                // cache stays in use until that setting object is replaced.
+                // The angle is written back only after the cache flag is set. The write raises the
+                // setting's change, which clears the flag again and raises AngleForSpeed and
+                // DistanceForSpeed (see AngleForSpeedSetting).
                 if (AngleForSpeedSetting != null)
                     AngleForSpeedSetting.Value = storedangleforspeed;
             }
