@@ -161,24 +161,20 @@ namespace MyPod.ViewModel
                 // measured radius. It must hold a boxed float or the unboxing cast throws.
                 if (WindowVibrationMeasurement.WindowRadius == 0)
                 {
-                    a = LengthUnit
-                        .ConvertToUnit(
-                            Convert.ToDecimal((float)Indexer[
-                                DynamicSettingInfo.Key.UseRadiusVIBE, "WindowRadiusValue"
-                            ].Value),
-                            LengthUnitsOfMeasurement.MilliMeter,
-                            LengthUnit.CurrentUnit
-                        );
+                    a = Convert.ToDecimal((float)Indexer[
+                        DynamicSettingInfo.Key.UseRadiusVIBE, "WindowRadiusValue"
+                    ].Value);
                 }
                 else
                 {
-                    a = LengthUnit
-                        .ConvertToUnit(
-                            Convert.ToDecimal(WindowVibrationMeasurement.WindowRadius.Value),
-                            LengthUnitsOfMeasurement.MilliMeter,
-                            LengthUnit.CurrentUnit
-                        );
+                    a = Convert.ToDecimal(WindowVibrationMeasurement.WindowRadius.Value);
                 }
+                a = LengthUnit
+                    .ConvertToUnit(
+                        a,
+                        LengthUnitsOfMeasurement.MilliMeter,
+                        LengthUnit.CurrentUnit
+                    );
 
                 return (a)
                     .ToString("f" + dp)

@@ -444,9 +444,9 @@ namespace MyPod.ViewModel.Windows
                         finally
                         {
                             // The original frequency is restored as soon as sampling and its
-                            // results end, even on failure. The restore is only awaited in the outer finally, so a
-                            // failure to restore is reported separately and does not hide the test
-                            // error.
+                            // results end, even on failure. The restore is only awaited in the
+                            // outer finally, so a failure to restore is reported separately and
+                            // does not hide the test error.
                             try
                             {
                                 restoreFrequency = calibrator.ExchangeTestFrequency(frequency);
